@@ -1,0 +1,9 @@
+namespace BankRecStatementImport
+{
+    /// <summary>
+    /// Behaves exactly like BridaRioCustomFormat3.
+    /// </summary>
+    internal class BridaRioCustomFormat4 : BridaRioCustomFormat3
+    {
+    }
+}

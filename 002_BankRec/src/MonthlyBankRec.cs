@@ -1,0 +1,216 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+
+using Infragistics.Win.UltraWinGrid;
+using Microsoft.Dynamics.GP.eConnect;
+using Microsoft.Dynamics.GP.eConnect.Serialization;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win;
+using GPConnector;
+using BusinessLayer;
+
+namespace BankRec
+{
+	public partial class MonthlyBankRec : System.Windows.Forms.Form, ISortOptions, iPrintOptions
+	{
+    private string strCheckNumberUserInput;
+    private DateTime dtCheckCleared;
+    /// <summary>
+    /// Starts at 0 and is read and written through SortOption for the ISortOptions contract.
+    /// </summary>
+    private int m_sortOption = 0;
+    private int ID_KEY;
+    private int ID_KEY_TOP;
+    private int firstVisibleRowIndex;
+    /// <summary>
+    /// Null means no header layout has been saved yet. The same applies to sortedColumns below.
+    /// </summary>
+    private Infragistics.Win.UltraWinGrid.ColumnHeader[] columnHeaders = null;
+    private Infragistics.Win.UltraWinGrid.SortedColumnsCollection sortedColumns = null;
+    /// <summary>
+    /// Set while a saved sort is being reapplied, so the sort events raised during that work can be
+    /// told apart from user sorting.
+    /// </summary>
+    private bool bRestoringSortOrder = false;
+    private bool startDateChangedByHand = false;
+    private bool loadingForm = false;
+    private bool showClicked = false;
+    private Point rightClickPoint;
+    /// <summary>
+    /// Stays null until a cell is chosen as the source of a match. Together with the four
+    /// ...ToMatch fields below, it holds the pending match.
+    /// </summary>
+    private Infragistics.Win.UltraWinGrid.UltraGridCell cellToMatch = null;
+    private bool matchOnBothSides = false;
+    /// <summary>
+    /// -1 stands for "no row clicked yet", because valid grid row indexes start at 0.
+    /// </summary>
+    private int lastRowClicked = -1;
+    private ContextMenu ctxMenu;
+    private string strCheckNumberToMatch = string.Empty;
+    private decimal dAmountToMatch = 0;
+    private string strMerchantIDToMatch;
+    private string strLocationToMatch;
+    private DatabaseInterface sysaNor = new DatabaseInterface();
+    private ReportsData ReportData = new ReportsData();
+    private System.Windows.Forms.Panel pnlHeader;
+    private System.Windows.Forms.Panel pnlGrid;
+    private System.Windows.Forms.Splitter splitter1;
+    private System.Windows.Forms.Label lblCMTrxAmount;
+    private System.Windows.Forms.TextBox txtTotalCM;
+    private System.Windows.Forms.Label lblCMClearedAmount;
+    private System.Windows.Forms.TextBox txtCMCleared;
+    private System.Windows.Forms.GroupBox grpTotals;
+    private System.Windows.Forms.Label lblChkManagement;
+    private System.Windows.Forms.Label lblBankTape;
+    private System.Windows.Forms.Panel pnlTotals;
+    private System.Windows.Forms.GroupBox groupBox1;
+    private System.Windows.Forms.Label lblCMCutOff;
+    private System.Windows.Forms.DateTimePicker dtCMCutOff;
+    private System.Windows.Forms.Label lblBankCutOff;
+    private System.Windows.Forms.DateTimePicker dtBankCutOff;
+    private System.Windows.Forms.TextBox txtSearch;
+    private System.Windows.Forms.Button btnSearch;
+    private System.Windows.Forms.Label lblMarked;
+    private System.Windows.Forms.ComboBox cmbMarked;
+    private System.Windows.Forms.Label lblBankCleared;
+    private System.Windows.Forms.TextBox txtBankCleared;
+    private System.Windows.Forms.Label lblTotalDiff;
+    private System.Windows.Forms.TextBox txtTotalDiff;
+    private System.Windows.Forms.Label label3;
+    private System.Windows.Forms.TextBox txtAverageDiff;
+    private System.Windows.Forms.CheckBox ckDefault;
+    private System.Windows.Forms.ContextMenu cmAction;
+    private System.Windows.Forms.MenuItem miMoveToUnidentified;
+    private System.Windows.Forms.MenuItem miAdj;
+    private System.Windows.Forms.MenuItem miMarkEquall;
+    private System.Windows.Forms.MenuItem miZBA;
+    private System.Windows.Forms.MenuItem miUpdateDepositNumber;
+    /// <summary>
+    /// Required designer variable.
+    /// </summary>
+    private System.ComponentModel.IContainer components;
+    private BankRec.ReconcileDataSet comboDataSet1;
+    private System.Windows.Forms.Label lblCheckOrDeposit;
+    private System.Windows.Forms.ComboBox cmbCheckOrDeposit;
+    private System.Windows.Forms.Button btnShow;
+    private BankRec.ReconcileDataSet reconcileDataSet1;
+    private Splitter splitter2;
+    private Label label4;
+
+    private ErrorProvider errorProvider1;
+
+    private string m_WithinRange = "";
+    private bool m_elimLessThan5;
+    public bool ElimLessThan5
+    {
+        get { return m_elimLessThan5; }
+        set { m_elimLessThan5 = value; }
+    }
+
+    private string m_SearchOptionCaption = "";
+
+    public int SortOption
+    {
+      get { return m_sortOption; }
+      set { m_sortOption = value; }
+    }
+
+    public Infragistics.Win.UltraWinGrid.UltraGrid PrintGrid
+    {
+      // The setter only replaces the field reference. The grid control already placed on the form
+      // stays in the form's Controls collection.
+      get{ return dgChecks;}
+      set{ dgChecks = value;}
+    }
+
+    public string SearchOptionCaption
+    {
+      get{ return m_SearchOptionCaption;}
+      set{ m_SearchOptionCaption = value;}
+    }
+
+    private int m_diffAmnt = 0;
+
+    /// <summary>
+    /// This is an int, so the allowed difference holds whole units only. Fractional amounts cannot
+    /// be stored here.
+    /// </summary>
+    public int DiffAmnt
+    {
+      get{ return m_diffAmnt;}
+      set{ m_diffAmnt = value;}
+    }
+
+	private System.Windows.Forms.ContextMenu cmReports;
+	private System.Windows.Forms.ContextMenu cmTools;
+	private Infragistics.Win.UltraWinGrid.UltraGrid dgChecks;
+
+	private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ultraToolbarsManager1;
+	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _MonthlyBankRec_Toolbars_Dock_Area_Left;
+	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _MonthlyBankRec_Toolbars_Dock_Area_Right;
+	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _MonthlyBankRec_Toolbars_Dock_Area_Top;
+	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _MonthlyBankRec_Toolbars_Dock_Area_Bottom;
+	private System.Windows.Forms.ImageList imageList1;
+	
+	/// <summary>
+	/// This flag is held as the string "0" rather than a bool, so any check against it must compare
+	/// text.
+	/// </summary>
+	private string IsFunlCurr = "0";
+	/// <summary>
+	/// Shared text for every action that is blocked for a checkbook whose currency is not the
+	/// functional currency.
+	/// </summary>
+	private string MsgFunlCurr = "This function is currently disabled for Non-Functional Currency Checkbook IDs.";
+	private System.Windows.Forms.MenuItem menuItem1;
+	private System.Windows.Forms.MenuItem menuItem2;
+	private System.Windows.Forms.MenuItem menuItem3;
+	private System.Windows.Forms.MenuItem menuItem4;
+    private System.Windows.Forms.MenuItem menuItem5;
+    private DateTime m_BankRecDate;
+	private System.Windows.Forms.MenuItem menuItem6;
+    private DateTime m_LastBankRecDate;
+    private ReportDataSet reportDataSet1;
+    private Button btnRefreshGridOptions;
+    private Button btnHelp;
+    private Button btnSplit;
+    private Button btnUndepositedReceipts;
+    private CheckBox chkShowIIDs;
+    private Button btnClearFilters;
+    private DateTimePicker dtStartDate;
+    private Label label1;
+    private Label lblerror;
+    private frmPrint printOptions;
+    /// <summary>
+    /// Day and month are both 01, so parsing this string gives January 1, 1900 under either
+    /// day-first or month-first culture settings.
+    /// </summary>
+    private DateTime NullDate = Convert.ToDateTime("01/01/1900");
+
+    public MonthlyBankRec()
+    {
+      //
+      // Required for Windows Form Designer support
+      //
+      InitializeComponent();
+      // Sets the scroll position to the top row before any data is shown.
+      firstVisibleRowIndex = 0;
+    }
+
+    string m_MonthClosed = "";
+
+    /// <summary>
+    /// Each screen reference below starts as null, so one form instance can be kept per screen
+    /// instead of creating a new one on every open.
+    /// </summary>
+    frmImportBankStatement mfrmImportBankStatement = null;
+    frmBankCodeMaintenance mfrmBankCodeMaintenance = null;
+    frmMonthlySummary mfrmMonthlySummary = null;
+    frmSetup mfrmSetup = null;
+    frmUnidentifiedTrx mfrmUnidentifiedTrx = null;
+}
+}

@@ -1,0 +1,9 @@
+using ProductRegister.Model;
+using System.ComponentModel.DataAnnotations;
+
+namespace ProductRegister.DTO
+{
+    public class ProductModuleDTO:ProductModule
+    {
+    }
+}
