@@ -1,0 +1,6 @@
+namespace ProductRegister.Model
+{
+    public class RegistrationMasterInfo : BaseModel
+    {
+    }
+}
