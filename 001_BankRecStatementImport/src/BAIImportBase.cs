@@ -245,12 +245,8 @@ namespace BankRecStatementImport
                                 strFundsCode = strArray[3];  // 16 type code
                                 nFundsCodeIndex = 3;
                             }
-                            // Receives the date left by the previous record or the 02 header;
-                            // overrides may replace it from fields or the description.
-                            CheckClearedDate = PreProcessBaiRecord16(strArray, CheckClearedDate);
                             // A new 16 closes the one buffered before it. This write uses the
-                            // buffered fields, but CheckClearedDate has already been updated for
-                            // the new line.
+                            // buffered fields, including the buffered record's own date.
                             if (TotalCount > 0) {  // dump the post to work table
                                 // Runs while strArray is the new line and strArrayPrevious is
                                 // still the buffered transaction's line, which is what overrides
@@ -266,6 +262,9 @@ namespace BankRecStatementImport
                                 // per-record date taken from the previous description.
                                 SetBatchClearedDate();
                             }
+                            // Receives the group date (or the date left by the first record);
+                            // overrides may replace it from this line's fields.
+                            CheckClearedDate = PreProcessBaiRecord16(strArray, CheckClearedDate);
                             // Assigned after the save, so hooks during the save see the prior line
                             // and hooks after it see this one.
                             strArrayPrevious = strArray;
@@ -306,6 +305,12 @@ namespace BankRecStatementImport
                             // 123.45.
                             CheckAmount = ConvertAmountToDecimal(Amount, culture);
 
+                            AdditionalInfo = "";
+                            // The description sits at field 6 with no funds fields, 7 for V, and 9
+                            // for S. This call also resets and recomputes the floats.
+                            nDescriptionIndex = 6;
+                            AdjustFieldIndexForFundsCode(ref nDescriptionIndex);
+
                             // When no float breakdown was parsed, the whole amount is treated as
                             // available immediately.
                             if (ZeroDayFloat == 0.00M)
@@ -314,13 +319,6 @@ namespace BankRecStatementImport
                                 OneDayFloat = 0.00M;  // reset these two for next record
                                 TwoDayFloat = 0.00M;
                             }
-
-                            AdditionalInfo = "";
-                            // The description sits at field 6 with no funds fields, 7 for V, and 9
-                            // for S. This call also resets the floats, which is why ZeroDayFloat
-                            // is set above only when still zero.
-                            nDescriptionIndex = 6;
-                            AdjustFieldIndexForFundsCode(ref nDescriptionIndex);
                             if (strArray.Length > nDescriptionIndex)
                             {
                                 // The description is left blank when it just repeats the check

@@ -38,6 +38,8 @@ namespace BankRecStatementImport
                 } else {
                     TransactionDescription += " BANK DOCUMENT NUMBER ";
                 }
+                MerchantID = "";
+                CreditCardType = "";
                 try {
                     // strArrayPrevious is the line of the 16 record being saved; the field after
                     // the check number holds the document number.

@@ -6,11 +6,10 @@ namespace BankRecStatementImport
 {
     public class BaiWahoos : BAIImportBase
     {
-        protected override DateTime PreProcessBaiRecord16(string[] strArray, DateTime CheckClearedDate) {
+        protected override void PreSaveLastMinuteProcessing(SqlConnection cn, SqlTransaction trx) {
 
             // For these type codes the date sits inside the description, 26 characters before the
-            // end, as MMDDYY. The date read here comes from the previous record's description,
-            // because this runs before the buffer is flushed.
+            // end, as MMDDYY. It becomes the date of the record being saved.
             if (BankCode == "165" || BankCode == "455") {
                 int strlen = TransactionDescription.Trim().Length;
 
@@ -26,7 +25,6 @@ namespace BankRecStatementImport
                 } catch (IndexOutOfRangeException) {
                 }
             }
-            return CheckClearedDate;
         }
 
     }

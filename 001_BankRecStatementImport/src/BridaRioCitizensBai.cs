@@ -100,6 +100,20 @@ namespace BankRecStatementImport
                         }
                         else if (this.TransactionType == "16" && (this.bImportAll || (currentAccountNumber == AccountNumber)))
                         {
+                            // A new 16 saves the one buffered before it, with its 88 text.
+                            if (this.TotalCount > 0)
+                            {
+                                this.PreSaveLastMinuteProcessing(cn, trx);
+                                if (this.bImportAll)
+                                {
+                                    this.MerchantID = currentAccountNumber;
+                                }
+                                if ((this.BankCode != "275") && (this.BankCode != "577"))
+                                {
+                                    updatedRecordID = this.ProcessBaiRecord98(cn, trx, CheckBookID, RecordType, BankName, currentAccountNumber, AccountName, reimport, FileName);
+                                }
+                                this.SetBatchClearedDate();
+                            }
                             if (this.strArray.Length >= 4)
                             {
                                 this.strFundsCode = this.strArray[3];
@@ -181,29 +195,16 @@ namespace BankRecStatementImport
                             {
                                 this.TransactionDescription = this.strArray[this.nDescriptionIndex];
                             }
-                            // Subclasses fill Location, MerchantID and card type here. That
-                            // happens before the import-all override, so in import-all mode
-                            // MerchantID always ends up as the account number.
-                            this.PreSaveLastMinuteProcessing(cn, trx);
-                            if (this.bImportAll)
-                            {
-                                this.MerchantID = currentAccountNumber;
-                            }
-                            // Records with type codes 275 and 577 are never inserted. They still
-                            // count toward transactionCount.
-                            if ((this.BankCode != "275") && (this.BankCode != "577"))
-                            {
-                                updatedRecordID = this.bank.BANK_REC_STATEMENT_WORK_DATA_INSERT_SP(cn, trx, CheckBookID, RecordType, BankName, currentAccountNumber, AccountName, this.CheckClearedDate, this.BankCode, this.TransactionDescription, this.CheckAmount, this.CheckNumber, this.CheckNumberUserInput, this.ImportDate, this.AdditionalInfo, this.Location, this.MerchantID, "C", reimport, FileName, this.ZeroDayFloat, this.OneDayFloat, this.TwoDayFloat, "");
-                            }
-                            this.SetBatchClearedDate();
+                            // The record is saved when the next 16 or the 98 arrives. Records with
+                            // type codes 275 and 577 are never inserted. They still count toward
+                            // transactionCount.
                             transactionCount++;
                             this.TotalCount++;
                         }
                         else if ((this.TransactionType == "88") && (this.bImportAll || (currentAccountNumber == AccountNumber)))
                         {
-                            // Continuation records (88) add text to the description of the last 16
-                            // record. Because the 16 was already inserted above, this text reaches
-                            // the database only through the 98 path.
+                            // Continuation records (88) add text to the description of the
+                            // buffered 16 record.
                             if (this.TransactionDescription.Length > 0)
                             {
                                 this.TransactionDescription = this.TransactionDescription + "      " + this.strArray[1];
@@ -215,9 +216,7 @@ namespace BankRecStatementImport
                         }
                         else if (this.TransactionType == "98")
                         {
-                            // TotalCount is set to 1 by each inserted 16, so a group trailer (98)
-                            // normally triggers ProcessBaiRecord98. The override in this class
-                            // writes nothing and returns 0, so updatedRecordID becomes 0 here.
+                            // The group trailer (98) saves the buffered 16 record.
                             if (this.TotalCount > 0)
                             {
                                 this.PreSaveLastMinuteProcessing(cn, trx);
@@ -225,9 +224,11 @@ namespace BankRecStatementImport
                                 {
                                     this.MerchantID = currentAccountNumber;
                                 }
-                                updatedRecordID = this.ProcessBaiRecord98(cn, trx, CheckBookID, RecordType, BankName, currentAccountNumber, AccountName, reimport, FileName);
+                                if ((this.BankCode != "275") && (this.BankCode != "577"))
+                                {
+                                    updatedRecordID = this.ProcessBaiRecord98(cn, trx, CheckBookID, RecordType, BankName, currentAccountNumber, AccountName, reimport, FileName);
+                                }
                                 this.TotalCount = 0;
-                                transactionCount++;
                             }
                         }
                     }
@@ -318,11 +319,11 @@ namespace BankRecStatementImport
         }
 
         /// <summary>
-        /// Group trailers create no rows in this format.
+        /// Saves the buffered 16 record with its continuation text.
         /// </summary>
         protected override int ProcessBaiRecord98(SqlConnection cn, SqlTransaction trx, string CheckBookID, string RecordType, string BankName, string AccountNumber, string AccountName, bool reimport, string fileName)
         {
-            return 0;
+            return this.bank.BANK_REC_STATEMENT_WORK_DATA_INSERT_SP(cn, trx, CheckBookID, RecordType, BankName, AccountNumber, AccountName, this.CheckClearedDate, this.BankCode, this.TransactionDescription, this.CheckAmount, this.CheckNumber, this.CheckNumberUserInput, this.ImportDate, this.AdditionalInfo, this.Location, this.MerchantID, "C", reimport, fileName, this.ZeroDayFloat, this.OneDayFloat, this.TwoDayFloat, "");
         }
     }
 }

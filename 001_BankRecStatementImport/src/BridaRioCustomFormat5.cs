@@ -129,7 +129,7 @@ namespace BankRecStatementImport
                 int nStart = TransactionDescription.IndexOf(" PRIVALIN ");
                 if (nStart >= 0)
                 {
-                    int nEnd = nStart - 1;
+                    int nEnd = nStart;
                     nStart -= 2;
                     while (TransactionDescription.Substring(nStart, 1) != " ")
                     {

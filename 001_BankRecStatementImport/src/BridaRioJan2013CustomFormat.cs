@@ -13,6 +13,7 @@ namespace BankRecStatementImport
             base.PreSaveLastMinuteProcessing(cn, trx);
             this.MerchantID = "";
             this.Location = "";
+            this.CreditCardType = "";
             if ((this.BankCode == "175") || (this.BankCode == "108"))
             {
                 LannoVanCommon.ProcessCheckNumberForBAI175(ref this.CheckNumber, ref this.TransactionDescription, ref this.MerchantID, ref this.CreditCardType, ref this.Location);

@@ -130,9 +130,8 @@ namespace BankRecStatementImport
           }
           strLine = reader.ReadLine();
         }
-        // A file with no data rows is treated as an error. The plain Exception type is not in the
-        // catch list below, so it is rethrown without a rollback.
-        if (nCount == 0) throw new Exception("There were no valid transactions in the file.");
+        // A file with no data rows is treated as an error, rolled back by the catch list below.
+        if (nCount == 0) throw new InvalidCastException("There were no valid transactions in the file.");
       }
       catch (ArgumentNullException)
       {

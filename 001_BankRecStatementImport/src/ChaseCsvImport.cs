@@ -99,8 +99,8 @@ namespace BankRecStatementImport
                     Description = ds.Tables[0].Rows[i]["Description"].ToString().Trim();
                     strType = ds.Tables[0].Rows[i]["Type"].ToString();
                     CheckNumber = "";
-                    // A type not listed here keeps the bank code of the previous row. On the first
-                    // row that code is empty.
+                    // A type not listed here gets an empty bank code.
+                    BankCode = "";
                     switch (strType)
                     {
                         case "CREDIT":

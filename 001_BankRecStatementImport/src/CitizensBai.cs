@@ -171,8 +171,7 @@ namespace BankRecStatementImport
                                 }
 
                                 // Bank codes 105 and 406 are rewritten as 301 and 475 before
-                                // saving. This rewrite happens only on this save path and not on
-                                // the 98 path.
+                                // saving, here and on the 98 path.
                                 if (BankCode == "105") BankCode = "301";
                                 else if (BankCode == "406") BankCode = "475";
                                 
@@ -449,8 +448,7 @@ namespace BankRecStatementImport
         }
 
         /// <summary>
-        /// This override does nothing and returns 0. A work ID of 0 can therefore be returned when
-        /// the last save went through this path.
+        /// Saves the last 16 record of the group the same way the 16 path saves the others.
         /// </summary>
         protected override int ProcessBaiRecord98(
             SqlConnection cn,
@@ -463,7 +461,11 @@ namespace BankRecStatementImport
             bool reimport,
             string fileName)
         {
-            return 0;
+            if (BankCode == "105") BankCode = "301";
+            else if (BankCode == "406") BankCode = "475";
+            return bank.BANK_REC_STATEMENT_WORK_DATA_INSERT_SP(cn, trx, CheckBookID, RecordType, BankName, AccountNumber, AccountName,
+                CheckClearedDate, BankCode, TransactionDescription, CheckAmount, CheckNumber, CheckNumberUserInput, ImportDate,
+                AdditionalInfo, Location, MerchantID, "C", reimport, fileName, ZeroDayFloat, OneDayFloat, TwoDayFloat, "");
         }
     }
 }

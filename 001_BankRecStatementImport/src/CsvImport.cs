@@ -88,8 +88,8 @@ namespace BankRecStatementImport
                     strTransDescription = ds.Tables[0].Rows[row]["Description"].ToString().Trim();
                     type = ds.Tables[0].Rows[row]["Type"].ToString();
                     strDocNumber = "";
-                    // Any other type keeps the code from the previous row, or an empty code on the
-                    // first row.
+                    // Any other type gets an empty code.
+                    strCheckTranCode = "";
                     switch (type)
                     {
                         case "CREDIT":

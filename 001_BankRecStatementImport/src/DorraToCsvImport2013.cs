@@ -114,10 +114,8 @@ namespace BankRecStatementImport
                     strTransDesc = "Location " + strStoreNumber;
                     strTransType = ExcelDataSet.Tables[0].Rows[i]["Transaction Type"].ToString();
                     strTransDesc += " " + strTransType;
-                    // tranCode is never reset, so once a Draft is seen every later row keeps
-                    // "475"; rows before the first Draft stay "".
-                    if (strTransType == "Draft")
-                        tranCode = "475";
+                    // A "Draft" row gets code 475, any other row an empty code.
+                    tranCode = strTransType == "Draft" ? "475" : "";
                     // The check number is taken as is; an empty value is not replaced with "0".
                     strCheckNo = ExcelDataSet.Tables[0].Rows[i]["CheckNumber"].ToString();
                     d1_str = ExcelDataSet.Tables[0].Rows[i]["CheckDate"].ToString();

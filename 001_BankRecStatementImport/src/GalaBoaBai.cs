@@ -27,6 +27,8 @@ namespace BankRecStatementImport
         protected override void PreSaveLastMinuteProcessing(SqlConnection cn, SqlTransaction trx)
         {
             base.PreSaveLastMinuteProcessing(cn, trx);
+            MerchantID = "";
+            CreditCardType = "";
 
             // Runs after the base call, so the base has already set CheckNumber and the
             // description that are changed here.

@@ -299,7 +299,7 @@ namespace BankRecStatementImport
                 
                     // The transaction is passed down because commands on a connection with an open
                     // local transaction must carry that transaction.
-                    InsertData(cn, trx, dsDataSetEB, dsDataSet.Tables[0].Rows[i], FileFormatShortName);
+                    retVal = InsertData(cn, trx, dsDataSetEB, dsDataSet.Tables[0].Rows[i], FileFormatShortName);
                     if (toolStripProgressBar != null)
                     {
                         toolStripProgressBar.Value = i;
@@ -511,7 +511,7 @@ namespace BankRecStatementImport
         /// <param name="trx"></param>
         /// <param name="dsDataSetEB"></param>
         /// <param name="dr"></param>
-        private void InsertData(SqlConnection cn, SqlTransaction trx, DataSet dsDataSetEB, DataRow dr, string FileFormatShortName)
+        private int InsertData(SqlConnection cn, SqlTransaction trx, DataSet dsDataSetEB, DataRow dr, string FileFormatShortName)
         {
             ArrayList ParamArr = new ArrayList();
 
@@ -551,7 +551,7 @@ namespace BankRecStatementImport
                 
                 ParamArr.Add(param);
             }
-            bank.ExecuteNonQueryCommand(cn, trx, "BANK_REC_STATEMENT_WORK_DATA_INSERT_SP", ParamArr);
+            return bank.ExecuteNonQueryCommand(cn, trx, "BANK_REC_STATEMENT_WORK_DATA_INSERT_SP", ParamArr);
         }
 
         /// <summary>

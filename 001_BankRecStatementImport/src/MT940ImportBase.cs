@@ -175,6 +175,41 @@ namespace BankRecStatementImport
                             // Save the import line if there is an additional line
                             if (TotalCount > 0)
                             {
+                                // A check number that parses to zero, such as "000", is normalised to
+                                // "0"; one that cannot be parsed is cleared and then defaulted to "0"
+                                // below.
+                                try
+                                {
+                                    if (Convert.ToDecimal(CheckNumber, culture) == 0)
+                                        CheckNumber = "0";
+                                }
+                                catch (ArgumentException)
+                                {
+                                    bError = true;
+                                }
+                                catch (FormatException)
+                                {
+                                    bError = true;
+                                }
+                                catch (InvalidCastException)
+                                {
+                                    bError = true;
+                                }
+                                catch (OverflowException)
+                                {
+                                    bError = true;
+                                }
+                                finally
+                                {
+                                    if (bError)
+                                    {
+                                        CheckNumber = "";
+                                        bError = false;
+                                    }
+                                }
+
+                                CheckNumber = CheckNumber == "" ? "0" : CheckNumber;
+
                                 PreSaveLastMinuteProcessing(cn, trx);
 
                                 TotalRecordsImported += TotalCount;
@@ -217,55 +252,9 @@ namespace BankRecStatementImport
                             TransactionDescription = "";
                             BankCode = "";
 
-                            // A check number that parses to zero, such as "000", is normalised to
-                            // "0"; one that cannot be parsed is cleared and then defaulted to "0"
-                            // below.
-                            try
-                            {
-                                if (Convert.ToDecimal(CheckNumber, culture) == 0)
-                                    CheckNumber = "0";
-                            }
-                            catch (ArgumentException)
-                            {
-                                bError = true;
-                            }
-                            catch (FormatException)
-                            {
-                                bError = true;
-                            }
-                            catch (InvalidCastException)
-                            {
-                                bError = true;
-                            }
-                            catch (OverflowException)
-                            {
-                                bError = true;
-                            }
-                            finally
-                            {
-                                if (bError)
-                                {
-                                    CheckNumber = "";
-                                    bError = false;
-                                }
-                            }
-
-                            CheckNumber = CheckNumber == "" ? "0" : CheckNumber;
                             CheckNumberUserInput = "";
                             ImportDate = System.DateTime.Now;
                             AdditionalInfo = "";
-                            TotalCount++;
-
-                            // Count the pending record when the next line ends the statement.
-                            string nextLine = nRecord + 1 < inputRecordCount ? fileRecords[nRecord + 1] : "";
-                            if (TotalCount > 0 && nextLine == "-}")
-                            {
-                                PreSaveLastMinuteProcessing(cn, trx);
-
-                                TotalRecordsImported += TotalCount;
-                                TotalCount = 0;
-                                detailRecordCount++;
-                            }
                         }
                     }
 

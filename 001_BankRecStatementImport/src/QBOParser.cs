@@ -213,7 +213,7 @@ namespace BankRecStatementImport
                             if (stringline.Contains("</STMTTRN>"))
                             {
                                 listStatementDetail.Add(statementDetail);
-
+                                newStatement = true;
                             }
                         }
                     }

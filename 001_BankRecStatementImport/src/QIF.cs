@@ -138,6 +138,11 @@ namespace BankRecStatementImport
                                         strAccNum, strAccName, strBankName, strText, BankName);
 
                             InsertCount ++;
+                            // The next record starts with no values of its own yet.
+                            strTransactionIdentification = "";
+                            strNarrative = "";
+                            Amount = 0;
+                            ImportDate = Convert.ToDateTime("01/01/1900");
                             }
                         }
                         strLine = objReader.ReadLine();
@@ -145,7 +150,7 @@ namespace BankRecStatementImport
 
                 //if no record imported raise exception
                 if (InsertCount == 0)
-                    throw new Exception("There were no valid transactions in the file.");
+                    throw new InvalidCastException("There were no valid transactions in the file.");
             }
             catch (ArgumentNullException)
             {

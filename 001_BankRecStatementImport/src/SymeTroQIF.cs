@@ -162,6 +162,11 @@ namespace BankRecStatementImport
                             );
 
                             nTotalRecords++;
+                            // The next record starts with no values of its own yet.
+                            CheckNumber = "";
+                            TransactionDescription = "";
+                            CheckAmount = 0;
+                            CheckClearedDate = Convert.ToDateTime("01/01/1900");
                         }
                     }
 
@@ -174,9 +179,8 @@ namespace BankRecStatementImport
                 if (nTotalRecords == 0)
                 {
 
-                    // A plain Exception is not among the types caught below, so this path throws
-                    // without the rollback in the finally block.
-                    throw new Exception("There were no valid transactions in the file.");
+                    // Thrown as one of the types caught below, so the finally block rolls back.
+                    throw new InvalidCastException("There were no valid transactions in the file.");
                 }
             }
             catch (ArgumentNullException)

@@ -54,6 +54,7 @@ namespace BankRecStatementImport
         protected override void ExtractMerchantID()
         {
             MerchantID = "";
+            CreditCardType = "";
             int start;
             start = TransactionDescription.IndexOf("AMERICAN EXPRESS");
             if (start != -1)
