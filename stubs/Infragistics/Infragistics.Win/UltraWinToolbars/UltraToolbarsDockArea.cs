@@ -65,6 +65,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 Height = size;
             else
                 Width = size;
+            Visible = size > 0;
         }
     }
 }

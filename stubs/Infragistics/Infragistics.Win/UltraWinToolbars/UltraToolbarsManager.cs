@@ -237,7 +237,10 @@ namespace Infragistics.Win.UltraWinToolbars
                     textBox.Text = textBoxTool.Text;
                 textBox.ReadOnly = textBoxTool.Locked;
                 if (tool.InstanceProps.Width > 0)
+                {
+                    textBox.AutoSize = false;
                     textBox.Width = tool.InstanceProps.Width;
+                }
             }
             else if (comboBoxTool != null)
             {
@@ -253,7 +256,10 @@ namespace Infragistics.Win.UltraWinToolbars
                 }
                 comboBox.SelectedIndex = comboBoxTool.SelectedIndex;
                 if (tool.InstanceProps.Width > 0)
+                {
+                    comboBox.AutoSize = false;
                     comboBox.Width = tool.InstanceProps.Width;
+                }
             }
             else
             {
