@@ -166,13 +166,13 @@ namespace BankRec
             if (Amount < 0)
                 Amount = Amount * -1;
             BRBankTransTypeHeader.TRXAMNT = Amount;
-            if (IsColumnExist("USERID", row))
+            if (IsColumnExist("USER", row))
             {
-                BRBankTransTypeHeader.USERID = row.Field<string>("USERID");
+                BRBankTransTypeHeader.USERID = row.Field<string>("USER");
             }
-            if (IsColumnExist("DistRef", row))
+            if (IsColumnExist("CRDTDISTREF", row))
             {
-                BRBankTransTypeHeader.DistRef = row.Field<string>("DistRef");
+                BRBankTransTypeHeader.DistRef = row.Field<string>("CRDTDISTREF");
             }
             if (IsColumnExist("BATCHNUMB", row))
             {
