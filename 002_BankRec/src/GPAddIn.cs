@@ -40,7 +40,7 @@ namespace BankRec
         private static Boolean _shownotice;
         private static Boolean _trialonly;
         private static string _appVersion;
-        private const string APPNAME = "BankRec";
+        internal const string APPNAME = "BankRec";
         private const short DYNAMICS = 0;
         
         #endregion

@@ -17,7 +17,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Microsoft.Win32;
 using Microsoft.Dynamics.GP.eConnect;
 using Microsoft.Dexterity.Applications;
-using ProductRegistration;
+using ProductRegister;
 using Microsoft.Dexterity.Bridge;
 
 namespace BankRec

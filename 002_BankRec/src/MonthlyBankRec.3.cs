@@ -10,7 +10,7 @@ using System.Data.SqlTypes;
 using System.Security;
 using System.Resources;
 using System.Globalization;
-using ProductRegistration;
+using ProductRegister;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;

@@ -56,52 +56,12 @@ namespace BankRec
     private string strLocationToMatch;
     private DatabaseInterface sysaNor = new DatabaseInterface();
     private ReportsData ReportData = new ReportsData();
-    private System.Windows.Forms.Panel pnlHeader;
-    private System.Windows.Forms.Panel pnlGrid;
-    private System.Windows.Forms.Splitter splitter1;
-    private System.Windows.Forms.Label lblCMTrxAmount;
-    private System.Windows.Forms.TextBox txtTotalCM;
-    private System.Windows.Forms.Label lblCMClearedAmount;
-    private System.Windows.Forms.TextBox txtCMCleared;
     private System.Windows.Forms.GroupBox grpTotals;
-    private System.Windows.Forms.Label lblChkManagement;
-    private System.Windows.Forms.Label lblBankTape;
-    private System.Windows.Forms.Panel pnlTotals;
-    private System.Windows.Forms.GroupBox groupBox1;
-    private System.Windows.Forms.Label lblCMCutOff;
-    private System.Windows.Forms.DateTimePicker dtCMCutOff;
-    private System.Windows.Forms.Label lblBankCutOff;
-    private System.Windows.Forms.DateTimePicker dtBankCutOff;
-    private System.Windows.Forms.TextBox txtSearch;
-    private System.Windows.Forms.Button btnSearch;
-    private System.Windows.Forms.Label lblMarked;
-    private System.Windows.Forms.ComboBox cmbMarked;
-    private System.Windows.Forms.Label lblBankCleared;
-    private System.Windows.Forms.TextBox txtBankCleared;
-    private System.Windows.Forms.Label lblTotalDiff;
-    private System.Windows.Forms.TextBox txtTotalDiff;
-    private System.Windows.Forms.Label label3;
-    private System.Windows.Forms.TextBox txtAverageDiff;
-    private System.Windows.Forms.CheckBox ckDefault;
-    private System.Windows.Forms.ContextMenu cmAction;
-    private System.Windows.Forms.MenuItem miMoveToUnidentified;
-    private System.Windows.Forms.MenuItem miAdj;
-    private System.Windows.Forms.MenuItem miMarkEquall;
-    private System.Windows.Forms.MenuItem miZBA;
-    private System.Windows.Forms.MenuItem miUpdateDepositNumber;
     /// <summary>
     /// Required designer variable.
     /// </summary>
     private System.ComponentModel.IContainer components;
-    private BankRec.ReconcileDataSet comboDataSet1;
-    private System.Windows.Forms.Label lblCheckOrDeposit;
-    private System.Windows.Forms.ComboBox cmbCheckOrDeposit;
-    private System.Windows.Forms.Button btnShow;
-    private BankRec.ReconcileDataSet reconcileDataSet1;
-    private Splitter splitter2;
-    private Label label4;
 
-    private ErrorProvider errorProvider1;
 
     private string m_WithinRange = "";
     private bool m_elimLessThan5;
@@ -145,16 +105,7 @@ namespace BankRec
       set{ m_diffAmnt = value;}
     }
 
-	private System.Windows.Forms.ContextMenu cmReports;
-	private System.Windows.Forms.ContextMenu cmTools;
-	private Infragistics.Win.UltraWinGrid.UltraGrid dgChecks;
 
-	private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ultraToolbarsManager1;
-	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _MonthlyBankRec_Toolbars_Dock_Area_Left;
-	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _MonthlyBankRec_Toolbars_Dock_Area_Right;
-	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _MonthlyBankRec_Toolbars_Dock_Area_Top;
-	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _MonthlyBankRec_Toolbars_Dock_Area_Bottom;
-	private System.Windows.Forms.ImageList imageList1;
 	
 	/// <summary>
 	/// This flag is held as the string "0" rather than a bool, so any check against it must compare
@@ -166,24 +117,8 @@ namespace BankRec
 	/// functional currency.
 	/// </summary>
 	private string MsgFunlCurr = "This function is currently disabled for Non-Functional Currency Checkbook IDs.";
-	private System.Windows.Forms.MenuItem menuItem1;
-	private System.Windows.Forms.MenuItem menuItem2;
-	private System.Windows.Forms.MenuItem menuItem3;
-	private System.Windows.Forms.MenuItem menuItem4;
-    private System.Windows.Forms.MenuItem menuItem5;
     private DateTime m_BankRecDate;
-	private System.Windows.Forms.MenuItem menuItem6;
     private DateTime m_LastBankRecDate;
-    private ReportDataSet reportDataSet1;
-    private Button btnRefreshGridOptions;
-    private Button btnHelp;
-    private Button btnSplit;
-    private Button btnUndepositedReceipts;
-    private CheckBox chkShowIIDs;
-    private Button btnClearFilters;
-    private DateTimePicker dtStartDate;
-    private Label label1;
-    private Label lblerror;
     private frmPrint printOptions;
     /// <summary>
     /// Day and month are both 01, so parsing this string gives January 1, 1900 under either

@@ -6,7 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Globalization;
-using BankRec.BankRecStatementImport;
+using BankRecStatementImport;
 using System.Collections.Generic;
 
 namespace BankRec
@@ -836,7 +836,7 @@ namespace BankRec
 
             if (Import == null)
             {
-                Import = new BankRec.BankRecStatementImport.BankRecStatementImport(DatabaseInterface.GetGPCompanyConnection(), GPAddIn.SiteName);
+                Import = new BankRecStatementImport.BankRecStatementImport(DatabaseInterface.GetGPCompanyConnection(), GPAddIn.SiteName);
             }
 
 			try
@@ -988,7 +988,7 @@ namespace BankRec
                 // again only if it was never set.
                 if (Import == null)
                 {
-                    Import = new BankRec.BankRecStatementImport.BankRecStatementImport(DatabaseInterface.GetGPCompanyConnection(), GPAddIn.SiteName);
+                    Import = new BankRecStatementImport.BankRecStatementImport(DatabaseInterface.GetGPCompanyConnection(), GPAddIn.SiteName);
                 }
                 Import.ProcessAMEXManualPayment(importFileFormat, DatabaseInterface.GetGPCompanyConnection(), checkbookID);
                 if (bError)
@@ -1212,7 +1212,7 @@ namespace BankRec
 
             if (Import == null)
             {
-                Import = new BankRec.BankRecStatementImport.BankRecStatementImport(DatabaseInterface.GetGPCompanyConnection(), GPAddIn.SiteName);
+                Import = new BankRecStatementImport.BankRecStatementImport(DatabaseInterface.GetGPCompanyConnection(), GPAddIn.SiteName);
             }
 
 			try
@@ -1370,7 +1370,7 @@ namespace BankRec
             {
                 if (Import == null)
                 {
-                    Import = new BankRec.BankRecStatementImport.BankRecStatementImport(DatabaseInterface.GetGPCompanyConnection(), GPAddIn.SiteName);
+                    Import = new BankRecStatementImport.BankRecStatementImport(DatabaseInterface.GetGPCompanyConnection(), GPAddIn.SiteName);
                 }
                 Import.ProcessAMEXManualPayment(importFileFormat, DatabaseInterface.GetGPCompanyConnection(), checkbookID);
                 if (bError)
@@ -1530,7 +1530,7 @@ namespace BankRec
 
 			try
 			{
-				Import = new BankRec.BankRecStatementImport.BankRecStatementImport (DatabaseInterface.GetGPCompanyConnection(), GPAddIn.SiteName);
+				Import = new BankRecStatementImport.BankRecStatementImport (DatabaseInterface.GetGPCompanyConnection(), GPAddIn.SiteName);
 				comboDataSet1.Clear();
 				data.PopulateCheckBooks (comboDataSet1);
 				// The checkbook that is current in the add-in is preselected. Setting the value

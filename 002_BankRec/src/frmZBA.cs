@@ -68,7 +68,7 @@ namespace BankRec
                         m_CMDate,
                         m_User,
                         chkInterCompany.Checked,
-                        processAutomatedBankTapeTransaction: true,
+                        true,
                         ref ds);
 
                     if (isDataRetrieved)
@@ -163,7 +163,7 @@ namespace BankRec
             m_CMDate, //cash management cutoff date
             m_User,
             chkInterCompany.Checked,
-            processAutomatedBankTapeTransaction: true,
+            true,
             reconcileDataSet1))
             {
                 //error have already been reported, don't do anything.
