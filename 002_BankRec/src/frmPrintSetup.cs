@@ -9,6 +9,7 @@ namespace BankRec
 	using System.Reflection;
 	using System.Drawing.Printing;
 	using Infragistics.Win.UltraWinGrid;
+	using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 	public class frmPrintSetup : System.Windows.Forms.Form
 	{
