@@ -529,10 +529,9 @@ namespace BankRec
                 sqlDataAdapterBANK_REC_TRANS_CODES_MASTER_LIST.SelectCommand.Connection = conn;
                 sqlDataAdapterBANK_REC_TRANS_CODES_MASTER_LIST.SelectCommand.CommandTimeout = GetPreviewCheckSDepositTimeout();
 
-                // The explicit table name targets the BANK_REC_TRANS_CODES_MASTER_LIST_SELECT
-                // table. BANK_REC_TRANS_CODES_MASTER_LIST below fills the adapter's default table
-                // instead.
-                sqlDataAdapterBANK_REC_TRANS_CODES_MASTER_LIST.Fill(dsDataset, "BANK_REC_TRANS_CODES_MASTER_LIST_SELECT");
+                // Fills the mapped BANK_REC_TRANS_CODES_MASTER_LIST table, the one that
+                // BANK_REC_TRANS_CODES_MASTER_LIST_UPDATE writes back.
+                sqlDataAdapterBANK_REC_TRANS_CODES_MASTER_LIST.Fill(dsDataset);
             }
             catch (SqlException sqlException)
             {

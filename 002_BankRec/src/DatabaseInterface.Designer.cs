@@ -596,7 +596,8 @@ namespace BankRec {
                                     new global::System.Data.Common.DataColumnMapping("FIRST_LINE_IS_HEADER", "FIRST_LINE_IS_HEADER"),
                                     new global::System.Data.Common.DataColumnMapping("IsActive", "IsActive"),
                                     new global::System.Data.Common.DataColumnMapping("SITENAME", "SITENAME"),
-                                    new global::System.Data.Common.DataColumnMapping("ISFILEMAPPED", "ISFILEMAPPED")})});
+                                    new global::System.Data.Common.DataColumnMapping("ISFILEMAPPED", "ISFILEMAPPED"),
+                                    new global::System.Data.Common.DataColumnMapping("FileType", "FileType")})});
             this.sqlDataAdapterBANK_REC_IMPORT_FILE_DEF_SELECT.UpdateCommand = this.sqlUpdateCommand2;
             // 
             // sqlDeleteCommand2
