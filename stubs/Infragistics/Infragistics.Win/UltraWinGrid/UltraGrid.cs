@@ -16,9 +16,10 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly Label caption;
         private readonly Selected selected = new Selected();
         private List<UltraGridRow> shownRows = new List<UltraGridRow>();
-        private List<UltraGridBand> shownBands = new List<UltraGridBand>();
+        private List<UltraGridColumn> slotTemplates = new List<UltraGridColumn>();
         private string columnSignature;
-        private readonly Dictionary<int, List<KeyValuePair<string, object>>> slotItems = new Dictionary<int, List<KeyValuePair<string, object>>>();
+        private readonly ComboBox dropDown;
+        private UltraGridCell dropDownCell;
         private bool rebuilding;
         private bool displayPending;
         private UltraGridRow activeRow;
@@ -44,6 +45,11 @@ namespace Infragistics.Win.UltraWinGrid
                 BackgroundColor = SystemColors.Window,
             };
             view.RowTemplate.Height = 20;
+            dropDown = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Visible = false };
+            dropDown.SelectionChangeCommitted += DropDownCommitted;
+            dropDown.DropDownClosed += (s, e) => BeginInvoke((MethodInvoker)HideDropDown);
+            dropDown.Leave += (s, e) => HideDropDown();
+            view.Controls.Add(dropDown);
             Controls.Add(view);
             Controls.Add(caption);
 
@@ -303,41 +309,58 @@ namespace Infragistics.Win.UltraWinGrid
             rebuilding = true;
             try
             {
+                List<UltraGridRow> rowsNow = ShownRows(false);
+                UltraGridBand root = RootBand;
+                List<UltraGridBand> bandsNow = rowsNow.Select(r => r.Band).Distinct().ToList();
+                if (root != null && !bandsNow.Contains(root))
+                    bandsNow.Insert(0, root);
+                int slots = bandsNow.Count == 0 ? 0 : bandsNow.Max(b => SlotColumns(b).Count);
+                // Each view column takes its look from the first band (in display order) that has a column there.
+                List<UltraGridColumn> rootColumns = Enumerable.Range(0, slots)
+                    .Select(i => bandsNow.Select(b => SlotColumns(b)).Where(c => c.Count > i).Select(c => c[i]).First()).ToList();
+                string signature = string.Join("|", Enumerable.Range(0, slots).Select(i => SlotSignature(i < rootColumns.Count ? rootColumns[i] : null)));
+                for (int i = 0; i < slots && i < rootColumns.Count && i < view.ColumnCount; i++)
+                    view.Columns[i].HeaderCell.SortGlyphDirection = rootColumns[i].SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending
+                        : rootColumns[i].SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
+                if (signature == columnSignature && rowsNow.SequenceEqual(shownRows) && view.RowCount == rowsNow.Count)
+                {
+                    view.Invalidate();
+                    return;
+                }
+
                 if (view.IsCurrentCellInEditMode)
                     view.EndEdit();
-                shownRows = ShownRows(false);
-                shownBands = shownRows.Select(r => r.Band).Distinct().ToList();
-                UltraGridBand root = RootBand;
-                if (root != null && !shownBands.Contains(root))
-                    shownBands.Insert(0, root);
-
-                List<UltraGridColumn> rootColumns = root == null ? new List<UltraGridColumn>() : SlotColumns(root);
-                int slots = shownBands.Count == 0 ? 0 : shownBands.Max(b => SlotColumns(b).Count);
-                string signature = string.Join("|", Enumerable.Range(0, slots).Select(i => SlotSignature(i < rootColumns.Count ? rootColumns[i] : null)));
+                int first = view.FirstDisplayedScrollingRowIndex;
+                UltraGridRow firstRow = first >= 0 && first < shownRows.Count ? shownRows[first] : null;
+                shownRows = rowsNow;
+                slotTemplates = rootColumns;
+                HideDropDown();
                 view.CurrentCell = null;
                 view.RowCount = 0;
-                slotItems.Clear();
                 if (signature != columnSignature)
                 {
                     columnSignature = signature;
                     view.Columns.Clear();
                     for (int i = 0; i < slots; i++)
                         view.Columns.Add(MakeViewColumn(i < rootColumns.Count ? rootColumns[i] : null));
-                }
-                for (int i = 0; i < slots && i < rootColumns.Count; i++)
-                {
-                    DataGridViewComboBoxColumn combo = view.Columns[i] as DataGridViewComboBoxColumn;
-                    if (combo != null)
-                        FillCombo(combo, i, rootColumns[i]);
-                    view.Columns[i].HeaderCell.SortGlyphDirection = rootColumns[i].SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending
-                        : rootColumns[i].SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
+                    for (int i = 0; i < slots && i < rootColumns.Count; i++)
+                        view.Columns[i].HeaderCell.SortGlyphDirection = rootColumns[i].SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending
+                            : rootColumns[i].SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
                 }
                 view.RowCount = shownRows.Count;
                 for (int r = 0; r < shownRows.Count; r++)
                     if (selected.Rows.List.Contains(shownRows[r]))
                         view.Rows[r].Selected = true;
+                int firstIndex = firstRow == null ? -1 : shownRows.IndexOf(firstRow);
+                if (firstIndex >= 0)
+                    view.FirstDisplayedScrollingRowIndex = firstIndex;
                 ShowCurrent();
                 view.Invalidate();
+            }
+            catch (InvalidOperationException)
+            {
+                // The view refuses a change while it is painting or editing; the next refresh catches up.
+                columnSignature = null;
             }
             finally
             {
@@ -360,8 +383,6 @@ namespace Infragistics.Win.UltraWinGrid
                 viewColumn = new DataGridViewCheckBoxColumn { ThreeState = false };
             else if (style == ColumnStyle.Button)
                 viewColumn = new DataGridViewButtonColumn();
-            else if (column != null && (style == ColumnStyle.DropDownList || style == ColumnStyle.DropDown || column.ValueSource != null) && column.ValueSource != null)
-                viewColumn = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, DisplayStyleForCurrentCellOnly = true, ValueMember = "Value", DisplayMember = "Key", FlatStyle = FlatStyle.Flat };
             else
                 viewColumn = new DataGridViewTextBoxColumn();
             viewColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -370,37 +391,13 @@ namespace Infragistics.Win.UltraWinGrid
                 viewColumn.Name = column.Key;
                 viewColumn.HeaderText = column.Header.Caption;
                 viewColumn.Width = Math.Max(column.Width, 5);
-                viewColumn.ReadOnly = column.CellActivation != Activation.AllowEdit || !column.Band.UpdateAllowed;
+                viewColumn.ReadOnly = column.CellActivation != Activation.AllowEdit || !column.Band.UpdateAllowed || column.ValueSource != null;
                 if (column.CellAppearance.TextHAlign == HAlign.Right)
                     viewColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 else if (column.CellAppearance.TextHAlign == HAlign.Center)
                     viewColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             }
             return viewColumn;
-        }
-
-        /// <summary>A combo column's items: the drop-down's items, plus any value the rows hold that the list lacks.</summary>
-        private void FillCombo(DataGridViewComboBoxColumn combo, int slot, UltraGridColumn column)
-        {
-            List<KeyValuePair<string, object>> items = new List<KeyValuePair<string, object>>();
-            HashSet<string> seen = new HashSet<string>();
-            foreach (KeyValuePair<object, string> item in column.ValueSource.Items())
-            {
-                string value = Convert.ToString(item.Key).Trim();
-                if (seen.Add(value))
-                    items.Add(new KeyValuePair<string, object>(item.Value ?? value, value));
-            }
-            foreach (UltraGridRow row in shownRows.Where(r => r.Band == column.Band))
-            {
-                string value = Convert.ToString(row.Cells.Get(column).Value).Trim();
-                if (seen.Add(value))
-                    items.Add(new KeyValuePair<string, object>(value, value));
-            }
-            slotItems[slot] = items;
-            combo.DataSource = null;
-            combo.DataSource = items;
-            combo.ValueMember = "Value";
-            combo.DisplayMember = "Key";
         }
 
         // ---- virtual mode ----
@@ -414,8 +411,6 @@ namespace Infragistics.Win.UltraWinGrid
             DataGridViewColumn viewColumn = view.Columns[e.ColumnIndex];
             if (viewColumn is DataGridViewCheckBoxColumn)
                 e.Value = ToBool(value);
-            else if (viewColumn is DataGridViewComboBoxColumn)
-                e.Value = Convert.ToString(value).Trim();
             else if (viewColumn is DataGridViewButtonColumn)
                 e.Value = cell.Text;
             else
@@ -429,17 +424,7 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             object value = e.Value;
             DataGridViewColumn viewColumn = view.Columns[e.ColumnIndex];
-            List<KeyValuePair<string, object>> items;
-            if (viewColumn is DataGridViewComboBoxColumn && slotItems.TryGetValue(e.ColumnIndex, out items))
-            {
-                foreach (KeyValuePair<object, string> item in cell.Column.ValueSource.Items())
-                    if (Convert.ToString(item.Key).Trim() == Convert.ToString(value))
-                    {
-                        value = item.Key;
-                        break;
-                    }
-            }
-            else if (viewColumn is DataGridViewCheckBoxColumn && cell.Column.DataType == typeof(string))
+            if (viewColumn is DataGridViewCheckBoxColumn && cell.Column.DataType == typeof(string))
                 value = ToBool(value) ? "True" : "False";
             SetCellValue(cell, ConvertTo(value, cell.Column.DataType));
         }
@@ -508,7 +493,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell == null)
                 return;
             DataGridViewColumn viewColumn = view.Columns[e.ColumnIndex];
-            if (viewColumn is DataGridViewTextBoxColumn && !(e.Value is string))
+            if (viewColumn is DataGridViewTextBoxColumn && (!(e.Value is string) || cell.Column.ValueSource != null))
             {
                 e.Value = cell.Column.FormatValue(cell.StoredValue);
                 e.FormattingApplied = true;
@@ -547,17 +532,74 @@ namespace Infragistics.Win.UltraWinGrid
                 style.Font = new Font(style.Font ?? view.Font, appearance.FontData.Style);
         }
 
-        /// <summary>Edit-button cells get a small button at their right edge.</summary>
+        /// <summary>Edit-button cells get a small button at their right edge, drop-down cells an arrow.</summary>
         private void ViewCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
-            if (cell == null || cell.Column.Style != ColumnStyle.EditButton)
+            bool list = cell != null && cell.Column.ValueSource != null;
+            if (cell == null || cell.Column.Style != ColumnStyle.EditButton && !list)
                 return;
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
             Rectangle button = new Rectangle(e.CellBounds.Right - 18, e.CellBounds.Top + 2, 16, e.CellBounds.Height - 5);
-            ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
-            TextRenderer.DrawText(e.Graphics, "...", view.Font, button, SystemColors.ControlText);
+            if (list)
+                ControlPaint.DrawComboButton(e.Graphics, button, ButtonState.Flat);
+            else
+            {
+                ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+                TextRenderer.DrawText(e.Graphics, "...", view.Font, button, SystemColors.ControlText);
+            }
             e.Handled = true;
+        }
+
+        // ---- drop-down cells: the list of a value source shown over the cell ----
+
+        private class ListItem
+        {
+            public object Value;
+            public string Text;
+            public override string ToString() { return Text; }
+        }
+
+        private void ShowDropDown(UltraGridCell cell, int rowIndex, int columnIndex)
+        {
+            if (cell.Activation != Activation.AllowEdit || !cell.Band.UpdateAllowed)
+                return;
+            dropDownCell = cell;
+            dropDown.Items.Clear();
+            string current = Convert.ToString(cell.StoredValue).Trim();
+            foreach (KeyValuePair<object, string> item in cell.Column.ValueSource.Items())
+            {
+                int index = dropDown.Items.Add(new ListItem { Value = item.Key, Text = item.Value });
+                if (Convert.ToString(item.Key).Trim() == current)
+                    dropDown.SelectedIndex = index;
+            }
+            dropDown.Bounds = view.GetCellDisplayRectangle(columnIndex, rowIndex, false);
+            dropDown.Visible = true;
+            dropDown.Focus();
+            dropDown.DroppedDown = true;
+        }
+
+        private void DropDownCommitted(object sender, EventArgs e)
+        {
+            UltraGridCell cell = dropDownCell;
+            ListItem item = dropDown.SelectedItem as ListItem;
+            if (cell == null || item == null)
+                return;
+            CellEventHandler change = CellChange;
+            if (change != null)
+                change(this, new CellEventArgs(cell));
+            SetCellValue(cell, item.Value);
+            HideDropDown();
+        }
+
+        private void HideDropDown()
+        {
+            dropDownCell = null;
+            if (dropDown.Visible)
+            {
+                dropDown.Visible = false;
+                view.Invalidate();
+            }
         }
 
         private void ViewCellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
@@ -585,7 +627,9 @@ namespace Infragistics.Win.UltraWinGrid
         private void ViewEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             UnhookEditingControl();
-            editingControl = e.Control;
+            editingControl = e.Control ?? view.EditingControl;
+            if (editingControl == null || view.CurrentCell == null)
+                return;
             editingControl.TextChanged += EditingTextChanged;
             ComboBox combo = editingControl as ComboBox;
             if (combo != null)
@@ -759,6 +803,11 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null)
                 return;
+            if (cell.Column.ValueSource != null)
+            {
+                ShowDropDown(cell, e.RowIndex, e.ColumnIndex);
+                return;
+            }
             bool isButton = cell.Column.Style == ColumnStyle.Button;
             if (cell.Column.Style == ColumnStyle.EditButton)
             {
@@ -781,6 +830,16 @@ namespace Infragistics.Win.UltraWinGrid
         private void ViewKeyDown(object sender, KeyEventArgs e)
         {
             OnKeyDown(e);
+            if ((e.KeyCode == Keys.F4 || e.KeyCode == Keys.Down && e.Alt) && view.CurrentCell != null)
+            {
+                UltraGridCell cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+                if (cell != null && cell.Column.ValueSource != null)
+                {
+                    ShowDropDown(cell, view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+                    e.Handled = true;
+                    return;
+                }
+            }
             if (e.KeyCode == Keys.Delete && !view.IsCurrentCellInEditMode && selected.Rows.Count > 0)
             {
                 DeleteSelectedRows();
@@ -823,13 +882,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void ViewColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            UltraGridBand band = RootBand;
-            if (band == null)
+            if (e.ColumnIndex < 0 || e.ColumnIndex >= slotTemplates.Count)
                 return;
-            List<UltraGridColumn> columns = SlotColumns(band);
-            if (e.ColumnIndex < 0 || e.ColumnIndex >= columns.Count)
-                return;
-            UltraGridColumn column = columns[e.ColumnIndex];
+            UltraGridColumn column = slotTemplates[e.ColumnIndex];
+            UltraGridBand band = column.Band;
             if (e.Button == MouseButtons.Right && band.FilteringAllowed(column))
             {
                 ShowFilterMenu(band, column, e.ColumnIndex);
@@ -872,10 +928,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void ViewColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
-            if (rebuilding || RootBand == null)
+            if (rebuilding)
                 return;
-            List<UltraGridColumn> columns = SlotColumns(RootBand);
-            UltraGridColumn column = e.Column.Index < columns.Count ? columns[e.Column.Index] : null;
+            UltraGridColumn column = e.Column.Index < slotTemplates.Count ? slotTemplates[e.Column.Index] : null;
             if (column != null)
             {
                 rebuilding = true;

@@ -27,24 +27,24 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
             {
                 const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
                 xml.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
-                xml.WriteStartElement("Workbook", ss);
+                xml.WriteStartElement("", "Workbook", ss);
                 xml.WriteAttributeString("xmlns", "ss", null, ss);
 
-                xml.WriteStartElement("Styles", ss);
-                WriteStyle(xml, ss, "header", w => { w.WriteStartElement("Font", ss); w.WriteAttributeString("Bold", ss, "1"); w.WriteEndElement(); });
-                WriteStyle(xml, ss, "date", w => { w.WriteStartElement("NumberFormat", ss); w.WriteAttributeString("Format", ss, "Short Date"); w.WriteEndElement(); });
+                xml.WriteStartElement("", "Styles", ss);
+                WriteStyle(xml, ss, "header", w => { w.WriteStartElement("", "Font", ss); w.WriteAttributeString("ss", "Bold", ss, "1"); w.WriteEndElement(); });
+                WriteStyle(xml, ss, "date", w => { w.WriteStartElement("", "NumberFormat", ss); w.WriteAttributeString("ss", "Format", ss, "Short Date"); w.WriteEndElement(); });
                 xml.WriteEndElement();
 
                 UltraGridBand root = grid.DisplayLayout.Bands.Count > 0 ? grid.DisplayLayout.Bands[0] : null;
-                xml.WriteStartElement("Worksheet", ss);
-                xml.WriteAttributeString("Name", ss, SheetName(root == null ? null : root.Key));
-                xml.WriteStartElement("Table", ss);
+                xml.WriteStartElement("", "Worksheet", ss);
+                xml.WriteAttributeString("ss", "Name", ss, SheetName(root == null ? null : root.Key));
+                xml.WriteStartElement("", "Table", ss);
                 if (root != null)
                 {
                     foreach (UltraGridColumn column in root.DisplayColumns)
                     {
-                        xml.WriteStartElement("Column", ss);
-                        xml.WriteAttributeString("Width", ss, (Math.Max(column.Width, 20) * 0.75).ToString(CultureInfo.InvariantCulture));
+                        xml.WriteStartElement("", "Column", ss);
+                        xml.WriteAttributeString("ss", "Width", ss, (Math.Max(column.Width, 20) * 0.75).ToString(CultureInfo.InvariantCulture));
                         xml.WriteEndElement();
                     }
                     UltraGridBand headerBand = null;
@@ -79,21 +79,21 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 
         private static void WriteStyle(XmlWriter xml, string ss, string id, Action<XmlWriter> body)
         {
-            xml.WriteStartElement("Style", ss);
-            xml.WriteAttributeString("ID", ss, id);
+            xml.WriteStartElement("", "Style", ss);
+            xml.WriteAttributeString("ss", "ID", ss, id);
             body(xml);
             xml.WriteEndElement();
         }
 
         private static void WriteRow(XmlWriter xml, string ss, int indent, IEnumerable<object> values, string style)
         {
-            xml.WriteStartElement("Row", ss);
+            xml.WriteStartElement("", "Row", ss);
             bool first = true;
             foreach (object value in values)
             {
-                xml.WriteStartElement("Cell", ss);
+                xml.WriteStartElement("", "Cell", ss);
                 if (first && indent > 0)
-                    xml.WriteAttributeString("Index", ss, (indent + 1).ToString(CultureInfo.InvariantCulture));
+                    xml.WriteAttributeString("ss", "Index", ss, (indent + 1).ToString(CultureInfo.InvariantCulture));
                 first = false;
                 string type = "String";
                 string text = value == null ? string.Empty : Convert.ToString(value, CultureInfo.InvariantCulture);
@@ -112,11 +112,11 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
                 else if (value is decimal || value is double || value is float || value is int || value is long || value is short || value is byte)
                     type = "Number";
                 if (cellStyle != null)
-                    xml.WriteAttributeString("StyleID", ss, cellStyle);
+                    xml.WriteAttributeString("ss", "StyleID", ss, cellStyle);
                 if (value != null)
                 {
-                    xml.WriteStartElement("Data", ss);
-                    xml.WriteAttributeString("Type", ss, type);
+                    xml.WriteStartElement("", "Data", ss);
+                    xml.WriteAttributeString("ss", "Type", ss, type);
                     xml.WriteString(text);
                     xml.WriteEndElement();
                 }
