@@ -15,7 +15,7 @@ namespace BankRec.Tests
             Directory.CreateDirectory(dir);
             string dll = Path.Combine(dir, "InstallClass.dll");
             File.Copy(typeof(InstallClass.ReadmeInstaller).Assembly.Location, dll);
-            var psi = new ProcessStartInfo("mono", "/usr/lib/mono/4.5/installutil.exe \"" + dll + "\"")
+            var psi = new ProcessStartInfo("mono", "/usr/lib/mono/4.5/installutil.exe InstallClass.dll")
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = dir
             };
@@ -24,7 +24,7 @@ namespace BankRec.Tests
                 string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
                 p.WaitForExit();
                 Assert.True(p.ExitCode == 0, output);
-                Assert.Contains("ReadmeInstaller", output);
+                Assert.Contains("OnCommitted", output);
             }
         }
     }
