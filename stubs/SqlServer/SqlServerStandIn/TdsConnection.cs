@@ -75,15 +75,25 @@ namespace SqlServerStandIn
                         if (session.InTransaction == false) transactionId = 0;
                         w.Byte(0xE3); w.UShort(3); w.Byte(18); w.Byte(0); w.Byte(0);
                     }
-                    switch (type)
+                    try
                     {
-                        case 0x12: PreLogin(w); break;
-                        case 0x10: Login(message, w); break;
-                        case 0x01: Batch(Encoding.Unicode.GetString(message, Headers(message), message.Length - Headers(message)), w); break;
-                        case 0x03: Rpc(message, w); break;
-                        case 0x0E: TransactionRequest(message, w); break;
-                        case 0x06: Done(w, 0xFD, 0x20, 0, 0); break;
-                        default: Error(w, 50000, "Unsupported TDS message type " + type + "."); Done(w, 0xFD, 0x02, 0, 0); break;
+                        switch (type)
+                        {
+                            case 0x12: PreLogin(w); break;
+                            case 0x10: Login(message, w); break;
+                            case 0x01: Batch(Encoding.Unicode.GetString(message, Headers(message), message.Length - Headers(message)), w); break;
+                            case 0x03: Rpc(message, w); break;
+                            case 0x0E: TransactionRequest(message, w); break;
+                            case 0x06: Done(w, 0xFD, 0x20, 0, 0); break;
+                            default: throw new SqlServerError(50000, "Unsupported TDS message type " + type + ".");
+                        }
+                    }
+                    catch (Exception e) when (!(e is IOException || e is SocketException || e is ObjectDisposedException))
+                    {
+                        // A request the stand-in cannot read is answered with an error, not a dropped connection.
+                        w = new TdsWriter();
+                        Error(w, e is SqlServerError ? ((SqlServerError)e).Number : 50000, e.Message);
+                        Done(w, 0xFD, 0x02, 0, 0);
                     }
                     var payload = w.ToArray();
                     if (payload.Length > 0) Send(payload);
@@ -357,6 +367,10 @@ namespace SqlServerStandIn
                 case 0x28: break;
                 case 0x29: case 0x2A: case 0x2B: t.Scale = m[pos++]; break;
                 case 0xA5: case 0xAD: t.Length = BitConverter.ToUInt16(m, pos); pos += 2; break;
+                case 0x22: case 0x23: case 0x63:
+                    t.Length = BitConverter.ToInt32(m, pos); pos += 4;
+                    if (t.Type != 0x22) { t.Collation = new byte[5]; Buffer.BlockCopy(m, pos, t.Collation, 0, 5); pos += 5; }
+                    break;
                 case 0xA7: case 0xAF: case 0xE7: case 0xEF:
                     t.Length = BitConverter.ToUInt16(m, pos); pos += 2;
                     t.Collation = new byte[5]; Buffer.BlockCopy(m, pos, t.Collation, 0, 5); pos += 5;
@@ -378,6 +392,12 @@ namespace SqlServerStandIn
                 for (int chunk; (chunk = BitConverter.ToInt32(m, pos)) != 0;) { pos += 4; all.Write(m, pos, chunk); pos += chunk; }
                 pos += 4;
                 data = all.ToArray();
+            }
+            else if (t.Type == 0x22 || t.Type == 0x23 || t.Type == 0x63)
+            {
+                int n = BitConverter.ToInt32(m, pos); pos += 4;
+                if (n == -1) return DBNull.Value;
+                data = Slice(m, ref pos, n);
             }
             else if (t.Type >= 0x80)
             {
@@ -418,9 +438,9 @@ namespace SqlServerStandIn
                         for (int i = data.Length - 4; i >= 0; i--) units = (units << 8) | data[i];
                         return Date(data, data.Length - 3).AddTicks(units * (long)Math.Pow(10, 7 - t.Scale));
                     }
-                case 0xE7: case 0xEF: return Encoding.Unicode.GetString(data);
-                case 0xA7: case 0xAF: return Ansi.GetString(data);
-                case 0xA5: case 0xAD: return data;
+                case 0xE7: case 0xEF: case 0x63: return Encoding.Unicode.GetString(data);
+                case 0xA7: case 0xAF: case 0x23: return Ansi.GetString(data);
+                case 0xA5: case 0xAD: case 0x22: return data;
                 default: throw new SqlServerError(8016, "The stand-in does not read TDS type 0x" + t.Type.ToString("X2") + ".");
             }
         }
