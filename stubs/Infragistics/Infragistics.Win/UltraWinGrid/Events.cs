@@ -22,67 +22,40 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeCellUpdateEventArgs : CancelEventArgs
     {
-        public BeforeCellUpdateEventArgs(UltraGridCell cell, object newValue)
-        {
-            Cell = cell;
-            NewValue = newValue;
-        }
-
+        public BeforeCellUpdateEventArgs(UltraGridCell cell) { Cell = cell; }
         public UltraGridCell Cell { get; private set; }
-        public object NewValue { get; private set; }
     }
 
     public delegate void BeforeCellUpdateEventHandler(object sender, BeforeCellUpdateEventArgs e);
 
     public class InitializeRowEventArgs : EventArgs
     {
-        public InitializeRowEventArgs(UltraGridRow row, bool reInitialize)
-        {
-            Row = row;
-            ReInitialize = reInitialize;
-        }
-
+        public InitializeRowEventArgs(UltraGridRow row) { Row = row; }
         public UltraGridRow Row { get; private set; }
-        public bool ReInitialize { get; private set; }
     }
 
     public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
 
     public class InitializeLayoutEventArgs : EventArgs
     {
-        public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; }
-        public UltraGridLayout Layout { get; private set; }
     }
 
     public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
 
     public class AfterSelectChangeEventArgs : EventArgs
     {
-        public AfterSelectChangeEventArgs(Type type) { Type = type; }
-        /// <summary>The kind of object whose selection changed (rows or cells).</summary>
-        public Type Type { get; private set; }
     }
 
     public delegate void AfterSelectChangeEventHandler(object sender, AfterSelectChangeEventArgs e);
 
     public class BeforeRowsDeletedEventArgs : CancelEventArgs
     {
-        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg)
-        {
-            Rows = rows;
-            DisplayPromptMsg = displayPromptMsg;
-        }
-
-        public UltraGridRow[] Rows { get; private set; }
-        public bool DisplayPromptMsg { get; set; }
     }
 
     public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
 
     public class AfterRowFilterChangedEventArgs : EventArgs
     {
-        public AfterRowFilterChangedEventArgs(UltraGridColumn column) { Column = column; }
-        public UltraGridColumn Column { get; private set; }
     }
 
     public delegate void AfterRowFilterChangedEventHandler(object sender, AfterRowFilterChangedEventArgs e);

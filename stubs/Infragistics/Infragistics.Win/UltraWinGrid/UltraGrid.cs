@@ -63,6 +63,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.EditingControlShowing += ViewEditingControlShowing;
             view.CurrentCellDirtyStateChanged += ViewCurrentCellDirtyStateChanged;
             view.CellClick += ViewCellClick;
+            view.CellContentClick += (s, e) => CommitCheckBox();
             view.CellDoubleClick += ViewCellDoubleClick;
             view.CellEnter += ViewCellEnter;
             view.CellLeave += ViewCellLeave;
@@ -78,7 +79,12 @@ namespace Infragistics.Win.UltraWinGrid
             view.MouseDown += (s, e) => OnMouseDown(Translate(e));
             view.MouseUp += (s, e) => OnMouseUp(Translate(e));
             view.MouseWheel += (s, e) => OnMouseWheel(Translate(e));
-            view.KeyUp += (s, e) => OnKeyUp(e);
+            view.KeyUp += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Space)
+                    CommitCheckBox();
+                OnKeyUp(e);
+            };
         }
 
         public event CellEventHandler AfterCellUpdate;
@@ -188,7 +194,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         public override void Refresh()
         {
-            RebuildDisplay();
+            if (IsHandleCreated)
+                RebuildDisplay();
             base.Refresh();
         }
 
@@ -266,7 +273,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 AfterRowFilterChangedEventHandler handler = AfterRowFilterChanged;
                 if (handler != null)
-                    handler(this, new AfterRowFilterChangedEventArgs(column));
+                    handler(this, new AfterRowFilterChangedEventArgs());
             }
         }
 
@@ -347,6 +354,7 @@ namespace Infragistics.Win.UltraWinGrid
                         view.Columns[i].HeaderCell.SortGlyphDirection = rootColumns[i].SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending
                             : rootColumns[i].SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
                 }
+                view.AutoSizeColumnsMode = DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 view.RowCount = shownRows.Count;
                 for (int r = 0; r < shownRows.Count; r++)
                     if (selected.Rows.List.Contains(shownRows[r]))
@@ -391,7 +399,8 @@ namespace Infragistics.Win.UltraWinGrid
                 viewColumn.Name = column.Key;
                 viewColumn.HeaderText = column.Header.Caption;
                 viewColumn.Width = Math.Max(column.Width, 5);
-                viewColumn.ReadOnly = column.CellActivation != Activation.AllowEdit || !column.Band.UpdateAllowed || column.ValueSource != null;
+                viewColumn.ReadOnly = column.CellActivation != Activation.AllowEdit || !column.Band.UpdateAllowed || column.ValueSource != null
+                    || column.DataColumn != null && column.DataColumn.ReadOnly;
                 if (column.CellAppearance.TextHAlign == HAlign.Right)
                     viewColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 else if (column.CellAppearance.TextHAlign == HAlign.Center)
@@ -426,7 +435,14 @@ namespace Infragistics.Win.UltraWinGrid
             DataGridViewColumn viewColumn = view.Columns[e.ColumnIndex];
             if (viewColumn is DataGridViewCheckBoxColumn && cell.Column.DataType == typeof(string))
                 value = ToBool(value) ? "True" : "False";
-            SetCellValue(cell, ConvertTo(value, cell.Column.DataType));
+            try
+            {
+                SetCellValue(cell, ConvertTo(value, cell.Column.DataType));
+            }
+            catch (Exception ex) when (ex is ArgumentException || ex is DataException || ex is InvalidCastException || ex is FormatException)
+            {
+                MessageBox.Show(FindForm(), ex.Message, "Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private static bool ToBool(object value)
@@ -471,7 +487,7 @@ namespace Infragistics.Win.UltraWinGrid
             BeforeCellUpdateEventHandler before = BeforeCellUpdate;
             if (before != null)
             {
-                BeforeCellUpdateEventArgs args = new BeforeCellUpdateEventArgs(cell, value);
+                BeforeCellUpdateEventArgs args = new BeforeCellUpdateEventArgs(cell);
                 before(this, args);
                 if (args.Cancel)
                 {
@@ -536,6 +552,13 @@ namespace Infragistics.Win.UltraWinGrid
         private void ViewCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                // A row of a band with fewer columns than the view leaves the rest blank.
+                e.PaintBackground(e.ClipBounds, false);
+                e.Handled = true;
+                return;
+            }
             bool list = cell != null && cell.Column.ValueSource != null;
             if (cell == null || cell.Column.Style != ColumnStyle.EditButton && !list)
                 return;
@@ -668,6 +691,19 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>A toggled check box is written at once (some runtimes report no dirty state for it).</summary>
+        private void CommitCheckBox()
+        {
+            if (!(view.CurrentCell is DataGridViewCheckBoxCell) || !view.IsCurrentCellInEditMode)
+                return;
+            UltraGridCell cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+            if (cell == null || ToBool(view.CurrentCell.EditedFormattedValue) == ToBool(cell.StoredValue))
+                return;
+            RaiseCellChange();
+            view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            view.EndEdit();
+        }
+
         private void RaiseCellChange()
         {
             if (view.CurrentCell == null)
@@ -795,7 +831,7 @@ namespace Infragistics.Win.UltraWinGrid
             selected.Rows.Set(rows);
             AfterSelectChangeEventHandler handler = AfterSelectChange;
             if (handler != null)
-                handler(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+                handler(this, new AfterSelectChangeEventArgs());
         }
 
         private void ViewCellClick(object sender, DataGridViewCellEventArgs e)
@@ -854,14 +890,14 @@ namespace Infragistics.Win.UltraWinGrid
             if (rows.Length == 0 || !rows[0].Band.DeleteAllowed)
                 return false;
             BeforeRowsDeletedEventHandler handler = BeforeRowsDeleted;
-            BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs(rows, true);
+            BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs();
             if (handler != null)
             {
                 handler(this, args);
                 if (args.Cancel)
                     return false;
             }
-            if (args.DisplayPromptMsg && MessageBox.Show(FindForm(),
+            if (MessageBox.Show(FindForm(),
                     "You have selected " + rows.Length + " row(s) for deletion.\nChoose Yes to delete the row(s) or No to exit.",
                     "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return false;

@@ -23,7 +23,7 @@ namespace Infragistics.Win.UltraWinGrid
             columnFilters = new ColumnFiltersCollection(this);
         }
 
-        public string Key { get; internal set; }
+        internal string Key { get; set; }
         public int Index { get; internal set; }
         internal int ParentIndex { get; set; }
         internal UltraGridLayout Layout { get; set; }
@@ -250,7 +250,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class SortedColumnsCollection : IEnumerable<UltraGridColumn>
+    public class SortedColumnsCollection
     {
         private readonly List<UltraGridColumn> columns = new List<UltraGridColumn>();
 
@@ -269,8 +269,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal void Remove(UltraGridColumn column) { columns.Remove(column); }
         internal void Clear() { columns.Clear(); }
 
-        public IEnumerator<UltraGridColumn> GetEnumerator() { return columns.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return columns.GetEnumerator(); }
+        internal List<UltraGridColumn> ToList() { return columns.ToList(); }
     }
 
     /// <summary>The row filters of a band: a column's filter keeps rows whose cell text equals the chosen text.</summary>

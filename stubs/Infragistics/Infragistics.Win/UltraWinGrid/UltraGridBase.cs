@@ -138,7 +138,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (rootView != null)
             {
                 rootView.ListChanged += RootListChanged;
-                foreach (UltraGridBand band in layout.Bands)
+                foreach (UltraGridBand band in layout.Bands.ToList())
                     if (band.ParentBand != null && band.Table != null && !hookedTables.Contains(band.Table))
                     {
                         band.Table.RowChanged += ChildTableChanged;
@@ -150,7 +150,7 @@ namespace Infragistics.Win.UltraWinGrid
 
             InitializeLayoutEventHandler handler = InitializeLayout;
             if (handler != null)
-                handler(this, new InitializeLayoutEventArgs(layout));
+                handler(this, new InitializeLayoutEventArgs());
 
             rowsDirty = true;
             EnsureRows();
@@ -183,7 +183,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (table != null)
                 AddChildBands(root, ordered);
 
-            List<UltraGridBand> previous = layout.Bands.Cast<UltraGridBand>().ToList();
+            List<UltraGridBand> previous = layout.Bands.ToList().ToList();
             layout.Bands.Clear();
             foreach (UltraGridBand band in ordered)
                 layout.AddBand(band);
@@ -227,7 +227,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (ordered.Any(b => b.Relation == relation))
                     continue;
                 UltraGridBand band = designerBands.FirstOrDefault(b => b.ParentIndex >= 0 && string.Equals(b.Key, relation.RelationName, StringComparison.OrdinalIgnoreCase) && !ordered.Contains(b))
-                    ?? layout.Bands.Cast<UltraGridBand>().FirstOrDefault(b => b.Relation == relation || (b != parent && b.ParentBand != null && b.Key == relation.RelationName && !ordered.Contains(b)))
+                    ?? layout.Bands.ToList().FirstOrDefault(b => b.Relation == relation || (b != parent && b.ParentBand != null && b.Key == relation.RelationName && !ordered.Contains(b)))
                     ?? new UltraGridBand(relation.RelationName, parent.Index);
                 band.ParentBand = parent;
                 band.Relation = relation;
@@ -246,7 +246,7 @@ namespace Infragistics.Win.UltraWinGrid
             else if (band.ParentIndex < 0 && layout.Bands.Count > 1)
             {
                 // Before binding, the designer's root band replaces any band made earlier.
-                List<UltraGridBand> keep = layout.Bands.Cast<UltraGridBand>().Where(b => designerBands.Contains(b)).ToList();
+                List<UltraGridBand> keep = layout.Bands.ToList().Where(b => designerBands.Contains(b)).ToList();
                 layout.Bands.Clear();
                 foreach (UltraGridBand b in keep)
                     layout.AddBand(b);
@@ -261,7 +261,7 @@ namespace Infragistics.Win.UltraWinGrid
                 Dictionary<DataRow, UltraGridRow> cache = CacheOf(RootBand);
                 if (cache.TryGetValue(rootView[e.NewIndex].Row, out row))
                 {
-                    FireInitializeRow(row, true);
+                    FireInitializeRow(row);
                     OnRowsChanged();
                     return;
                 }
@@ -331,7 +331,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             rows.Set(list);
             foreach (UltraGridRow row in fresh)
-                FireInitializeRow(row, false);
+                FireInitializeRow(row);
             OnRowsRebuilt();
         }
 
@@ -356,21 +356,20 @@ namespace Infragistics.Win.UltraWinGrid
             for (int i = 0; i < list.Count; i++)
                 list[i].Index = i;
             foreach (UltraGridRow row in fresh)
-                FireInitializeRow(row, false);
+                FireInitializeRow(row);
             return list;
         }
 
-        internal void FireInitializeRow(UltraGridRow row, bool reInitialize)
+        internal void FireInitializeRow(UltraGridRow row)
         {
             if (initializing.Contains(row))
                 return;
             initializing.Add(row);
             try
             {
-                row.Initialized = true;
                 InitializeRowEventHandler handler = InitializeRow;
                 if (handler != null)
-                    handler(this, new InitializeRowEventArgs(row, reInitialize));
+                    handler(this, new InitializeRowEventArgs(row));
             }
             finally
             {

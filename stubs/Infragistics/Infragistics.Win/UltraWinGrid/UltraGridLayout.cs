@@ -83,7 +83,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class BandsCollection : IEnumerable
+    public class BandsCollection
     {
         private readonly List<UltraGridBand> bands = new List<UltraGridBand>();
 
@@ -123,9 +123,9 @@ namespace Infragistics.Win.UltraWinGrid
             bands.Clear();
         }
 
-        public IEnumerator GetEnumerator()
+        internal List<UltraGridBand> ToList()
         {
-            return bands.GetEnumerator();
+            return bands.ToList();
         }
     }
 

@@ -26,7 +26,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal DataRow DataRow { get; private set; }
         internal UltraGridRow ParentRow { get; private set; }
         internal bool Expanded { get; set; }
-        internal bool Initialized { get; set; }
         internal readonly Dictionary<UltraGridColumn, object> UnboundValues = new Dictionary<UltraGridColumn, object>();
 
         internal UltraGridBase Grid
@@ -197,7 +196,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (row.Band.Layout == null)
                 return;
-            foreach (UltraGridBand band in row.Band.Layout.Bands)
+            foreach (UltraGridBand band in row.Band.Layout.Bands.ToList())
                 if (band.ParentBand == row.Band)
                     childBands.Add(new UltraGridChildBand(row, band));
         }
@@ -364,7 +363,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class SelectedRowsCollection : IEnumerable
+    public class SelectedRowsCollection
     {
         private List<UltraGridRow> rows = new List<UltraGridRow>();
 
@@ -386,11 +385,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal List<UltraGridRow> List
         {
             get { return rows; }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return rows.ToList().GetEnumerator();
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Infragistics.Win
         }
     }
 
-    public class ValueListItemsCollection : IEnumerable
+    public class ValueListItemsCollection
     {
         private readonly List<ValueListItem> items = new List<ValueListItem>();
 
@@ -54,16 +54,6 @@ namespace Infragistics.Win
             ValueListItem item = new ValueListItem(dataValue, displayText);
             items.Add(item);
             return item;
-        }
-
-        public void Clear()
-        {
-            items.Clear();
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return items.GetEnumerator();
         }
     }
 }
