@@ -140,7 +140,7 @@ namespace BankRec
                 importedCheckbooks.Sort();
 
                 //Second, if the user wants it, auto-confirm all deposits based on description mappings and the import cutoff date
-                if (bProcessUnmappedDepositDescriptions)
+                if (bProcessUngroupedDeposits)
                 {
                     // The checkbook that owns the folder is always handled first, then every other
                     // checkbook found in its files. The main checkbook can also appear in
