@@ -154,10 +154,16 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 UltraGridBase source = editorComponent as UltraGridBase;
                 if (source == null && !string.IsNullOrEmpty(ValueListKey) && Band != null && Band.Grid != null)
-                    source = Band.Grid.FindSibling(ValueListKey);
+                {
+                    if (valueListSource == null || valueListSource.IsDisposed)
+                        valueListSource = Band.Grid.FindSibling(ValueListKey);
+                    source = valueListSource;
+                }
                 return source;
             }
         }
+
+        private UltraGridBase valueListSource;
 
         /// <summary>Text of a value as the cells show it: through the drop-down's items, then the format.</summary>
         internal string FormatValue(object value)
