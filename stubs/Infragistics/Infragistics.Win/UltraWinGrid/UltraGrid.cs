@@ -64,7 +64,6 @@ namespace Infragistics.Win.UltraWinGrid
             view.CurrentCellDirtyStateChanged += ViewCurrentCellDirtyStateChanged;
             view.CellClick += ViewCellClick;
             view.CellContentClick += (s, e) => CommitCheckBox();
-            view.CellDoubleClick += ViewCellDoubleClick;
             view.CellEnter += ViewCellEnter;
             view.CellLeave += ViewCellLeave;
             view.SelectionChanged += ViewSelectionChanged;
@@ -259,11 +258,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
             selected.Rows.Set(selected.Rows.List.Where(r => r.ParentRow != null || all.Contains(r)));
             ScheduleDisplay();
-        }
-
-        internal override void OnSortChanged(UltraGridBand band)
-        {
-            base.OnSortChanged(band);
         }
 
         internal override void OnFilterChanged(UltraGridBand band, UltraGridColumn column)
@@ -857,10 +851,6 @@ namespace Infragistics.Win.UltraWinGrid
                 if (handler != null)
                     handler(this, new CellEventArgs(cell));
             }
-        }
-
-        private void ViewCellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
         }
 
         private void ViewKeyDown(object sender, KeyEventArgs e)
