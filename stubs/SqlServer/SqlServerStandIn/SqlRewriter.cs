@@ -123,8 +123,6 @@ namespace SqlServerStandIn
             throw new SqlServerError(102, "Incorrect syntax near '('.");
         }
 
-        static List<Tok> Parse(string sql) { return Tokenize(sql); }
-
         /// <summary>
         /// Rewrites one statement for SQLite. <paramref name="database"/> answers DB_NAME();
         /// <paramref name="columnsOf"/> gives a table's column names (null when there is no such table),
@@ -192,9 +190,9 @@ namespace SqlServerStandIn
                         throw new SqlServerError(4121, "Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo." + t[i].Text + "\", or the name is ambiguous.");
                     int comma = DepthOneComma(t, open, close);
                     var arg = t.GetRange(open + 1, (comma > 0 ? comma : close) - open - 1);
-                    var sub = Parse("(SELECT [" + columns[columns.Count - 1] + "] FROM [" + t[i].Text + "] WHERE [" + columns[0] + "] = (");
+                    var sub = Tokenize("(SELECT [" + columns[columns.Count - 1] + "] FROM [" + t[i].Text + "] WHERE [" + columns[0] + "] = (");
                     sub.AddRange(arg);
-                    sub.AddRange(Parse(") LIMIT 1)"));
+                    sub.AddRange(Tokenize(") LIMIT 1)"));
                     t.RemoveRange(i, close - i + 1);
                     t.InsertRange(i, sub);
                 }
@@ -252,9 +250,9 @@ namespace SqlServerStandIn
             var result = new List<Tok>();
             if (lower.Contains("date") || lower.Contains("time")) { result.Add(new Tok('p', "(")); result.AddRange(expr); result.Add(new Tok('p', ")")); return result; }
             if (lower == "sysname") type = "nvarchar(128)";
-            result.AddRange(Parse("CAST("));
+            result.AddRange(Tokenize("CAST("));
             result.AddRange(expr);
-            result.AddRange(Parse(" AS " + type + ")"));
+            result.AddRange(Tokenize(" AS " + type + ")"));
             return result;
         }
 

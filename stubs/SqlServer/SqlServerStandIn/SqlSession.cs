@@ -155,7 +155,7 @@ namespace SqlServerStandIn
             if (sig[0].Is("set")) return result;
             if (sig[0].Is("exec") || sig[0].Is("execute"))
             {
-                result.Rows = CallProcedure(sig[1].Name == "dbo" && sig.Count > 3 ? sig[3].Name : sig[1].Name, ExecArguments(sig, parameters));
+                result.Rows = CallProcedure(IsDbo(sig) ? sig[3].Name : sig[1].Name, ExecArguments(sig, parameters));
                 return result;
             }
             var c = Connection(Database);
@@ -189,11 +189,13 @@ namespace SqlServerStandIn
             return parameters.FirstOrDefault(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
         }
 
+        static bool IsDbo(List<Tok> sig) { return sig.Count > 3 && sig[2].Text == "." && sig[1].Name.Equals("dbo", StringComparison.OrdinalIgnoreCase); }
+
         /// <summary>The arguments of EXEC name @a = @b, @c = 'text', 5, ...</summary>
         List<Parameter> ExecArguments(List<Tok> sig, List<Parameter> parameters)
         {
             var args = new List<Parameter>();
-            int i = sig[1].Name == "dbo" ? 4 : 2;
+            int i = IsDbo(sig) ? 4 : 2;
             while (i < sig.Count)
             {
                 var p = new Parameter { Name = "" };
