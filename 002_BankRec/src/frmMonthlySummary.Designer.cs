@@ -1163,12 +1163,12 @@ namespace BankRec
 		private void frmMonthlySummary_Load(object sender, System.EventArgs e)
 		{
             InitializeColor();
+            DateTime dtFirst = DateFirst;
+            DateTime dtLast = DateLast;
             comboDataSet1.Clear();
             data.PopulateCheckBooks(comboDataSet1);
             if (CheckBookId != null)
             {
-                DateTime dtFirst = DateFirst;
-                DateTime dtLast = DateLast;
                 cmbCheckBook.SelectedValue = CheckBookId;
                 DateFirst = dtFirst;
                 DateLast = dtLast;

@@ -24,6 +24,7 @@ namespace BankRec.Tests
         public readonly List<string> Boxes = new List<string>();
         readonly Timer watcher = new Timer { Interval = 100 };
         readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+        readonly List<Form> before = Application.OpenForms.Cast<Form>().ToList();
 
         public GpCompany(string db, string script)
         {
@@ -95,7 +96,7 @@ namespace BankRec.Tests
         public void Dispose()
         {
             watcher.Stop();
-            foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Dispose();
+            foreach (Form open in Application.OpenForms.Cast<Form>().Except(before).ToList()) open.Dispose();
             GPAddIn.CloseConnection();
             Sql.Dispose();
             Directory.Delete(Folder, true);
