@@ -830,6 +830,68 @@ namespace BankRec {
                         new global::System.Data.SqlClient.SqlParameter("@MOVE_TO_PNI", global::System.Data.SqlDbType.VarChar, 1, "MOVE_TO_PNI"),
                         new global::System.Data.SqlClient.SqlParameter("@ORIGINAL_BANK_CODE", global::System.Data.SqlDbType.VarChar, 10, global::System.Data.ParameterDirection.Input, false, 0, 0, "BANK_CODE", global::System.Data.DataRowVersion.Original, null)});
             // 
+            // sqlDataAdapterBANK_REC_DOCUMENT_UPDATE_EXCLUSION_LIST
+            // 
+            this.sqlDataAdapterBANK_REC_DOCUMENT_UPDATE_EXCLUSION_LIST.DeleteCommand = this.sqlDeleteExclusionCommand3;
+            this.sqlDataAdapterBANK_REC_DOCUMENT_UPDATE_EXCLUSION_LIST.InsertCommand = this.sqlInsertExclusionCommand3;
+            this.sqlDataAdapterBANK_REC_DOCUMENT_UPDATE_EXCLUSION_LIST.SelectCommand = this.sqlSelectExclusionCommand3;
+            this.sqlDataAdapterBANK_REC_DOCUMENT_UPDATE_EXCLUSION_LIST.TableMappings.AddRange(new global::System.Data.Common.DataTableMapping[] {
+                        new global::System.Data.Common.DataTableMapping("Table", "BANK_REC_DOCUMENT_UPDATE_EXCLUSION_SP", new global::System.Data.Common.DataColumnMapping[] {
+                                    new global::System.Data.Common.DataColumnMapping("ROWID", "ROWID"),
+                                    new global::System.Data.Common.DataColumnMapping("CHECKBOOKID", "CHECKBOOKID"),
+                                    new global::System.Data.Common.DataColumnMapping("STARTING_DOC_NUMBER", "STARTING_DOC_NUMBER"),
+                                    new global::System.Data.Common.DataColumnMapping("ENDING_DOC_NUMBER", "ENDING_DOC_NUMBER"),
+                                    new global::System.Data.Common.DataColumnMapping("MONEY_IN", "MONEY_IN"),
+                                    new global::System.Data.Common.DataColumnMapping("MONEY_OUT", "MONEY_OUT"),
+                                    new global::System.Data.Common.DataColumnMapping("TRANSACTIONTYPE", "TRANSACTIONTYPE")})});
+            this.sqlDataAdapterBANK_REC_DOCUMENT_UPDATE_EXCLUSION_LIST.UpdateCommand = this.sqlUpdateExclusionCommand3;
+            // 
+            // sqlDeleteExclusionCommand3
+            // 
+            this.sqlDeleteExclusionCommand3.CommandText = "[BANK_REC_DOCUMENT_UPDATE_EXCLUSION_DELETE]";
+            this.sqlDeleteExclusionCommand3.CommandType = global::System.Data.CommandType.StoredProcedure;
+            this.sqlDeleteExclusionCommand3.Connection = this.oleDbBankRecConnection;
+            this.sqlDeleteExclusionCommand3.Parameters.AddRange(new global::System.Data.SqlClient.SqlParameter[] {
+                        new global::System.Data.SqlClient.SqlParameter("@RETURN_VALUE", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.ReturnValue, false, 0, 0, "", global::System.Data.DataRowVersion.Current, null),
+                        new global::System.Data.SqlClient.SqlParameter("@ROWID", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, false, 0, 0, "ROWID", global::System.Data.DataRowVersion.Original, null)});
+            // 
+            // sqlInsertExclusionCommand3
+            // 
+            this.sqlInsertExclusionCommand3.CommandText = "[BANK_REC_DOCUMENT_UPDATE_EXCLUSION_INSERT]";
+            this.sqlInsertExclusionCommand3.CommandType = global::System.Data.CommandType.StoredProcedure;
+            this.sqlInsertExclusionCommand3.Connection = this.oleDbBankRecConnection;
+            this.sqlInsertExclusionCommand3.Parameters.AddRange(new global::System.Data.SqlClient.SqlParameter[] {
+                        new global::System.Data.SqlClient.SqlParameter("@RETURN_VALUE", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.ReturnValue, false, 0, 0, "", global::System.Data.DataRowVersion.Current, null),
+                        new global::System.Data.SqlClient.SqlParameter("@CHECKBOOKID", global::System.Data.SqlDbType.NVarChar, 64, "CHECKBOOKID"),
+                        new global::System.Data.SqlClient.SqlParameter("@STARTING_DOC_NUMBER", global::System.Data.SqlDbType.NVarChar, 50, "STARTING_DOC_NUMBER"),
+                        new global::System.Data.SqlClient.SqlParameter("@ENDING_DOC_NUMBER", global::System.Data.SqlDbType.NVarChar, 50, "ENDING_DOC_NUMBER"),
+                        new global::System.Data.SqlClient.SqlParameter("@MONEY_IN", global::System.Data.SqlDbType.Bit, 1, "MONEY_IN"),
+                        new global::System.Data.SqlClient.SqlParameter("@MONEY_OUT", global::System.Data.SqlDbType.Bit, 1, "MONEY_OUT"),
+                        new global::System.Data.SqlClient.SqlParameter("@TRANSACTIONTYPE", global::System.Data.SqlDbType.Int, 4, "TRANSACTIONTYPE")});
+            // 
+            // sqlSelectExclusionCommand3
+            // 
+            this.sqlSelectExclusionCommand3.CommandText = "[BANK_REC_DOCUMENT_UPDATE_EXCLUSION_SELECT]";
+            this.sqlSelectExclusionCommand3.CommandType = global::System.Data.CommandType.StoredProcedure;
+            this.sqlSelectExclusionCommand3.Connection = this.oleDbBankRecConnection;
+            this.sqlSelectExclusionCommand3.Parameters.AddRange(new global::System.Data.SqlClient.SqlParameter[] {
+                        new global::System.Data.SqlClient.SqlParameter("@RETURN_VALUE", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.ReturnValue, false, 0, 0, "", global::System.Data.DataRowVersion.Current, null)});
+            // 
+            // sqlUpdateExclusionCommand3
+            // 
+            this.sqlUpdateExclusionCommand3.CommandText = "[BANK_REC_DOCUMENT_UPDATE_EXCLUSION_UPDATE]";
+            this.sqlUpdateExclusionCommand3.CommandType = global::System.Data.CommandType.StoredProcedure;
+            this.sqlUpdateExclusionCommand3.Connection = this.oleDbBankRecConnection;
+            this.sqlUpdateExclusionCommand3.Parameters.AddRange(new global::System.Data.SqlClient.SqlParameter[] {
+                        new global::System.Data.SqlClient.SqlParameter("@RETURN_VALUE", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.ReturnValue, false, 0, 0, "", global::System.Data.DataRowVersion.Current, null),
+                        new global::System.Data.SqlClient.SqlParameter("@ROWID", global::System.Data.SqlDbType.Int, 4, "ROWID"),
+                        new global::System.Data.SqlClient.SqlParameter("@CHECKBOOKID", global::System.Data.SqlDbType.NVarChar, 64, "CHECKBOOKID"),
+                        new global::System.Data.SqlClient.SqlParameter("@STARTING_DOC_NUMBER", global::System.Data.SqlDbType.NVarChar, 50, "STARTING_DOC_NUMBER"),
+                        new global::System.Data.SqlClient.SqlParameter("@ENDING_DOC_NUMBER", global::System.Data.SqlDbType.NVarChar, 50, "ENDING_DOC_NUMBER"),
+                        new global::System.Data.SqlClient.SqlParameter("@MONEY_IN", global::System.Data.SqlDbType.Bit, 1, "MONEY_IN"),
+                        new global::System.Data.SqlClient.SqlParameter("@MONEY_OUT", global::System.Data.SqlDbType.Bit, 1, "MONEY_OUT"),
+                        new global::System.Data.SqlClient.SqlParameter("@TRANSACTIONTYPE", global::System.Data.SqlDbType.Int, 4, "TRANSACTIONTYPE")});
+            // 
             // sqlCommandBANK_REC_FILE_WO_BANK_CODE_TRANSFER_TO_WORK
             // 
             this.sqlCommandBANK_REC_FILE_WO_BANK_CODE_TRANSFER_TO_WORK.CommandText = "[BANK_REC_FILE_WO_BANK_CODE_TRANSFER_TO_WORK]";
