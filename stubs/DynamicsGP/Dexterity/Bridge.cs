@@ -101,7 +101,7 @@ namespace Microsoft.Dexterity.Bridge
             if (Window == null || Window.IsDisposed)
             {
                 var form = new Form { Text = title, Width = 420, Height = 360, AutoScroll = true };
-                var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true, AutoScroll = true };
+                var table = new TableLayoutPanel { Dock = DockStyle.Top, ColumnCount = 2, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
                 foreach (var window in GetType().GetProperties().Where(p => typeof(WindowBase).IsAssignableFrom(p.PropertyType)))
                     foreach (var field in ((WindowBase)window.GetValue(this)).Fields)
                         field.Value.Attach(table, field.Key);
