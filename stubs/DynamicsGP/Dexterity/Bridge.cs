@@ -85,7 +85,7 @@ namespace Microsoft.Dexterity.Bridge
 
         public event EventHandler CloseAfterOriginal;
 
-        /// <summary>The plain window while it is open (null before the first Open).</summary>
+        /// <summary>The plain window of the last Open (null before the first).</summary>
         public Form Window { get; private set; }
 
         public void AddMenuHandler(EventHandler handler, string caption, string accelerator)
