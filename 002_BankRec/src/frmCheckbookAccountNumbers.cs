@@ -30,7 +30,7 @@ namespace BankRec
             txtPrincipalAccount.Text = strPrincipalAccount;
             ds = DatabaseInterface.BANK_REC_GET_SECONDARY_ACCOUNTS_FOR_CHECKBOOKID(checkbookID);
             ugAccountNumbers.DataSource = ds;
-            dsOriginal = ds;
+            dsOriginal = ds.Copy();
         }
 
         private void txtCheckbookID_Leave(object sender, EventArgs e)

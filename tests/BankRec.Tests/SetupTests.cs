@@ -1,0 +1,204 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using BankRec;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace BankRec.Tests
+{
+    /// <summary>
+    /// The setup and maintenance jobs: deleting the latest import, the automated import settings,
+    /// the import file mapping, bank codes, extra account numbers of a checkbook and the setup
+    /// options, each driven through its window as the menus open it.
+    /// </summary>
+    public class SetupTests : IDisposable
+    {
+        readonly GpCompany gp = new GpCompany("SETUPCO", @"
+create table BANK_REC_GET_USER_CHECKBOOKID (CHECKBOOKID varchar(15));
+insert into BANK_REC_GET_USER_CHECKBOOKID values ('FIRSTBANK');
+create table BANK_REC_POPULATE_CHECKBOOK_SP (CHEKBKID varchar(15), DSCRIPTN varchar(30), LastClearedDate datetime);
+insert into BANK_REC_POPULATE_CHECKBOOK_SP values ('FIRSTBANK', 'First Bank Operating', '2024-02-29');
+insert into BANK_REC_POPULATE_CHECKBOOK_SP values ('PAYROLL', 'Payroll', '2024-02-29');
+create table CM00100 (CHEKBKID varchar(15), BNKACTNM varchar(35), CMUSRDF1 varchar(20), ACTINDX int);
+insert into CM00100 values ('FIRSTBANK', '12345', '', 10);
+create table FN_GETACCOUNTINDEX (ACTNUMST varchar(30), ACTINDX int);
+insert into FN_GETACCOUNTINDEX values ('000-1100-00', 10), ('000-6100-00', 20), ('000-4100-00', 30);
+create table FN_GETACCOUNTNAME (ACTINDX int, ACTDESCR varchar(50));
+insert into FN_GETACCOUNTNAME values (10, 'Cash'), (20, 'Bank Fees'), (30, 'Interest Income');
+create table FN_GETACCOUNTNUMBER (ACTINDX int, ACTNUMST varchar(30));
+insert into FN_GETACCOUNTNUMBER values (10, '000-1100-00'), (20, '000-6100-00'), (30, '000-4100-00');");
+
+        public void Dispose()
+        {
+            gp.Dispose();
+        }
+
+        static T Field<T>(Form form, string name)
+        {
+            return (T)GpCompany.Field(form, name);
+        }
+
+        static void Click(Form form, string button)
+        {
+            Field<Button>(form, button).PerformClick();
+        }
+
+        string Rows(string sql)
+        {
+            return string.Join(";", gp.Sql.Query(gp.Db, sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToString(v).Trim()))));
+        }
+
+        /// <summary>Opens the form modally, as its menu or button does, and drives it once it is shown.</summary>
+        static void ShowDialog(Form form, Action drive)
+        {
+            Exception failure = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                try { drive(); }
+                catch (Exception ex) { failure = ex; }
+                finally { if (form.Visible) form.Close(); }
+            };
+            timer.Start();
+            form.ShowDialog();
+            form.Dispose();
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        /// <summary>Chooses the tool with the caption from the form's toolbars and menus.</summary>
+        static void Tool(Form form, string caption)
+        {
+            ToolStripItem item = All(form).OfType<ToolStrip>().SelectMany(s => Items(s.Items)).First(i => i.Text == caption);
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control inner in All(c)) yield return inner;
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem)
+                    foreach (ToolStripItem inner in Items(((ToolStripDropDownItem)item).DropDownItems)) yield return inner;
+            }
+        }
+
+        [Fact]
+        public void DeleteLatestImportRemovesTheNewestUnreconciledImportOfTheCheckbook()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table MC40000 (FUNLCURR char(15));
+insert into MC40000 values ('Z-US$');
+create table BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED (CLOSED varchar(1));
+insert into BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED values ('N');
+create table BANK_REC_GET_OPEN_BANK_REC_DATE (BANKRECDATE datetime, WITHINRANGE varchar(1));
+insert into BANK_REC_GET_OPEN_BANK_REC_DATE values ('2024-03-31', 'Y');
+create table BANK_REC_POPULATE_MARK_DROPDOWN_SP (ValueText varchar(10), DisplayText varchar(30));
+insert into BANK_REC_POPULATE_MARK_DROPDOWN_SP values ('0', 'All');
+create table BANK_REC_POPULATE_CHECKORDEPOSITDROPDOWN_SP (ValueText varchar(2), DisplayText varchar(30));
+insert into BANK_REC_POPULATE_CHECKORDEPOSITDROPDOWN_SP values ('A', 'All');
+create table GPCBANKREC_IMPORTS (CHECKBOOKID varchar(15), STATEMENT_IMPORT_ID int);
+insert into GPCBANKREC_IMPORTS values ('FIRSTBANK', 1), ('FIRSTBANK', 2), ('PAYROLL', 2);
+create table GPCBANKRECSTATEMENTPROCESSED (ID_KEY int, ID_KEY_TEMP int, BANK varchar(15), DT_RECONCILED datetime);
+insert into GPCBANKRECSTATEMENTPROCESSED values (1, 1, 'FIRSTBANK', null), (2, 2, 'FIRSTBANK', null), (3, 2, 'FIRSTBANK', null), (4, 2, 'PAYROLL', null);");
+            MonthlyBankRec main = new MonthlyBankRec();
+            main.Show();
+            Application.DoEvents();
+            Field<ComboBox>(main, "cmbMarked").SelectedValue = "0";
+            Field<ComboBox>(main, "cmbCheckOrDeposit").SelectedValue = "A";
+
+            Tool(main, "Delete Latest Import");
+
+            Assert.Equal("Delete latest import for Check Book FIRSTBANK?", gp.Boxes.First(b => b.StartsWith("Delete latest")));
+            Assert.Contains("Latest import for FIRSTBANK has been deleted.", gp.Boxes);
+            Assert.Equal("1|FIRSTBANK;4|PAYROLL", Rows("select ID_KEY, BANK from GPCBANKRECSTATEMENTPROCESSED order by ID_KEY"));
+            Assert.Equal("FIRSTBANK|1;FIRSTBANK|;PAYROLL|2", Rows("select CHECKBOOKID, STATEMENT_IMPORT_ID from GPCBANKREC_IMPORTS order by rowid"));
+            // The grid is shown again for the checkbook.
+            Assert.Equal(new[] { "FIRSTBANK" }, gp.Calls("BANK_REC_CHECKS_DEPOSIT_BROWSE_SP", "@BANK"));
+            main.Close();
+        }
+
+        [Fact]
+        public void ConfigureAutomatedImportSavesChangesAndDeletesTheCheckbookSettings()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table GPCBANKRECAUTOMATEDIMPORTS (CHECKBOOKID varchar(15), FILE_LOCATION varchar(255), STEP_1 bit, STEP_2 bit, STEP_3 bit, STEP_4 bit);
+create table BANK_REC_IMPORT_FILE_DEF_SELECT (FILE_SHORTNAME varchar(20), FILE_DESC varchar(100));
+insert into BANK_REC_IMPORT_FILE_DEF_SELECT values ('BAI', 'STANDARD BAI FORMAT'), ('QBO', 'QBO file import');");
+            string folder = Path.Combine(gp.Folder, "bank");
+            Directory.CreateDirectory(folder);
+            string saved = null, updated = null, deleted = null;
+
+            // What the Maintenance menu's Configure Automated Import does.
+            frmConfigureAutomatedImport form = new frmConfigureAutomatedImport();
+            ShowDialog(form, () =>
+            {
+                Assert.Equal("FIRSTBANK", Field<ComboBox>(form, "cboCheckbookIDs").SelectedItem);
+                Field<ComboBox>(form, "cboImportFileFormat").SelectedValue = "QBO";
+                Field<TextBox>(form, "txtImportFileDirectory").Text = folder;
+                Field<CheckBox>(form, "chkStep2").Checked = false;
+                Field<CheckBox>(form, "chkStep4").Checked = false;
+                Click(form, "btnSave");
+                saved = Rows("select * from GPCBANKRECAUTOMATEDIMPORTS");
+
+                Field<CheckBox>(form, "chkStep4").Checked = true;
+                Click(form, "btnSave");
+                updated = Rows("select * from GPCBANKRECAUTOMATEDIMPORTS");
+
+                Click(form, "btnDelete");
+                deleted = Rows("select * from GPCBANKRECAUTOMATEDIMPORTS");
+            });
+
+            Assert.Equal("FIRSTBANK|" + folder + "|True|False|True|False", saved);
+            Assert.Equal("FIRSTBANK|" + folder + "|True|False|True|True", updated);
+            Assert.Equal("", deleted);
+            Assert.Equal(new[] { "FILEFORMATFIRSTBANK|QBO", "FILEFORMATFIRSTBANK|QBO" }, gp.Calls("PR_APPLICATIONPARAMETERSINSERT", "@APPPARAMSHORTNAME", "@APPPARAMVALUE"));
+            Assert.Equal(new[] { "Configuration saved successfully.", "Configuration saved successfully.", "Configuration has been deleted." }, gp.Boxes);
+        }
+
+        [Fact]
+        public void LinkedAccountNumbersAreListedAddedRenamedAndDeleted()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table GPCBANKREC_CM00100_EXTENDED (CHEKBKID varchar(15), BNKACTNM varchar(35));
+insert into GPCBANKREC_CM00100_EXTENDED values ('FIRSTBANK', '22222'), ('FIRSTBANK', '33333'), ('PAYROLL', '22222');");
+
+            // What the Maintenance menu's Link Multiple Account Numbers to Checkbooks does.
+            frmCheckbookAccountNumbers form = new frmCheckbookAccountNumbers("FIRSTBANK");
+            ShowDialog(form, () =>
+            {
+                UltraGrid grid = Field<UltraGrid>(form, "ugAccountNumbers");
+                Assert.Equal("12345", Field<TextBox>(form, "txtPrincipalAccount").Text);
+                Assert.Equal(2, grid.Rows.Count);
+
+                grid.Rows[0].Cells[0].Value = "22223";
+                Field<TextBox>(form, "txtNewAccount").Text = "44444";
+                Click(form, "btnAddAccount");
+                Assert.Equal(3, grid.Rows.Count);
+                Application.DoEvents();
+
+                DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+                view.ClearSelection();
+                view.Rows[1].Selected = true;
+                Click(form, "btnDeleteAccounts");
+            });
+
+            Assert.Equal("FIRSTBANK|22223;FIRSTBANK|44444;PAYROLL|22222", Rows("select * from GPCBANKREC_CM00100_EXTENDED order by CHEKBKID, BNKACTNM"));
+        }
+    }
+}
