@@ -74,7 +74,7 @@ insert into FN_GETACCOUNTNUMBER values (10, '000-1100-00'), (20, '000-6100-00'),
         /// <summary>Chooses the tool with the caption from the form's toolbars and menus.</summary>
         static void Tool(Form form, string caption)
         {
-            ToolStripItem item = All(form).OfType<ToolStrip>().SelectMany(s => Items(s.Items)).First(i => i.Text == caption);
+            ToolStripItem item = All(form).OfType<ToolStrip>().SelectMany(s => Items(s.Items)).First(i => i.Text.Replace("&", "") == caption);
             item.PerformClick();
             Application.DoEvents();
         }
@@ -199,6 +199,99 @@ insert into GPCBANKREC_CM00100_EXTENDED values ('FIRSTBANK', '22222'), ('FIRSTBA
             });
 
             Assert.Equal("FIRSTBANK|22223;FIRSTBANK|44444;PAYROLL|22222", Rows("select * from GPCBANKREC_CM00100_EXTENDED order by CHEKBKID, BNKACTNM"));
+        }
+    
+
+        [Fact]
+        public void SetupOptionsUnlockWithThePasswordAndSaveAccountsLimitsAndMatchingFlag()
+        {
+            string password = new DataEncryption().Encrypt("secret").Replace("'", "''");
+            gp.Sql.Execute(gp.Db, @"
+create table PR_APPLICATIONPARAMETERSSELECT (AppParamShortName varchar(50), AppParamValue varchar(100));
+insert into PR_APPLICATIONPARAMETERSSELECT values ('Admin', '" + password + "');");
+            // What the Maintenance menu's Setup Options opens.
+            frmSetup setup = new frmSetup { CheckBookID = "FIRSTBANK" };
+            setup.Show();
+            Application.DoEvents();
+            GroupBox accounts = Field<GroupBox>(setup, "grpAccountInfo");
+
+            Field<TextBox>(setup, "txtPassword").Text = "wrong";
+            Click(setup, "btnValidatePassword");
+            Assert.False(accounts.Enabled);
+            Field<TextBox>(setup, "txtPassword").Text = "secret";
+            Click(setup, "btnValidatePassword");
+            Assert.True(accounts.Enabled);
+
+            int before = gp.Sql.Calls(gp.Db).Count;
+            Field<TextBox>(setup, "txtDAccount").Text = "000-6100-00";
+            Field<TextBox>(setup, "txtUAccount").Text = "000-9999-00";
+            Field<TextBox>(setup, "txtLimitAmount").Text = "250.00";
+            Field<TextBox>(setup, "txtSmallAdjustmentLimit").Text = "5";
+            Field<CheckBox>(setup, "chkEnableExclusion").Checked = true;
+
+            Assert.Equal("Bank Fees", Field<Label>(setup, "lblD").Text);
+            Assert.Equal("Please type in a valid account number", Field<Label>(setup, "lblU").Text);
+            // The stored password's row answers the select, so each value is saved as an update.
+            Assert.Equal(new[] { "DFIRSTBANKOTHER|000-6100-00", "DFIRSTBANKMAXAMOUNT|250.00", "SFIRSTBANKMAXAMOUNT|5", "ENABLEEXCLUSIONONAMOUNTMATCHING|TRUE" },
+                gp.Sql.Calls(gp.Db).Skip(before).Where(c => c.Name == "PR_APPLICATIONPARAMETERSUPDATE")
+                    .Select(c => c.Parameters[0].Value + "|" + c.Parameters[2].Value));
+            setup.Close();
+        }
+    
+
+        /// <summary>What a click on the cell does: the grid's view enters it and clicks it.</summary>
+        static void ClickCell(UltraGrid grid, int row, string key)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            view.CurrentCell = view.Rows[row].Cells[key];
+            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(view, new object[] { new DataGridViewCellEventArgs(view.Columns[key].Index, row) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void BankCodeSourceAccountsChosenInTheOptionsAreSavedWithTheCode()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table BANK_REC_POPULATE_POSORNEGDROPDOWN_SP (ValueText varchar(2), DisplayText varchar(20));
+insert into BANK_REC_POPULATE_POSORNEGDROPDOWN_SP values ('-1', 'Negative'), ('1', 'Positive');
+create table BANK_REC_BANKCODE_SELECT (BANK_CODE varchar(10), CHECKBOOKID varchar(15), BANK_DESCRIPTION varchar(50), FL_SHOW_IN_FV bit,
+    POSITIVE_OR_NEGATIVE smallint, ID_ORDERBY varchar(1), ID_KEY int, ACCOUNT_INDEX_FROM_COMP_CREDIT int, ACCOUNT_INDEX_FROM_COMP_DEBIT int,
+    COMPANY_TO varchar(10), ACCOUNT_INDEX_TO_COMP_CREDIT int, ACCOUNT_INDEX_TO_COMP_DEBIT int, COMPANY_TO_CHECKBOOKID varchar(15));
+insert into BANK_REC_BANKCODE_SELECT values ('475', 'FIRSTBANK', 'CHECK PAID', 1, -1, 'A', 1, null, null, null, null, null, null);
+insert into BANK_REC_BANKCODE_SELECT values ('698', 'FIRSTBANK', 'SERVICE FEE', 1, -1, 'A', 2, null, null, null, null, null, null);
+create table PR_POPULATEACCOUNTS (ACTINDX int, ACTNUMST varchar(30), ACTDESCR varchar(50));
+insert into PR_POPULATEACCOUNTS values (10, '000-1100-00', 'Cash'), (20, '000-6100-00', 'Bank Fees');");
+            gp.Sql.Execute("DYNAMICS", @"
+create table SY01500 (CMPANYID smallint, CMPNYNAM varchar(64), INTERID varchar(5));
+insert into SY01500 values (1, 'Setup Company', 'SETUPCO');");
+            string options = null;
+            gp.Answer(f => f is frmBankCodeOptions, f =>
+            {
+                options = Field<ComboBox>(f, "cmbCompanyCode").Text + "|" + Field<ComboBox>(f, "cmbCheckBookID").SelectedValue;
+                Field<TextBox>(f, "txtDebit").Text = "000-6100-00";
+                Field<TextBox>(f, "txtCredit").Text = "000-1100-00";
+                Click(f, "btnOk");
+            });
+
+            Microsoft.Dexterity.Applications.Dynamics.Globals.CompanyName.Value = "Setup Company";
+            // What the setup window's Open Setup Automated Bank Tape Transactions Window does.
+            frmBankCodeMaintenance form = new frmBankCodeMaintenance { CheckBookID = "FIRSTBANK" };
+            form.Show();
+            Application.DoEvents();
+            UltraGrid grid = Field<UltraGrid>(form, "ultraGrid1");
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(new[] { "-1|FIRSTBANK" }, gp.Calls("BANK_REC_BANKCODE_SELECT", "@POSITIVE_OR_NEGATIVE", "@CHECKBOOKID"));
+
+            ClickCell(grid, 1, "FROMCOMP");
+            Assert.Equal("Setup Company|FIRSTBANK", options);
+            Assert.Equal("Y", grid.Rows[1].Cells["FROMCOMP"].Value);
+            Tool(form, "Save");
+
+            Assert.Equal(new[] { "698|FIRSTBANK|10|20" }, gp.Calls("BANK_REC_BANKCODE_UPDATE", "@BANK_CODE", "@CHECKBOOKID",
+                "@ACCOUNT_INDEX_FROM_COMP_CREDIT", "@ACCOUNT_INDEX_FROM_COMP_DEBIT"));
+            Assert.Empty(gp.Boxes);
+            form.Close();
         }
     }
 }
