@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BankRec;
@@ -16,6 +17,8 @@ namespace BankRec.Tests
         readonly GpCompany gp = new GpCompany("DEPOSITCO", @"
 create table BANK_REC_GET_USER_CHECKBOOKID (CHECKBOOKID varchar(15));
 insert into BANK_REC_GET_USER_CHECKBOOKID values ('FIRSTBANK');
+create table BANK_REC_POPULATE_CHECKBOOK_SP (CHEKBKID varchar(15), DSCRIPTN varchar(30), ACTINDX int, LastClearedDate datetime);
+insert into BANK_REC_POPULATE_CHECKBOOK_SP values ('FIRSTBANK', 'First Bank Operating', 1, '2024-02-29');
 create table BANK_REC_GET_DATE_RANGES (CHEKBKID varchar(15), DAYS_BEFORE smallint, DAYS_AFTER smallint);
 insert into BANK_REC_GET_DATE_RANGES values ('FIRSTBANK', 10, 20);
 create table BANK_REC_UPDATE_DEPOSITNO__SP (Selected bit, CMTrxNum varchar(21), GLPOSTDATE datetime, TRXAMNT numeric(19,5),
@@ -32,6 +35,41 @@ insert into BANK_REC_UPDATE_DEPOSITNO__SP values (1, 'DEP0008', '2024-03-11', 25
         static T Field<T>(object owner, string name)
         {
             return (T)GpCompany.Field(owner, name);
+        }
+
+        /// <summary>The main window as the add-in's menu item opens it, for March 2024.</summary>
+        MonthlyBankRec ShowMain()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table BANK_REC_POPULATE_MARK_DROPDOWN_SP (ValueText varchar(10), DisplayText varchar(30));
+insert into BANK_REC_POPULATE_MARK_DROPDOWN_SP values ('0', 'All');
+create table BANK_REC_POPULATE_CHECKORDEPOSITDROPDOWN_SP (ValueText varchar(2), DisplayText varchar(30));
+insert into BANK_REC_POPULATE_CHECKORDEPOSITDROPDOWN_SP values ('A', 'All');
+create table BANK_REC_GET_OPEN_BANK_REC_DATE (BANKRECDATE datetime, WITHINRANGE varchar(1));
+insert into BANK_REC_GET_OPEN_BANK_REC_DATE values ('2024-03-31', 'Y');
+create table BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED (CLOSED varchar(1));
+insert into BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED values ('N');
+create table BANK_REC_GET_LAST_BANK_REC_DATE (LASTBANKRECDATE datetime);
+insert into BANK_REC_GET_LAST_BANK_REC_DATE values ('2024-02-29');
+create table MC40000 (FUNLCURR char(15));
+insert into MC40000 values ('Z-US$');");
+            MonthlyBankRec main = new MonthlyBankRec();
+            main.Show();
+            Application.DoEvents();
+            Field<ComboBox>(main, "cmbMarked").SelectedValue = "0";
+            Field<ComboBox>(main, "cmbCheckOrDeposit").SelectedValue = "A";
+            return main;
+        }
+
+        /// <summary>Chooses a toolbar tool or menu item of the window by its caption.</summary>
+        static void Choose(Form form, string caption)
+        {
+            Func<ToolStripItemCollection, IEnumerable<ToolStripItem>> all = null;
+            all = items => items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? all(((ToolStripDropDownItem)i).DropDownItems) : new ToolStripItem[0]));
+            Func<Control, IEnumerable<Control>> controls = null;
+            controls = c => c.Controls.Cast<Control>().SelectMany(inner => new[] { inner }.Concat(controls(inner)));
+            controls(form).OfType<ToolStrip>().SelectMany(t => all(t.Items)).First(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
         }
 
         /// <summary>
@@ -77,6 +115,58 @@ insert into BANK_REC_UPDATE_DEPOSITNO__SP values (1, 'DEP0008', '2024-03-11', 25
                 gp.Calls("BANK_REC_UPDATE_INDIVIDUAL_DEPOSITNO_SP", "@CMTrxNum", "@ID_KEY"));
             Assert.Equal(new[] { "Do you want to update " + caption + "?", (untickFirst ? 1 : 0) + " " + caption + " updated successfully." }, gp.Boxes);
             Assert.Contains("FIRSTBANK|10|20", gp.Calls("BANK_REC_UPDATE_DATE_RANGES", "@CHEKBKID", "@DAYS_BEFORE", "@DAYS_AFTER"));
+        }
+
+        /// <summary>
+        /// Update TRXDATE with GLPOSTDT, from the Maintenance menu for the cutoff's month and from the
+        /// summary's Preview/Correct for its dates: the documents the procedure selects are listed and
+        /// Update runs it for the same checkbook and dates.
+        /// </summary>
+        [Theory]
+        [InlineData("Maintenance")]
+        [InlineData("Summary")]
+        public void DocumentsWithTrxDateUnlikeGlPostDateAreListedAndUpdated(string from)
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table BANK_REC_UPDATE_GLPOSTDATE__SP (CHEKBKID varchar(15), CMTRXNUM varchar(21), CMTRXTYPE smallint, TRXDATE datetime,
+    GLPOSTDT datetime, TRXAMNT numeric(19,5), DSCRIPTN varchar(31));
+insert into BANK_REC_UPDATE_GLPOSTDATE__SP values ('FIRSTBANK', 'DEP0007', 1, '2024-03-04', '2024-03-06', 500, 'Deposit');");
+            int listed = -1;
+            gp.Answer(f => f is frmCheckListGLneTRX, f =>
+            {
+                listed = Field<UltraGrid>(f, "ultraGrid1").Rows.Count;
+                f.BeginInvoke((Action)(() => Field<Button>(f, "btnUpdate").PerformClick()));
+            });
+            Form opener;
+            if (from == "Maintenance")
+            {
+                opener = ShowMain();
+                Choose(opener, "Update TRXDATE with GLPOSTDT");
+            }
+            else
+            {
+                gp.Sql.Execute(gp.Db, @"
+create table BANK_REC_GET_GP_GRID (GPCHeaderDesc varchar(50), GPCTotal numeric(19,5), GreatPlainsTotal numeric(19,5), GPCDesc varchar(50),
+    Variance numeric(19,5), Sort int, ErrorMessage varchar(100));
+insert into BANK_REC_GET_GP_GRID values ('Bank', 0, 0, '', 0, 1, ''), ('Book', 0, 0, '', 0, 2, ''), ('Cleared', 0, 0, '', 0, 3, ''),
+    ('Outstanding', 0, 0, '', 0, 4, ''), ('Statement', 0, 0, '', 0, 5, ''), ('Voided', 0, 0, '', 0, 6, '');
+create table BANK_REC_GET_TOTAL_FOR_TRADATENEGLPOSTDT_SP (AMOUNT numeric(19,5));
+insert into BANK_REC_GET_TOTAL_FOR_TRADATENEGLPOSTDT_SP values (500);");
+                // What the main window's Reconciliation Summary tool hands over.
+                opener = new frmMonthlySummary
+                {
+                    CheckBookId = "FIRSTBANK", DateFirst = new DateTime(2024, 3, 1), DateLast = new DateTime(2024, 3, 31), CMDate = new DateTime(2024, 3, 31)
+                };
+                opener.Show();
+                Application.DoEvents();
+                Field<Button>(opener, "btnCorrect").PerformClick();
+            }
+
+            Assert.Equal(1, listed);
+            Assert.Equal(new[] { "FIRSTBANK|2024-03-01|2024-03-31|Y", "FIRSTBANK|2024-03-01|2024-03-31|N" },
+                gp.Calls("BANK_REC_UPDATE_GLPOSTDATE__SP", "@BANK", "@FIRSTDATE", "@LASTDATE", "@SELECTONLY"));
+            Assert.Equal(new[] { "Do you want to Update TRXDATE with GLPOSTDT?", "Update TRXDATE with GLPOSTDT process completed successfully." }, gp.Boxes);
+            opener.Close();
         }
     }
 }
