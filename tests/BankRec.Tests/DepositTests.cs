@@ -168,5 +168,59 @@ insert into BANK_REC_GET_TOTAL_FOR_TRADATENEGLPOSTDT_SP values (500);");
             Assert.Equal(new[] { "Do you want to Update TRXDATE with GLPOSTDT?", "Update TRXDATE with GLPOSTDT process completed successfully." }, gp.Boxes);
             opener.Close();
         }
+
+        /// <summary>
+        /// Create Deposit from the Undeposited Receipts window: the batch description is configured
+        /// from a receipt field and saved, the receipts of the shown types are all selected, and on
+        /// the worker thread one deposit is created with their totals and each receipt is moved into it.
+        /// </summary>
+        [Fact]
+        public void CreateDepositAddsTheShownReceiptsToANewDepositUnderTheConfiguredDescription()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table BANK_REC_GET_UNDEPOSITED_RECEIPTS (DEX_ROW_ID int, [Receipt Type] varchar(20), [Receipt Amount] numeric(19,5),
+    [GL Post Date] datetime, [Audit Trail] varchar(13), [Receipt Number] varchar(21), [Received From] varchar(65),
+    [Source Document Number] varchar(21), Description varchar(31), [Credit Card Type] varchar(15));
+insert into BANK_REC_GET_UNDEPOSITED_RECEIPTS values (11, 'Check', 120.50, '2024-03-27', 'RMCSH00000012', 'PMT1001', 'Acme Corp', 'C1001', 'Invoice 77', '');
+insert into BANK_REC_GET_UNDEPOSITED_RECEIPTS values (12, 'Cash', 40, '2024-03-28', 'RMCSH00000012', 'PMT1002', 'Walk-in', 'C1002', '', '');
+insert into BANK_REC_GET_UNDEPOSITED_RECEIPTS values (13, 'Credit Card', 75.25, '2024-03-28', 'RMCSH00000013', 'PMT1003', 'Bo Diaz', 'C1003', '', 'Visa');
+create table BANK_REC_CREATE_DEPOSIT (NEXT_DEPOSIT_NUMBER varchar(21));
+insert into BANK_REC_CREATE_DEPOSIT values ('DEP000042');");
+            gp.Answer(f => f is frmConfigureBatch, f =>
+            {
+                Field<ComboBox>(f, "cmbBatchDescriptionSource").SelectedItem = "Receipt Number";
+                Field<TextBox>(f, "txtStartPosition").Text = "1";
+                Field<TextBox>(f, "txtNumberOfCharacters").Text = "4";
+                Field<Button>(f, "btnOK").PerformClick();
+            });
+
+            // What the main window's Undeposited Receipts button does.
+            frmUndepositedReceipts form = new frmUndepositedReceipts();
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal(3, Field<UltraGrid>(form, "dgDeposits").Rows.Count);
+            Field<Button>(form, "btnConfigureBatch").PerformClick();
+            Field<CheckBox>(form, "chkReceiptTypeCash").Checked = false;
+            Field<CheckBox>(form, "chkSelectAll").Checked = true;
+            Field<DateTimePicker>(form, "dtDepositDate").Value = new DateTime(2024, 3, 29);
+            Field<Button>(form, "btnCreateDeposit").PerformClick();
+            System.Threading.Thread worker = Field<System.Threading.Thread>(form, "thCreateDeposit");
+            while (worker.IsAlive || Field<Button>(form, "btnClose").Text != "&Close")
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+
+            Assert.Equal(new[] { "DescriptionSourceField|Receipt Number", "DescriptionStartPosition|0", "DescriptionLength|4" },
+                gp.Calls("PR_APPLICATIONPARAMETERSINSERT", "@AppParamShortName", "@AppParamValue"));
+            Assert.Equal(new[] { "2024-03-29" }, gp.Calls("BANK_REC_IS_DATE_PERIOD_CLOSED", "@IN_DATE"));
+            Assert.Equal(new[] { "sa|FIRSTBANK|195.75|2024-03-29|2|0|0.00|1|120.50|1|75.25|PMT1-CA" },
+                gp.Calls("BANK_REC_CREATE_DEPOSIT", "@USER", "@CHEKBKID", "@AMOUNT", "@POSTDATE", "@COUNT", "@CASH_COUNT", "@CASH_TOTAL",
+                    "@CHECK_COUNT", "@CHECK_TOTAL", "@CREDIT_CARD_COUNT", "@CREDIT_CARD_TOTAL", "@BATCH_DESCRIPTION"));
+            Assert.Equal(new[] { "DEP000042|11|Invoice 77|Acme Corp", "DEP000042|13|PMT1-CA|Bo Diaz" },
+                gp.Calls("BANK_REC_UPDATE_INDIVIDUAL_DEPOSIT_RECORD", "@DEPOSITNO", "@DEX_ROW_ID", "@DSCRIPTN", "@paidtorcvdfrom"));
+            Assert.Equal(new[] { "Deposit number DEP000042 successfully created.\r\n\nNumber of items included:  2" }, gp.Boxes);
+            form.Close();
+        }
     }
 }
