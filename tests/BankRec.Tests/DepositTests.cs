@@ -222,5 +222,20 @@ insert into BANK_REC_CREATE_DEPOSIT values ('DEP000042');");
             Assert.Equal(new[] { "Deposit number DEP000042 successfully created.\r\n\nNumber of items included:  2" }, gp.Boxes);
             form.Close();
         }
+
+        /// <summary>Maintenance › Update Internal IDs: once confirmed, the checkbook's records are synchronized and the grid is shown again.</summary>
+        [Fact]
+        public void UpdateInternalIdsSynchronizesTheCheckbookAndShowsTheGridAgain()
+        {
+            MonthlyBankRec main = ShowMain();
+            int shown = gp.Calls("BANK_REC_CHECKS_DEPOSIT_BROWSE_SP", "@BANK").Count;
+
+            Choose(main, "Update Internal IDs in Accounting System");
+
+            Assert.Equal(new[] { "FIRSTBANK" }, gp.Calls("BANK_REC_SYNCH_CM_RECORDS", "@CHEKBKID"));
+            Assert.Equal(new[] { "Update Internal IDs for Check Book FIRSTBANK?", "Internal IDs for FIRSTBANK have been synchronized." }, gp.Boxes);
+            Assert.Equal(shown + 1, gp.Calls("BANK_REC_CHECKS_DEPOSIT_BROWSE_SP", "@BANK").Count);
+            main.Close();
+        }
     }
 }
