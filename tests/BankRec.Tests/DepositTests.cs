@@ -111,6 +111,8 @@ insert into MC40000 values ('Z-US$');");
                 gp.Calls("BANK_REC_UPDATE_DEPOSITNO__SP", "@BANK", "@CUTOFFDATE", "@BKCUTOFFDATE", "@TYPE", "@SELECTONLY").Distinct().Where(c => c.EndsWith("|Y")));
             Assert.Equal(bulk == null ? new string[0] : new[] { bulk },
                 gp.Calls("BANK_REC_UPDATE_DEPOSITNO__SP", "@BANK", "@CUTOFFDATE", "@BKCUTOFFDATE", "@TYPE", "@SELECTONLY").Where(c => c.EndsWith("|N")));
+            Assert.Equal(new object[] { new DateTime(2024, 2, 29) },
+                gp.Sql.Calls(gp.Db).SelectMany(c => c.Parameters).Where(p => p.Key == "@LSTSTDATE").Select(p => p.Value).Distinct());
             Assert.Equal(untickFirst ? new[] { "DEP0008|42" } : new string[0],
                 gp.Calls("BANK_REC_UPDATE_INDIVIDUAL_DEPOSITNO_SP", "@CMTrxNum", "@ID_KEY"));
             Assert.Equal(new[] { "Do you want to update " + caption + "?", (untickFirst ? 1 : 0) + " " + caption + " updated successfully." }, gp.Boxes);
