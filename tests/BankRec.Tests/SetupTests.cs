@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -79,7 +80,7 @@ insert into FN_GETACCOUNTNUMBER values (10, '000-1100-00'), (20, '000-6100-00'),
             Application.DoEvents();
         }
 
-        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
             {
@@ -88,7 +89,7 @@ insert into FN_GETACCOUNTNUMBER values (10, '000-1100-00'), (20, '000-6100-00'),
             }
         }
 
-        static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
         {
             foreach (ToolStripItem item in items)
             {
@@ -250,7 +251,7 @@ insert into PR_APPLICATIONPARAMETERSSELECT values ('Admin', '" + password + "');
         }
 
         [Fact]
-        public void BankCodeSourceAccountsChosenInTheOptionsAreSavedWithTheCode()
+        public void BankCodeAccountsOfBothCompaniesChosenInTheOptionsAreSavedWithTheCode()
         {
             gp.Sql.Execute(gp.Db, @"
 create table BANK_REC_POPULATE_POSORNEGDROPDOWN_SP (ValueText varchar(2), DisplayText varchar(20));
@@ -259,22 +260,43 @@ create table BANK_REC_BANKCODE_SELECT (BANK_CODE varchar(10), CHECKBOOKID varcha
     POSITIVE_OR_NEGATIVE smallint, ID_ORDERBY varchar(1), ID_KEY int, ACCOUNT_INDEX_FROM_COMP_CREDIT int, ACCOUNT_INDEX_FROM_COMP_DEBIT int,
     COMPANY_TO varchar(10), ACCOUNT_INDEX_TO_COMP_CREDIT int, ACCOUNT_INDEX_TO_COMP_DEBIT int, COMPANY_TO_CHECKBOOKID varchar(15));
 insert into BANK_REC_BANKCODE_SELECT values ('475', 'FIRSTBANK', 'CHECK PAID', 1, -1, 'A', 1, null, null, null, null, null, null);
-insert into BANK_REC_BANKCODE_SELECT values ('698', 'FIRSTBANK', 'SERVICE FEE', 1, -1, 'A', 2, null, null, null, null, null, null);
+insert into BANK_REC_BANKCODE_SELECT values ('698', 'FIRSTBANK', 'ZBA TRANSFER', 1, -1, 'A', 2, null, null, null, null, null, null);
 create table PR_POPULATEACCOUNTS (ACTINDX int, ACTNUMST varchar(30), ACTDESCR varchar(50));
 insert into PR_POPULATEACCOUNTS values (10, '000-1100-00', 'Cash'), (20, '000-6100-00', 'Bank Fees');");
+            gp.Sql.Execute("OTHERCO", @"
+create table BANK_REC_POPULATE_CHECKBOOK_SP (CHEKBKID varchar(15), DSCRIPTN varchar(30), LastClearedDate datetime);
+insert into BANK_REC_POPULATE_CHECKBOOK_SP values ('SWEEP', 'Sweep Account', '2024-02-29');
+create table PR_POPULATEACCOUNTS (ACTINDX int, ACTNUMST varchar(30), ACTDESCR varchar(50));
+insert into PR_POPULATEACCOUNTS values (10, '100-1100-00', 'Cash'), (20, '100-2100-00', 'Due to');
+create table FN_GETACCOUNTNUMBER (ACTINDX int, ACTNUMST varchar(30));
+insert into FN_GETACCOUNTNUMBER values (10, '100-1100-00'), (20, '100-2100-00');");
             gp.Sql.Execute("DYNAMICS", @"
 create table SY01500 (CMPANYID smallint, CMPNYNAM varchar(64), INTERID varchar(5));
-insert into SY01500 values (1, 'Setup Company', 'SETUPCO');");
-            string options = null;
+insert into SY01500 values (1, 'Setup Company', 'SETUPCO'), (2, 'Other Company', 'OTHERCO');");
+            List<string> options = new List<string>();
+            // The source company is the current one; the destination is chosen in the window.
             gp.Answer(f => f is frmBankCodeOptions, f =>
             {
-                options = Field<ComboBox>(f, "cmbCompanyCode").Text + "|" + Field<ComboBox>(f, "cmbCheckBookID").SelectedValue;
+                options.Add(Field<ComboBox>(f, "cmbCompanyCode").Text + "|" + Field<ComboBox>(f, "cmbCheckBookID").SelectedValue);
                 Field<TextBox>(f, "txtDebit").Text = "000-6100-00";
                 Field<TextBox>(f, "txtCredit").Text = "000-1100-00";
                 Click(f, "btnOk");
             });
-
+            gp.Answer(f => f is frmBankCodeOptions, f =>
+            {
+                ComboBox company = Field<ComboBox>(f, "cmbCompanyCode");
+                company.SelectedValue = "OTHERCO";
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(company, new object[] { EventArgs.Empty });
+                ComboBox checkbooks = Field<ComboBox>(f, "cmbCheckBookID");
+                options.Add(string.Join(",", checkbooks.Items.Cast<DataRowView>().Select(r => r["CHEKBKID"])));
+                checkbooks.SelectedValue = "SWEEP";
+                Field<TextBox>(f, "txtDebit").Text = "000-1100-00";
+                Field<TextBox>(f, "txtCredit").Text = "000-6100-00";
+                Click(f, "btnOk");
+            });
             Microsoft.Dexterity.Applications.Dynamics.Globals.CompanyName.Value = "Setup Company";
+
             // What the setup window's Open Setup Automated Bank Tape Transactions Window does.
             frmBankCodeMaintenance form = new frmBankCodeMaintenance { CheckBookID = "FIRSTBANK" };
             form.Show();
@@ -284,14 +306,77 @@ insert into SY01500 values (1, 'Setup Company', 'SETUPCO');");
             Assert.Equal(new[] { "-1|FIRSTBANK" }, gp.Calls("BANK_REC_BANKCODE_SELECT", "@POSITIVE_OR_NEGATIVE", "@CHECKBOOKID"));
 
             ClickCell(grid, 1, "FROMCOMP");
-            Assert.Equal("Setup Company|FIRSTBANK", options);
-            Assert.Equal("Y", grid.Rows[1].Cells["FROMCOMP"].Value);
+            ClickCell(grid, 1, "TOCOMP");
+            Assert.Equal(new[] { "Setup Company|FIRSTBANK", "SWEEP" }, options);
+            Assert.Equal("Y|Y|Other Company|100-2100-00", string.Join("|", new[] { "FROMCOMP", "TOCOMP", "COMPANY_NAME", "ACCOUNT_NUMBER_TO_COMP_CREDIT" }
+                .Select(k => grid.Rows[1].Cells[k].Value)));
             Tool(form, "Save");
 
-            Assert.Equal(new[] { "698|FIRSTBANK|10|20" }, gp.Calls("BANK_REC_BANKCODE_UPDATE", "@BANK_CODE", "@CHECKBOOKID",
-                "@ACCOUNT_INDEX_FROM_COMP_CREDIT", "@ACCOUNT_INDEX_FROM_COMP_DEBIT"));
+            Assert.Equal(new[] { "698|FIRSTBANK|10|20|OTHERCO|20|10|SWEEP" }, gp.Calls("BANK_REC_BANKCODE_UPDATE", "@BANK_CODE", "@CHECKBOOKID",
+                "@ACCOUNT_INDEX_FROM_COMP_CREDIT", "@ACCOUNT_INDEX_FROM_COMP_DEBIT", "@COMPANY_TO", "@ACCOUNT_INDEX_TO_COMP_CREDIT",
+                "@ACCOUNT_INDEX_TO_COMP_DEBIT", "@COMPANY_TO_CHECKBOOKID"));
             Assert.Empty(gp.Boxes);
             form.Close();
+        }
+
+        [Fact]
+        public void ImportFileSetupShowsTheFormatsSavesACompleteColumnMappingAndDeletesAFormat()
+        {
+            string password = new DataEncryption().Encrypt("secret").Replace("'", "''");
+            gp.Sql.Execute(gp.Db, @"
+create table PR_APPLICATIONPARAMETERSSELECT (AppParamShortName varchar(50), AppParamValue varchar(100));
+insert into PR_APPLICATIONPARAMETERSSELECT values ('Admin', '" + password + @"');
+create table BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATS_SELECTBYSITENAME (FielFormatShortName varchar(32), FielFormatDescription varchar(100),
+    FileType varchar(20), WorkBookName varchar(100), FileExtension varchar(100), FileHasBAICode varchar(1), FIRST_LINE_IS_HEADER varchar(1),
+    BANK_NAME varchar(100), SITENAME varchar(100), ISACTIVE varchar(1), FileName varchar(255));
+insert into BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATS_SELECTBYSITENAME values ('CITYCSV', 'City Bank CSV', 'CSV', '$', 'CSV Files (*.csv)|*.csv',
+    'N', 'Y', 'City Bank', 'SITE1', 'Y', 'c:\\samples\\city.csv');
+create table BANK_REC_GPCIMPORTFILEFORMATEASYEBANKRECCOLUMNMAPPING_SELECT (Product varchar(32), EasyEBankRecColumnName varchar(64),
+    FileFormatShortName varchar(32), FileFormatColumnName varchar(64), EBankRecDefaultValue varchar(64), EasyEBankRecColumnCaption varchar(64),
+    SystemComment varchar(200), UserComment varchar(200));
+insert into BANK_REC_GPCIMPORTFILEFORMATEASYEBANKRECCOLUMNMAPPING_SELECT values
+    ('EASYEB', 'CHECK_CLEARED_DATE', 'CITYCSV', 'Posted', '', 'Cleared Date', '', ''),
+    ('EASYEB', 'CHECK_CLEARED_AMOUNT', 'CITYCSV', '', '', 'Cleared Amount', '', '');
+create table BANK_REC_GPCIMPORTFILEFORMATCOLUMNSSELECT (FileFormatShortName varchar(32), FileFormatColumnName varchar(64));
+insert into BANK_REC_GPCIMPORTFILEFORMATCOLUMNSSELECT values ('CITYCSV', 'Posted'), ('CITYCSV', 'Amount');");
+            frmSetup setup = new frmSetup { CheckBookID = "FIRSTBANK" };
+            setup.Show();
+            Application.DoEvents();
+            Field<TextBox>(setup, "txtPassword").Text = "secret";
+            Click(setup, "btnValidatePassword");
+            string shown = null;
+            Exception failure = null;
+            // Driven from the window's own message loop, so the boxes it opens are answered.
+            gp.Answer(f => f is frmImportFileSetup, f => f.BeginInvoke((MethodInvoker)delegate
+            {
+                try
+                {
+                    UltraGrid formats = Field<UltraGrid>(f, "ultraImportFiles");
+                    UltraGrid mapping = Field<UltraGrid>(f, "ultraSetupMapping");
+                    shown = formats.Rows.Count + "|" + mapping.Rows.Count;
+                    // A column with neither a file column nor a default stops the save.
+                    Click(f, "btnSetupMapping");
+                    mapping.Rows[1].Cells["FileFormatColumnName"].Value = "Amount";
+                    Click(f, "btnSetupMapping");
+                    ClickCell(formats, 0, "Delete");
+                }
+                catch (Exception ex) { failure = ex; }
+                f.Close();
+            }));
+
+            Click(setup, "button3");
+            setup.Close();
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
+
+            Assert.Equal("1|2", shown);
+            Assert.Equal(new[] { "|SITE1" }, gp.Calls("BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATS_SELECTBYSITENAME", "@FIELFORMATSHORTNAME", "@SITENAME").Take(1));
+            Assert.Equal(new[] { "EASYEB|CHECK_CLEARED_DATE|CITYCSV|Posted|", "EASYEB|CHECK_CLEARED_AMOUNT|CITYCSV|Amount|" },
+                gp.Calls("BANK_REC_GPCIMPORTFILEFORMATEASYEBANKRECCOLUMNMAPPINGINSERT", "@PRODUCT", "@EASYEBANKRECCOLUMNNAME", "@FILEFORMATSHORTNAME",
+                    "@FILEFORMATCOLUMNNAME", "@EBANKRECDEFAULTVALUE"));
+            Assert.Equal(new[] { "CITYCSV" }, gp.Calls("BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATS_DELETE", "@FIELFORMATSHORTNAME"));
+            Assert.Equal(new[] { "Please map all the columns to fields in the file or assign default values.", "Mapping information saved successfully",
+                "Do you want to delete file format?" }, gp.Boxes);
         }
     }
 }
