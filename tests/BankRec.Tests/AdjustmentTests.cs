@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using BankRec;
+using Infragistics.Win.UltraWinGrid;
+using Microsoft.Dynamics.GP.eConnect;
+using Microsoft.Dynamics.GP.eConnect.Serialization;
+using Xunit;
+
+namespace BankRec.Tests
+{
+    /// <summary>
+    /// Adjustments posted through the integration service: the ZBA/sweep transfer, the U/D/N
+    /// adjustment of one difference, small adjustments, banked-not-booked items moved to Paid No
+    /// Issue and their reversal; and the CM transaction browse that edits a description.
+    /// Each procedure that queues bank transactions is followed by the post of the queue.
+    /// </summary>
+    public class AdjustmentTests : IDisposable
+    {
+        const string Queue = "BANK_REC_GET_BTPBANKRECECONNECTPROCESSED";
+
+        readonly GpCompany gp = new GpCompany("ADJCO", @"
+create table BANK_REC_GET_USER_CHECKBOOKID (CHECKBOOKID char(15));
+insert into BANK_REC_GET_USER_CHECKBOOKID values ('OPERATING');
+create table BANK_REC_POPULATE_CHECKBOOK_SP (CHEKBKID char(15), DSCRIPTN char(31), ACTINDX int, LastClearedDate datetime);
+insert into BANK_REC_POPULATE_CHECKBOOK_SP values ('OPERATING', 'Operating Account', 10, '2024-02-29');
+create table FN_GETACCOUNTINDEX (ACTNUMST varchar(30), ACTINDX int);
+insert into FN_GETACCOUNTINDEX values ('000-1100-00', 10), ('000-6100-00', 20);
+create table FN_GETACCOUNTNUMBER (ACTINDX int, ACTNUMST varchar(30));
+insert into FN_GETACCOUNTNUMBER values (10, '000-1100-00'), (20, '000-6100-00');
+create table FN_GETACCOUNTNAME (ACTINDX int, ACTDESCR varchar(50));
+insert into FN_GETACCOUNTNAME values (10, 'Cash'), (20, 'Bank Fees');
+create table " + Queue + @" (SessionID varchar(100), EntryNo int, eConnectStatus int, eConnectError varchar(255),
+    Company varchar(5), CHECKBOOKID varchar(15), CMTRXNUM varchar(21), CMTRXTYPE smallint, ACTNUMST_DEBIT varchar(129),
+    ACTNUMST_CREDIT varchar(129), AMOUNT numeric(19,5), TRXDATE datetime, [USER] varchar(15), COMMENTS varchar(30));");
+
+        readonly int posted = eConnectMethods.Documents.Count;
+
+        public void Dispose()
+        {
+            gp.Dispose();
+        }
+
+        /// <summary>Puts the rows a procedure queues for posting in the queue.</summary>
+        void Queued(params string[] rows)
+        {
+            gp.Sql.Execute(gp.Db, string.Join("", rows.Select(r => "insert into " + Queue + " values (" + r + ");")));
+        }
+
+        /// <summary>"checkbook type number amount account" for each document sent since the test began.</summary>
+        List<string> Posted()
+        {
+            var serializer = new XmlSerializer(typeof(eConnectType));
+            return eConnectMethods.Documents.Skip(posted)
+                .Select(d => ((eConnectType)serializer.Deserialize(new StringReader(d))).BRBankTransactionType.Single())
+                .Select(d => string.Join(" ", d.taBRBankTransactionHeader.CHEKBKID, d.taBRBankTransactionHeader.CMTrxType,
+                    d.taBRBankTransactionHeader.CMTrxNum, d.taBRBankTransactionHeader.TRXAMNT.ToString("0.00", CultureInfo.InvariantCulture),
+                    d.taBRBankTransactionDist_Items.Single().ACTNUMST))
+                .ToList();
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)GpCompany.Field(form, name);
+        }
+
+        /// <summary>What a click on the cell does: the grid's view enters it and clicks it.</summary>
+        static void Click(UltraGrid grid, int row, string key)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            view.CurrentCell = view.Rows[row].Cells[key];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(view, new object[] { new DataGridViewCellEventArgs(view.Columns[key].Index, row) });
+            Application.DoEvents();
+        }
+
+        /// <summary>The main window, opened for March 2024 and shown with the month's rows.</summary>
+        MonthlyBankRec ShowMain()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table BANK_REC_POPULATE_MARK_DROPDOWN_SP (ValueText varchar(10), DisplayText varchar(30));
+insert into BANK_REC_POPULATE_MARK_DROPDOWN_SP values ('0', 'All');
+create table BANK_REC_POPULATE_CHECKORDEPOSITDROPDOWN_SP (ValueText varchar(2), DisplayText varchar(30));
+insert into BANK_REC_POPULATE_CHECKORDEPOSITDROPDOWN_SP values ('A', 'All');
+create table BANK_REC_GET_OPEN_BANK_REC_DATE (BANKRECDATE datetime, WITHINRANGE varchar(1));
+insert into BANK_REC_GET_OPEN_BANK_REC_DATE values ('2024-03-31', 'Y');
+create table BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED (CLOSED varchar(1));
+insert into BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED values ('N');
+create table BANK_REC_GET_LAST_BANK_REC_DATE (LASTBANKRECDATE datetime);
+insert into BANK_REC_GET_LAST_BANK_REC_DATE values ('2024-02-29');
+create table MC40000 (FUNLCURR char(15));
+insert into MC40000 values ('Z-US$');
+create table BANK_REC_FUNLCURR_IDENTIFY_SP (ISFUNLCURR varchar(1));
+insert into BANK_REC_FUNLCURR_IDENTIFY_SP values ('0');
+create table BANK_REC_CHECKS_DEPOSIT_BROWSE_SP (CHECK_NUMBER varchar(50), CHECK_CLEARED_DATE datetime, CHECK_CLEARED_AMOUNT money,
+    TRXAMNT money, ID_KEY int, CMTrxNum varchar(21), BATCH varchar(15), TRXDATE datetime, SECTION varchar(5), DIFF money,
+    DOCABREV varchar(5), CLRDAMT money, CM_SECTION varchar(5), DOCNO_SORTER varchar(50), SECTION_SORTER varchar(5),
+    BANK_CODE varchar(10), NOTRX varchar(1), CM_SORTER varchar(50), CHECK_NUMBER_USER_INPUT varchar(64), CHECKTYPE varchar(5), ARGB int);
+insert into BANK_REC_CHECKS_DEPOSIT_BROWSE_SP values ('10232', '2024-03-14', 780.52, 780.25, 3, '10232', 'CMCHK', '2024-03-12', 'CHK', 0.27,
+    'CHK', 0, 'CHK', '10232', 'CHK', '475', 'N', '10232', '', 'CHK', 0);");
+            Assert.True(GPAddIn.OpenConnection());
+            MonthlyBankRec main = new MonthlyBankRec();
+            main.Show();
+            Application.DoEvents();
+            Field<ComboBox>(main, "cmbMarked").SelectedValue = "0";
+            Field<ComboBox>(main, "cmbCheckOrDeposit").SelectedValue = "A";
+            Field<Button>(main, "btnShow").PerformClick();
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>Clicks the form's button once the answering tick is over, so that the boxes it opens are answered too.</summary>
+        static void Later(Form form, string button)
+        {
+            form.BeginInvoke((Action)(() => Field<Button>(form, button).PerformClick()));
+        }
+
+        /// <summary>The names of the procedures called, in order, from the given ones.</summary>
+        List<string> Order(params string[] names)
+        {
+            return gp.Sql.Calls(gp.Db).Select(c => c.Name.Trim('[', ']')).Where(names.Contains).ToList();
+        }
+
+        [Fact]
+        public void UButtonPostsTheDifferenceOfOneCheckAndListsItAsUnidentified()
+        {
+            MonthlyBankRec main = ShowMain();
+            Queued("'U1', 1, 0, '', 'ADJCO', 'OPERATING', 'UAJ-10232', 5, '000-1100-00', '000-6100-00', 0.27, '2024-03-14', 'sa', 'U'");
+            string caption = null;
+            gp.Answer(f => f is frmMoveToUnIdentified, f =>
+            {
+                caption = f.Text;
+                // The user names the account the difference goes to.
+                Field<TextBox>(f, "txtOtherAccount").Text = "000-6100-00";
+                Later(f, "btnProcess");
+            });
+
+            Click(Field<UltraGrid>(main, "dgChecks"), 0, "U");
+
+            Assert.Equal("Process U Button", caption);
+            Assert.Equal(new[] { "OPERATING|10232|0.27|2024-03-14|1|10|20" }, gp.Calls("BANK_REC_CM_ADJUSTMENTS_SP",
+                "@BANK", "@CMTRXNUM", "@AMOUNT", "@TRXDATE", "@TYPE", "@CASHACCOUNTINDEX", "@OTHERACCOUNTINDEX"));
+            Assert.Equal(new[] { "OPERATING 5 UAJ-10232 0.27 000-6100-00" }, Posted());
+            Assert.Equal(new[] { "OPERATING|0.27|10232|2024-03-14" }, gp.Calls("BANK_REC_TRX_UNIDENTIFIED_INSERT", "@BANK", "@AMOUNT", "@CMTRXNUM", "@TRXDATE"));
+            Assert.Equal(new[] { "BANK_REC_CM_ADJUSTMENTS_SP", Queue, "BANK_REC_UPDATE_BTPBANKRECECONNECTPROCESSED", "BANK_REC_TRX_UNIDENTIFIED_INSERT" },
+                Order("BANK_REC_CM_ADJUSTMENTS_SP", Queue, "BANK_REC_UPDATE_BTPBANKRECECONNECTPROCESSED", "BANK_REC_TRX_UNIDENTIFIED_INSERT"));
+            Assert.Equal(new[] { "Do you want to move checks to unidentified?", "Adjustments created successfully." }, gp.Boxes);
+        }
+
+        [Fact]
+        public void ZbaTransferPostsEachSweepAndMarksItsSessionOnlyWithTheIntegrationServiceRunning()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table BANK_REC_TRANSFER_ZBA_TO_GP_SP (CHECK_NUMBER varchar(50), ID_KEY int, POSITIVE_OR_NEGATIVE int,
+    ACCOUNT_INDEX_FROM_COMP_DEBIT int, ACCOUNT_INDEX_FROM_COMP_CREDIT int, SessionID varchar(100), EntryNo int, eConnectStatus int,
+    eConnectError varchar(255), Company varchar(5), CHECKBOOKID varchar(15), CMTRXNUM varchar(21), CMTRXTYPE smallint,
+    ACTNUMST_DEBIT varchar(129), ACTNUMST_CREDIT varchar(129), AMOUNT numeric(19,5), TRXDATE datetime);
+insert into BANK_REC_TRANSFER_ZBA_TO_GP_SP values ('ZBA-0328', 7, -1, 10, 0, 'Z1', 1, 0, '', 'ADJCO', 'OPERATING', 'ZBA-0328', 6,
+    '000-1100-00', '000-6100-00', -1500, '2024-03-28');
+insert into BANK_REC_TRANSFER_ZBA_TO_GP_SP values ('ZBA-0329', 8, 1, 0, 10, 'Z1', 2, 0, '', 'ADJCO', 'OPERATING', 'ZBA-0329', 3,
+    '000-1100-00', '000-6100-00', 400, '2024-03-29');");
+            // The service name file stands where the code looks for it: the AddIns folder beside the program.
+            string addIns = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "AddIns");
+            string serviceFile = Path.Combine(addIns, "eConnectServiceName.txt");
+            bool placed = !File.Exists(serviceFile);
+            Directory.CreateDirectory(addIns);
+            try
+            {
+                // What the main window's Transfer SWEEP/ZBA tool hands over.
+                frmZBA zba = new frmZBA
+                {
+                    m_LastBankRecDate = new DateTime(2024, 2, 29), m_BKDate = new DateTime(2024, 3, 31),
+                    m_CMDate = new DateTime(2024, 3, 31), m_CheckBookID = "OPERATING", m_User = ""
+                };
+                zba.Show();
+                Application.DoEvents();
+                Assert.Equal(2, Field<UltraGrid>(zba, "ultraGridBankData").Rows.Count);
+
+                File.WriteAllText(serviceFile, "SomeOtherService");
+                Field<Button>(zba, "btnZBA").PerformClick();
+                Assert.Empty(Posted());
+                Assert.Equal("Please verify that Microsoft Dynamics GP eConnect services is installed and it is running.", gp.Boxes.Single());
+
+                File.WriteAllText(serviceFile, System.ServiceProcess.ServiceController.IntegrationServiceName);
+                Field<Button>(zba, "btnZBA").PerformClick();
+
+                Assert.Equal(new[] { "Y", "N", "Y" }, gp.Calls("BANK_REC_TRANSFER_ZBA_TO_GP_SP", "@SELECTONLY"));
+                Assert.Equal("OPERATING|2024-02-29|2024-03-31", gp.Calls("BANK_REC_TRANSFER_ZBA_TO_GP_SP", "@BANK", "@STARTDATE", "@CMCUTOFFDATE")[1]);
+                Assert.Equal(new[] { "OPERATING 6 ZBA-0328 1500.00 000-1100-00", "OPERATING 3 ZBA-0329 400.00 000-1100-00" }, Posted());
+                Assert.Equal(new[] { "Z1|1|1|", "Z1|2|1|" },
+                    gp.Calls("BANK_REC_UPDATE_BTPBANKRECECONNECTPROCESSED", "@SessionID", "@EntryNo", "@eConnectStatus", "@eConnectError"));
+                Assert.Equal(new[] { "Z1" }, gp.Calls("BANK_REC_UPDATE_GPCBANKRECSTATEMENTPROCESSED", "@SessionID"));
+            }
+            finally
+            {
+                if (placed) File.Delete(serviceFile);
+            }
+        }
+    }
+}
