@@ -39,6 +39,17 @@ create table " + Queue + @" (SessionID varchar(100), EntryNo int, eConnectStatus
     Company varchar(5), CHECKBOOKID varchar(15), CMTRXNUM varchar(21), CMTRXTYPE smallint, ACTNUMST_DEBIT varchar(129),
     ACTNUMST_CREDIT varchar(129), AMOUNT numeric(19,5), TRXDATE datetime, [USER] varchar(15), COMMENTS varchar(30));");
 
+        /// <summary>The open month (March 2024) and the lists the reconciliation windows load.</summary>
+        const string Month = @"
+create table BANK_REC_POPULATE_MARK_DROPDOWN_SP (ValueText varchar(10), DisplayText varchar(30));
+insert into BANK_REC_POPULATE_MARK_DROPDOWN_SP values ('0', 'All');
+create table BANK_REC_POPULATE_CHECKORDEPOSITDROPDOWN_SP (ValueText varchar(2), DisplayText varchar(30));
+insert into BANK_REC_POPULATE_CHECKORDEPOSITDROPDOWN_SP values ('A', 'All');
+create table BANK_REC_GET_OPEN_BANK_REC_DATE (BANKRECDATE datetime, WITHINRANGE varchar(1));
+insert into BANK_REC_GET_OPEN_BANK_REC_DATE values ('2024-03-31', 'Y');
+create table BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED (CLOSED varchar(1));
+insert into BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED values ('N');";
+
         readonly int posted = eConnectMethods.Documents.Count;
 
         public void Dispose()
@@ -82,16 +93,8 @@ create table " + Queue + @" (SessionID varchar(100), EntryNo int, eConnectStatus
         /// <summary>The main window, opened for March 2024 and shown with the month's rows.</summary>
         MonthlyBankRec ShowMain()
         {
-            gp.Sql.Execute(gp.Db, @"
-create table BANK_REC_POPULATE_MARK_DROPDOWN_SP (ValueText varchar(10), DisplayText varchar(30));
-insert into BANK_REC_POPULATE_MARK_DROPDOWN_SP values ('0', 'All');
-create table BANK_REC_POPULATE_CHECKORDEPOSITDROPDOWN_SP (ValueText varchar(2), DisplayText varchar(30));
-insert into BANK_REC_POPULATE_CHECKORDEPOSITDROPDOWN_SP values ('A', 'All');
-create table BANK_REC_GET_OPEN_BANK_REC_DATE (BANKRECDATE datetime, WITHINRANGE varchar(1));
-insert into BANK_REC_GET_OPEN_BANK_REC_DATE values ('2024-03-31', 'Y');
-create table BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED (CLOSED varchar(1));
-insert into BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED values ('N');
-create table BANK_REC_GET_LAST_BANK_REC_DATE (LASTBANKRECDATE datetime);
+            gp.Sql.Execute(gp.Db, Month + @"
+create table BANK_REC_GET_LAST_BANK_REC_DATE  (LASTBANKRECDATE datetime);
 insert into BANK_REC_GET_LAST_BANK_REC_DATE values ('2024-02-29');
 create table MC40000 (FUNLCURR char(15));
 insert into MC40000 values ('Z-US$');
@@ -150,6 +153,96 @@ insert into BANK_REC_CHECKS_DEPOSIT_BROWSE_SP values ('10232', '2024-03-14', 780
             Assert.Equal(new[] { "BANK_REC_CM_ADJUSTMENTS_SP", Queue, "BANK_REC_UPDATE_BTPBANKRECECONNECTPROCESSED", "BANK_REC_TRX_UNIDENTIFIED_INSERT" },
                 Order("BANK_REC_CM_ADJUSTMENTS_SP", Queue, "BANK_REC_UPDATE_BTPBANKRECECONNECTPROCESSED", "BANK_REC_TRX_UNIDENTIFIED_INSERT"));
             Assert.Equal(new[] { "Do you want to move checks to unidentified?", "Adjustments created successfully." }, gp.Boxes);
+        }
+
+        /// <summary>The adjustment window as the main window's Actions menu opens it for all of the month's items.</summary>
+        static frmMoveToUnIdentified ForAll(string tab, string prefix, string caption, decimal smallAdjAmount)
+        {
+            frmMoveToUnIdentified form = new frmMoveToUnIdentified
+            {
+                CheckBookID = "OPERATING", SelectTab = tab, CheckNumber = "", FormCaption = caption, ProcessButtonCaption = caption,
+                OtherLabelText = "Account", CashType = prefix + "OPERATINGCASH", OtherType = prefix + "OPERATINGOTHER", Amount = 0,
+                CheckDate = new DateTime(1900, 1, 1), Diff = 0, SmallAdjAmount = smallAdjAmount, Type = ""
+            };
+            form.m_CMDate = new DateTime(2024, 3, 31);
+            form.m_BKDate = new DateTime(2024, 3, 31);
+            form.Show();
+            Application.DoEvents();
+            // The user names the account the adjustments go to.
+            Field<TextBox>(form, "txtOtherAccount").Text = "000-6100-00";
+            return form;
+        }
+
+        [Fact]
+        public void SmallAdjustmentsArePreviewedThenCreatedAndPosted()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table BANK_REC_SMALL_DIFF_MARK_TO_RECONCILE_SP (CMRECNUM int, CHEKBKID varchar(15), CMTRXNUM varchar(21), DSCRIPTN varchar(30), PAIDTORCVDFROM varchar(65));
+insert into BANK_REC_SMALL_DIFF_MARK_TO_RECONCILE_SP values (41, 'OPERATING', '10232', 'Check 10232', 'ACME');");
+            Queued("'S1', 1, 0, '', 'ADJCO', 'OPERATING', 'SAJ-10232', 5, '000-1100-00', '000-6100-00', 0.27, '2024-03-31', 'sa', 'S'");
+            frmMoveToUnIdentified form = ForAll("S", "S", "Preview/Create Small Adjustments.", 0.5m);
+            Assert.Equal(1, Field<UltraGrid>(form, "ultraGrid1").Rows.Count);
+
+            Field<Button>(form, "btnProcess").PerformClick();
+
+            Assert.Equal(new[] { "OPERATING|2024-03-31|0.50|sa|10|0|Y", "OPERATING|2024-03-31|0.50|sa|10|20|N" }, gp.Calls("BANK_REC_SMALL_DIFF_MARK_TO_RECONCILE_SP",
+                "@BANK", "@CMCUTOFFDATE", "@DIFF", "@USERID", "@CASHINDEX", "@OTHERINDEX", "@SELECTONLY"));
+            Assert.Equal(new[] { "OPERATING 5 SAJ-10232 0.27 000-6100-00" }, Posted());
+            Assert.Equal(new[] { "S1|1|1|" }, gp.Calls("BANK_REC_UPDATE_BTPBANKRECECONNECTPROCESSED", "@SessionID", "@EntryNo", "@eConnectStatus", "@eConnectError"));
+            Assert.Equal(new[] { "Do you want to create small adjustments?", "Small adjustments created successfully." }, gp.Boxes);
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
+        [Fact]
+        public void BankedNotBookedItemsAreMovedToPaidNoIssueAndPosted()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table BANK_REC_CHECKS_BANKED_NOT_BOOKED_SP (CheckNumber varchar(50), BankCode varchar(10), IDKEY int, POSITIVE_OR_NEGATIVE smallint,
+    AMOUNT numeric(19,5), Comments varchar(100), TRXDATE datetime);
+insert into BANK_REC_CHECKS_BANKED_NOT_BOOKED_SP values ('10240', '475', 9, -1, -212.40, '', '2024-03-21');");
+            Queued("'M1', 1, 0, '', 'ADJCO', 'OPERATING', 'PNI-10240', 5, '000-1100-00', '000-6100-00', -212.40, '2024-03-21', 'sa', 'M'");
+            frmMoveToUnIdentified form = ForAll("M", "UNIDF", "Preview/Move to Paid No Issue", 0);
+            Assert.Equal(1, Field<UltraGrid>(form, "ultraGridBankData").Rows.Count);
+            Field<TextBox>(form, "txtUserComment").Text = "cashed, never booked";
+
+            Field<Button>(form, "btnProcess").PerformClick();
+
+            Assert.Equal(new[] { "OPERATING|2024-03-31|0|0||Y", "OPERATING|2024-03-31|10|20|This check is moved to Paid No Issue window by sa on "
+                + new DateTime(2024, 3, 31).ToString(MonthlyBankRec.GetDefaultDateFormat()) + ".\ncashed, never booked|N" },
+                gp.Calls("BANK_REC_CHECKS_BANKED_NOT_BOOKED_SP", "@BANK", "@CM_CUTOFFDATE", "@CASHACCOUNTINDEX", "@OTHERACCOUNTINDEX", "@COMMENT", "@SELECTONLY"));
+            Assert.Equal(new[] { "OPERATING 5 PNI-10240 212.40 000-6100-00" }, Posted());
+            Assert.Equal(new[] { "M1" }, gp.Calls("BANK_REC_UPDATE_GPCBANKRECSTATEMENTPROCESSED", "@SessionID"));
+            Assert.Equal(new[] { "Do you want to move checks to unidentified?", "Checks moved to unidentified window successfully." }, gp.Boxes);
+        }
+
+        [Fact]
+        public void ThreeDotsBrowsesTheCheckAndSavesAnEditedDescription()
+        {
+            MonthlyBankRec main = ShowMain();
+            gp.Sql.Execute(gp.Db, @"
+create table CM20200 (CMRECNUM numeric(19,5), CHEKBKID char(15), CMTRXNUM char(21), DSCRIPTN char(31), paidtorcvdfrom char(65));
+insert into CM20200 values (41, 'OPERATING', '10232', 'Check 10232', 'ACME');
+insert into CM20200 values (42, 'OPERATING', '10233', 'Check 10233', 'ACME');
+create table BANK_REC_CM20200_BROWSE_SP (CMRECNUM int, CHEKBKID varchar(15), CMTRXNUM varchar(21), DSCRIPTN varchar(30), PAIDTORCVDFROM varchar(65));
+insert into BANK_REC_CM20200_BROWSE_SP values (41, 'OPERATING', '10232', 'Check 10232', 'ACME');");
+            string caption = null;
+            gp.Answer(f => f is frmMoveToUnIdentified, f =>
+            {
+                caption = f.Text;
+                UltraGridRow row = Field<UltraGrid>(f, "ultraGrid1").Rows[0];
+                row.Cells["DSCRIPTN"].Value = "Office rent March";
+                row.Cells["PAIDTORCVDFROM"].Value = "ACME Properties";
+                f.Close();
+            });
+
+            Click(Field<UltraGrid>(main, "dgChecks"), 0, "ThreeDots");
+
+            Assert.Equal("Browse 10232", caption);
+            Assert.Equal(new[] { "OPERATING|10232" }, gp.Calls("BANK_REC_CM20200_BROWSE_SP", "@BANK", "@CMTRXNUM"));
+            Assert.Equal(new[] { "41|Office rent March|ACME Properties", "42|Check 10233|ACME" }, gp.Sql.Query(gp.Db,
+                "select CMRECNUM, DSCRIPTN, paidtorcvdfrom from CM20200 order by CMRECNUM").Rows.Cast<System.Data.DataRow>()
+                .Select(r => Convert.ToInt32(r[0]) + "|" + Convert.ToString(r[1]).Trim() + "|" + Convert.ToString(r[2]).Trim()));
+            Assert.Empty(Posted());
         }
 
         [Fact]
