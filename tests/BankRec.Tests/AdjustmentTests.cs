@@ -245,6 +245,52 @@ insert into BANK_REC_CM20200_BROWSE_SP values (41, 'OPERATING', '10232', 'Check 
             Assert.Empty(Posted());
         }
 
+        /// <summary>Chooses a toolbar tool of the window by its caption.</summary>
+        static void Choose(Form form, string caption)
+        {
+            Func<ToolStripItemCollection, IEnumerable<ToolStripItem>> all = null;
+            all = items => items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? all(((ToolStripDropDownItem)i).DropDownItems) : new ToolStripItem[0]));
+            Func<Control, IEnumerable<Control>> controls = null;
+            controls = c => c.Controls.Cast<Control>().SelectMany(inner => new[] { inner }.Concat(controls(inner)));
+            controls(form).OfType<ToolStrip>().SelectMany(t => all(t.Items)).First(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void PaidNoIssueItemIsReversedAndPostedAndAllEqualItemsAreReversed()
+        {
+            gp.Sql.Execute(gp.Db, Month + @"
+create table PR_APPLICATIONPARAMETERSSELECT (AppParamShortName varchar(50), AppParamValue varchar(100));
+insert into PR_APPLICATIONPARAMETERSSELECT values ('UNIDFOPERATINGOTHER', '000-6100-00');
+create table BANK_REC_UNINDENTIFY_CHECKS_BROWSE_SP (CHECK_NUMBER varchar(50), CHECK_CLEARED_DATE datetime, CHECK_CLEARED_AMOUNT money,
+    TRXAMNT money, ID_KEY int, CMTrxNum varchar(21), DIFF money, CLRDAMT money);
+insert into BANK_REC_UNINDENTIFY_CHECKS_BROWSE_SP values ('10240', '2024-03-21', 212.40, 212.40, 9, 'PNI-10240', 0, 0);
+insert into BANK_REC_UNINDENTIFY_CHECKS_BROWSE_SP values ('10251', '2024-03-26', 80.00, 75.00, 11, 'PNI-10251', 5, 0);");
+            Queued("'R1', 1, 0, '', 'ADJCO', 'OPERATING', 'REV-10240', 5, '000-6100-00', '000-1100-00', -212.40, '2024-03-21', 'sa', 'R'");
+            // What the main window's Paid No Issue Trx tool opens.
+            frmUnidentifiedTrx form = new frmUnidentifiedTrx();
+            form.Show();
+            Application.DoEvents();
+            UltraGrid grid = Field<UltraGrid>(form, "dgUnidentifiedChecks");
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(292.40m.ToString("C"), Field<TextBox>(form, "txtBankCleared").Text);
+
+            Click(grid, 0, "ReverseTrx");
+
+            Assert.Equal(new[] { "OPERATING|PNI-10240|-212.40|2024-03-21|0|Reverse : PNI-10240|10|20" }, gp.Calls("BANK_REC_CM_ADJUSTMENTS_SP",
+                "@BANK", "@CMTRXNUM", "@AMOUNT", "@TRXDATE", "@TYPE", "@PAIDTO", "@CASHACCOUNTINDEX", "@OTHERACCOUNTINDEX"));
+            Assert.Equal(new[] { "OPERATING 5 REV-10240 212.40 000-1100-00" }, Posted());
+            Assert.Equal(new[] { DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "|-212.40|2024-03-21|9" },
+                gp.Calls("BANK_REC_TRX_UNIDENTIFIED_UPDATE", "@IDENTIFYDATE", "@AMOUNT", "@REVERSEDATE", "@IDKEY"));
+            Assert.Equal(new[] { "Do you want to reverse this document?" }, gp.Boxes);
+
+            Choose(form, "Reverse All Equal");
+
+            Assert.Equal(new[] { "OPERATING|2024-03-31|2024-03-31|" },
+                gp.Calls("BANK_REC_CHECKS_UNIDENTIFY_REVERSE_EQUAL_SP", "@BANK", "@CM_CUTOFFDATE", "@BKCUTOFFDATE", "@USER"));
+            Assert.Equal(3, gp.Calls("BANK_REC_UNINDENTIFY_CHECKS_BROWSE_SP", "@BANK").Count);
+        }
+
         [Fact]
         public void ZbaTransferPostsEachSweepAndMarksItsSessionOnlyWithTheIntegrationServiceRunning()
         {
