@@ -155,6 +155,60 @@ insert into BANK_REC_CHECKS_DEPOSIT_BROWSE_SP values ('10232', '2024-03-14', 780
             Assert.Equal(new[] { "Do you want to move checks to unidentified?", "Adjustments created successfully." }, gp.Boxes);
         }
 
+        [Fact]
+        public void DButtonPostsOnlyADifferenceBelowTheCheckbooksLimit()
+        {
+            MonthlyBankRec main = ShowMain();
+            gp.Sql.Execute(gp.Db, @"
+create table PR_APPLICATIONPARAMETERSSELECT (AppParamShortName varchar(50), AppParamValue varchar(100));
+insert into PR_APPLICATIONPARAMETERSSELECT values ('DOPERATINGMAXAMOUNT', '0.25');");
+            Queued("'D1', 1, 0, '', 'ADJCO', 'OPERATING', 'DAJ-10232', 5, '000-1100-00', '000-6100-00', 0.27, '2024-03-14', 'sa', 'D'");
+            var allowed = new List<bool>();
+            Action<Form> post = f =>
+            {
+                // The user names both accounts of the adjustment.
+                Field<TextBox>(f, "txtCashAccount").Text = "000-1100-00";
+                Field<TextBox>(f, "txtOtherAccount").Text = "000-6100-00";
+                allowed.Add(Field<Button>(f, "btnProcess").Enabled);
+                if (allowed.Last()) Later(f, "btnProcess");
+                else f.Close();
+            };
+            gp.Answer(f => f is frmMoveToUnIdentified, post);
+            Click(Field<UltraGrid>(main, "dgChecks"), 0, "D");
+            gp.Sql.Execute(gp.Db, "update PR_APPLICATIONPARAMETERSSELECT set AppParamValue = '5.00'");
+            gp.Answer(f => f is frmMoveToUnIdentified, post);
+
+            Click(Field<UltraGrid>(main, "dgChecks"), 0, "D");
+
+            Assert.Equal(new[] { false, true }, allowed);
+            Assert.Contains("DOPERATINGMAXAMOUNT", gp.Calls("PR_APPLICATIONPARAMETERSSELECT", "@APPPARAMSHORTNAME"));
+            Assert.Equal(new[] { "OPERATING|10232|0.27|10|20" }, gp.Calls("BANK_REC_CM_ADJUSTMENTS_SP",
+                "@BANK", "@CMTRXNUM", "@AMOUNT", "@CASHACCOUNTINDEX", "@OTHERACCOUNTINDEX"));
+            Assert.Equal(new[] { "OPERATING 5 DAJ-10232 0.27 000-6100-00" }, Posted());
+            Assert.Empty(gp.Calls("BANK_REC_TRX_UNIDENTIFIED_INSERT"));
+        }
+
+        [Fact]
+        public void NButtonMovesAnAmountFromOneCheckToAnotherInTwoLegs()
+        {
+            MonthlyBankRec main = ShowMain();
+            Queued("'N1', 1, 0, '', 'ADJCO', 'OPERATING', 'NAJ-10232', 5, '000-1100-00', '000-6100-00', 0.27, '2024-03-14', 'sa', 'N'");
+            gp.Answer(f => f is frmMoveToUnIdentified, f =>
+            {
+                Field<TextBox>(f, "txtOtherAccount").Text = "000-6100-00";
+                Field<TextBox>(f, "txtCheckTo").Text = "10233";
+                Field<TextBox>(f, "txtTransferAmount").Text = "0.27";
+                Later(f, "btnProcess");
+            });
+
+            Click(Field<UltraGrid>(main, "dgChecks"), 0, "N");
+
+            Assert.Equal(new[] { "10232|-0.27|N: CK#10232 to 10233", "10233|0.27|N: CK#10232 to 10233" },
+                gp.Calls("BANK_REC_CM_ADJUSTMENTS_SP", "@CMTRXNUM", "@AMOUNT", "@PAIDTO"));
+            Assert.Equal(new[] { "OPERATING 5 NAJ-10232 0.27 000-6100-00" }, Posted());
+            Assert.Equal(new[] { "Do you want to create N button adjustment?", "Adjustments created successfully." }, gp.Boxes);
+        }
+
         /// <summary>The adjustment window as the main window's Actions menu opens it for all of the month's items.</summary>
         static frmMoveToUnIdentified ForAll(string tab, string prefix, string caption, decimal smallAdjAmount)
         {
@@ -306,7 +360,7 @@ insert into BANK_REC_TRANSFER_ZBA_TO_GP_SP values ('ZBA-0329', 8, 1, 0, 10, 'Z1'
             // The service name file stands where the code looks for it: the AddIns folder beside the program.
             string addIns = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "AddIns");
             string serviceFile = Path.Combine(addIns, "eConnectServiceName.txt");
-            bool placed = !File.Exists(serviceFile);
+            bool placed = !File.Exists(serviceFile), madeFolder = !Directory.Exists(addIns);
             Directory.CreateDirectory(addIns);
             try
             {
@@ -338,6 +392,7 @@ insert into BANK_REC_TRANSFER_ZBA_TO_GP_SP values ('ZBA-0329', 8, 1, 0, 10, 'Z1'
             finally
             {
                 if (placed) File.Delete(serviceFile);
+                if (madeFolder) Directory.Delete(addIns);
             }
         }
     }
