@@ -94,7 +94,7 @@ insert into BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED values ('N');";
         MonthlyBankRec ShowMain()
         {
             gp.Sql.Execute(gp.Db, Month + @"
-create table BANK_REC_GET_LAST_BANK_REC_DATE  (LASTBANKRECDATE datetime);
+create table BANK_REC_GET_LAST_BANK_REC_DATE (LASTBANKRECDATE datetime);
 insert into BANK_REC_GET_LAST_BANK_REC_DATE values ('2024-02-29');
 create table MC40000 (FUNLCURR char(15));
 insert into MC40000 values ('Z-US$');
