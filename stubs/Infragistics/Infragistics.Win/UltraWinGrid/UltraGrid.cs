@@ -256,6 +256,9 @@ namespace Infragistics.Win.UltraWinGrid
                 activeRow = null;
                 activeCell = null;
             }
+            // Like a grid that follows its data source's position, the first row is active once rows are bound.
+            if (activeRow == null && all.Count > 0)
+                SetActiveRow(all[0]);
             selected.Rows.Set(selected.Rows.List.Where(r => r.ParentRow != null || all.Contains(r)));
             ScheduleDisplay();
         }
