@@ -41,6 +41,8 @@ namespace BankRec.Tests
             Dynamics.Globals.UserId.Value = "sa";
             Dynamics.Globals.SqlPassword.Value = "sa";
             GPAddIn.CloseConnection();
+            // Each test is a new session: no renewal notice left over from an earlier sign-in.
+            typeof(GPAddIn).GetField("_shownotice", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             // A message box is noted and closed with its first button unless a test answers it.
             watcher.Tick += (s, e) =>
             {
