@@ -32,6 +32,7 @@ namespace BankRec.Tests
             Dynamics.Globals.SqlPassword.Value = "sa";
             Dynamics.Globals.UserDate.Value = DateTime.Today;
             GPConnection.DataSources["REGTEST"] = "127.0.0.1," + sql.Port;
+            GPAddIn.CloseConnection();
         }
 
         /// <summary>Runs the action while a timer closes each modal box it opens; returns the boxes' texts.</summary>

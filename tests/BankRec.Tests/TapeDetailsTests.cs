@@ -46,16 +46,17 @@ insert into BANK_REC_GET_TAPE_DETAILS values ('OPERATING', '2020-02-03', 'ZBA', 
                     Dynamics.Globals.UserId.Value = "sa";
                     Dynamics.Globals.SqlPassword.Value = "sa";
                     GPConnection.DataSources["TAPES"] = "127.0.0.1," + sql.Port;
+                    GPAddIn.CloseConnection();
 
+                    // A failed load or save shows a modal box; closing it lets the test fail instead of hang.
+                    Timer closer = new Timer { Interval = 500 };
+                    closer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) open.Close(); };
+                    closer.Start();
                     frmTapeDetails form = new frmTapeDetails { BANK = "OPERATING", ID_KEY = 0, CHECK_NUMBER = "0", COUNT = "2" };
                     form.Show();
                     Application.DoEvents();
                     Assert.Equal(2, Control<UltraGrid>(form, "dgTapeDetails").Rows.Count);
 
-                    // A failed save shows a modal box; closing it lets the test fail instead of hang.
-                    Timer closer = new Timer { Interval = 500 };
-                    closer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) open.Close(); };
-                    closer.Start();
                     Control<TextBox>(form, "txtSequence").Text = "100";
                     Control<Button>(form, "btnAuto").PerformClick();
                     Control<Button>(form, "btnSave").PerformClick();

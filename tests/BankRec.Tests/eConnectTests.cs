@@ -47,6 +47,7 @@ insert into BANK_REC_GET_BTPBANKRECECONNECTPROCESSED values ('S1', 3, 0, '', 'EC
                     Dynamics.Globals.UserId.Value = "sa";
                     Dynamics.Globals.SqlPassword.Value = "sa";
                     GPConnection.DataSources["ECONNECT"] = "127.0.0.1," + sql.Port;
+                    GPAddIn.CloseConnection();
 
                     DataTable pending = new DatabaseInterface().ELSALIO_GET_BTPBANKRECECONNECTPROCESSED();
                     int before = eConnectMethods.Documents.Count;
