@@ -234,6 +234,9 @@ namespace BankRec
                 sysaNor.PopulateMarkUnmark(comboDataSet1);
                 sysaNor.PopulateCheckDeposit(comboDataSet1);
 
+                // Show reads both boxes; a box bound before its table was filled shows its first row.
+                foreach (ComboBox combo in new ComboBox[] { cmbMarked, cmbCheckOrDeposit })
+                    if (combo.SelectedIndex < 0 && combo.Items.Count > 0) combo.SelectedIndex = 0;
             }
 
             catch (System.Data.SqlClient.SqlException sqlException)

@@ -454,9 +454,11 @@ namespace BankRec
 		{
 			importFilesDataSet1.BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATSGETFILETYPE.Clear();
 			import.GetFileTypes(importFilesDataSet1);
-			// With no file types loaded nothing is selected and the extension stays empty.
+			// With no file types loaded nothing is selected and the extension stays empty;
+			// otherwise the first file type is shown.
 			if (drpFileType.Items.Count > 0)
 			{
+				if (drpFileType.SelectedIndex < 0) drpFileType.SelectedIndex = 0;
 				this.txtFileExtension.Text = ((DataRowView)drpFileType.SelectedItem).Row["FileExtension"].ToString();
 			}
 		}

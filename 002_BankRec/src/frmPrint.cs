@@ -435,8 +435,8 @@ namespace BankRec
             // of the screen.
             System.Windows.Forms.SendKeys.SendWait("{PRTSC}");
             System.Windows.Forms.IDataObject iData = System.Windows.Forms.Clipboard.GetDataObject();
-            // If the clipboard holds no bitmap, GetData returns null and so does this method.
-            return (Image)(iData.GetData(System.Windows.Forms.DataFormats.Bitmap));
+            // If the clipboard holds no data or no bitmap, this method returns null.
+            return (Image)(iData?.GetData(System.Windows.Forms.DataFormats.Bitmap));
         }
 
         private void pd_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)

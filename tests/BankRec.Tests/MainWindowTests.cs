@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using BankRec;
 using Infragistics.Win.UltraWinGrid;
+using Microsoft.Dexterity.Applications;
 using Xunit;
 
 namespace BankRec.Tests
@@ -113,6 +117,62 @@ insert into BANK_REC_CHECKS_DEPOSIT_BROWSE_SP values ('SVC FEE', '2024-03-29', 3
         static IEnumerable<Control> AllControls(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+        }
+
+        [Fact]
+        public void OpenedFromTheHostMenuShowListsTheFirstMarkedAndCheckDepositChoices()
+        {
+            gp.Sql.Execute("DYNAMICS", "create table GPCBANKREC_ProductRegistration (RegisteredName varchar(81), VersionNumber varchar(20), " +
+                "LastCheckedDate varchar(100), NewUpdateDate varchar(100), RenewalDate varchar(100), NoticeDays int, Status varchar(20));");
+            gp.Sql.Execute(gp.Db, @"
+create table APPLICATIONPARAMETERS (APPPARAMSHORTNAME varchar(66), APPPARAMVALUE varchar(255));
+insert into APPLICATIONPARAMETERS values ('AppVersion', '1.0.0.0');");
+            new GPAddIn().Initialize();
+            Dynamics.Forms.CmReconcile.Open();
+            ((ToolStripMenuItem)Dynamics.Forms.CmReconcile.Window.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>()
+                .First(i => i.Name == ConfigValues.AppSignature).PerformClick();
+            MonthlyBankRec opened = GPAddIn.frmBankRec;
+            ((Button)GpCompany.Field(opened, "btnShow")).PerformClick();
+            Application.DoEvents();
+
+            Assert.Equal("OPERATING|A|0", gp.Calls(Browse, "@BANK", "@CHECKORDEPOSIT", "@MARKED").Last());
+            Assert.Equal(4, ((UltraGrid)GpCompany.Field(opened, "dgChecks")).Rows.Count);
+        }
+
+        [Fact]
+        public void ExcelToolWritesTheGridsVisibleColumnsAndRows()
+        {
+            Show();
+            string file = Path.Combine(gp.Folder, "march.xls");
+            // Driven from the dialog's own message loop, so the save dialog it opens is answered.
+            gp.Answer(f => f is frmPrint, f => f.BeginInvoke((MethodInvoker)delegate
+            {
+                SaveFileDialog dialog = (SaveFileDialog)GpCompany.Field(f, "dlgSaveDFAS");
+                gp.Answer(d => d == GpCompany.Field(dialog, "form"), d =>
+                {
+                    ((ComboBox)GpCompany.Field(dialog, "fileNameComboBox")).Text = file;
+                    ((Button)GpCompany.Field(dialog, "openSaveButton")).PerformClick();
+                });
+                try { ((Button)GpCompany.Field(f, "cmdExport")).PerformClick(); }
+                // Opening the written file needs a program registered for .xls, which this machine lacks.
+                catch (Win32Exception) { }
+                f.Close();
+            }));
+            // An error in the dialog's Load is what ends the host program.
+            List<Exception> errors = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler failed = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += failed;
+            try { Choose("Excel"); }
+            finally { Application.ThreadException -= failed; }
+
+            Assert.Empty(errors);
+            XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
+            string[][] rows = XDocument.Load(file).Descendants(ss + "Row")
+                .Select(r => r.Elements(ss + "Cell").Select(c => (string)c.Element(ss + "Data")).ToArray()).ToArray();
+            int doc = Array.IndexOf(rows[0], "Doc #");
+            Assert.DoesNotContain("ID_KEY", rows[0]);
+            Assert.Equal(new[] { "DEP-0304", "10232", "10233", "" }, rows.Skip(1).Select(r => r[doc] ?? ""));
+            Assert.Empty(gp.Boxes);
         }
 
         [Fact]

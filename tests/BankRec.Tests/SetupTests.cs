@@ -338,7 +338,10 @@ insert into BANK_REC_GPCIMPORTFILEFORMATEASYEBANKRECCOLUMNMAPPING_SELECT values
     ('EASYEB', 'CHECK_CLEARED_DATE', 'CITYCSV', 'Posted', '', 'Cleared Date', '', ''),
     ('EASYEB', 'CHECK_CLEARED_AMOUNT', 'CITYCSV', '', '', 'Cleared Amount', '', '');
 create table BANK_REC_GPCIMPORTFILEFORMATCOLUMNSSELECT (FileFormatShortName varchar(32), FileFormatColumnName varchar(64));
-insert into BANK_REC_GPCIMPORTFILEFORMATCOLUMNSSELECT values ('CITYCSV', 'Posted'), ('CITYCSV', 'Amount');");
+insert into BANK_REC_GPCIMPORTFILEFORMATCOLUMNSSELECT values ('CITYCSV', 'Posted'), ('CITYCSV', 'Amount');
+create table BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATSGETFILETYPE (ValueText varchar(20), DisplayText varchar(50), Sort int, FileExtension varchar(100));
+insert into BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATSGETFILETYPE values ('EXCEL', 'Excel workbook', 1, 'Excel Files (*.xls)|*.xls'),
+    ('CSV', 'Comma separated', 2, 'CSV Files (*.csv)|*.csv');");
             frmSetup setup = new frmSetup { CheckBookID = "FIRSTBANK" };
             setup.Show();
             Application.DoEvents();
@@ -354,6 +357,14 @@ insert into BANK_REC_GPCIMPORTFILEFORMATCOLUMNSSELECT values ('CITYCSV', 'Posted
                     UltraGrid formats = Field<UltraGrid>(f, "ultraImportFiles");
                     UltraGrid mapping = Field<UltraGrid>(f, "ultraSetupMapping");
                     shown = formats.Rows.Count + "|" + mapping.Rows.Count;
+                    // Choosing the format's short name opens its entry window with the format's fields.
+                    gp.Answer(d => d is frmImportFileDE, d =>
+                    {
+                        shown += "|" + string.Join("|", new[] { "txtFielFormatShortName", "drpFileType", "txtFileExtension", "txtBANK_NAME" }
+                            .Select(name => Field<Control>(d, name).Text)) + "|" + Field<TextBox>(d, "txtWorkBookName").Enabled;
+                        d.Close();
+                    });
+                    ClickCell(formats, 0, "FielFormatShortName");
                     // A column with neither a file column nor a default stops the save.
                     Click(f, "btnSetupMapping");
                     mapping.Rows[1].Cells["FileFormatColumnName"].Value = "Amount";
@@ -369,7 +380,7 @@ insert into BANK_REC_GPCIMPORTFILEFORMATCOLUMNSSELECT values ('CITYCSV', 'Posted
             if (failure != null)
                 ExceptionDispatchInfo.Capture(failure).Throw();
 
-            Assert.Equal("1|2", shown);
+            Assert.Equal("1|2|CITYCSV|Comma separated|CSV Files (*.csv)|*.csv|City Bank|False", shown);
             Assert.Equal(new[] { "|SITE1" }, gp.Calls("BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATS_SELECTBYSITENAME", "@FIELFORMATSHORTNAME", "@SITENAME").Take(1));
             Assert.Equal(new[] { "EASYEB|CHECK_CLEARED_DATE|CITYCSV|Posted|", "EASYEB|CHECK_CLEARED_AMOUNT|CITYCSV|Amount|" },
                 gp.Calls("BANK_REC_GPCIMPORTFILEFORMATEASYEBANKRECCOLUMNMAPPINGINSERT", "@PRODUCT", "@EASYEBANKRECCOLUMNNAME", "@FILEFORMATSHORTNAME",

@@ -24,6 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool displayPending;
         private UltraGridRow activeRow;
         private UltraGridCell activeCell;
+        private UltraGridCell enteredCell;
         private Control editingControl;
 
         public UltraGrid()
@@ -791,6 +792,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (rebuilding)
                 return;
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+            enteredCell = cell;
             if (cell == null || cell == activeCell)
                 return;
             if (cell.Activation == Activation.Disabled)
@@ -836,6 +838,10 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null)
                 return;
+            // A click on the view's current cell raises no CellEnter; it still activates the cell.
+            if (cell != activeCell && cell != enteredCell)
+                ViewCellEnter(sender, e);
+            enteredCell = null;
             if (cell.Column.ValueSource != null)
             {
                 ShowDropDown(cell, e.RowIndex, e.ColumnIndex);
