@@ -572,19 +572,18 @@ namespace BankRec
                 {
                     case "U":
                         Dtype    = "Do you want to move checks to unidentified?";
-                        // The document number is built from the incoming amount before AMOUNT is
-                        // overwritten below, so the text shows the caller's amount. It is then cut
-                        // to at most 30 characters. For example, "U: CK#12345 (Diff: $1,234.56)"
-                        // is 29 characters and fits.
+                        AMOUNT = m_Diff; //2007-02-13 Add
+                        // The document number shows the difference and is cut to at most 30
+                        // characters. For example, "U: CK#12345 (Diff: $1,234.56)" is 29
+                        // characters and fits.
                         DocNum   = m_TabKey.Trim() + ": CK#" + CMTrxNum + " (Diff: " + AMOUNT.ToString("C") + ")"; //added 06-29-2015
                         DocNum   = DocNum.Substring(0, DocNum.Length > 30 ? 30 : DocNum.Length);
-                        AMOUNT = m_Diff; //2007-02-13 Add
                         break;
                     case "D":
                         Dtype    = "Do you want to create D button adjustment?";
+                        AMOUNT = m_Diff; //2007-02-13 Add
                         DocNum   = m_TabKey.Trim() + ": CK#" + CMTrxNum + " (Diff: " + AMOUNT.ToString("C") + ")"; //added 06-29-2015
                         DocNum   = DocNum.Substring(0, DocNum.Length > 30 ? 30 : DocNum.Length);
-                        AMOUNT = m_Diff; //2007-02-13 Add
                         break;
                     case "N":
                         Dtype = "Do you want to create N button adjustment?";

@@ -396,12 +396,13 @@ namespace BankRec
             {
                 docnum = "EB" + row.Cells["BANK_CODE"].Value.ToString();
                 docnum += seriesdt;
-                docnum += this.ID_KEY.ToString();
+                int rowIdKey = Convert.ToInt32(row.Cells["ID_KEY"].Value);
+                docnum += rowIdKey.ToString();
 
                 this.CHECK_NUMBER_USER_INPUT = docnum;
                 // Document number in the Tape Detail Grid is NULL or empty, so set it to one built from the bank code, date and primary key
                 row.Cells["CHECK_NUMBER_USER_INPUT"].Value = docnum;
-                data.BANK_REC_UPDATE_USER_INPUT_CHECK_NO(BANK, this.ID_KEY, dgTapeDetails.Rows[0].Cells["CHECK_NUMBER_USER_INPUT"].Value.ToString());
+                data.BANK_REC_UPDATE_USER_INPUT_CHECK_NO(BANK, rowIdKey, row.Cells["CHECK_NUMBER_USER_INPUT"].Value.ToString());
             }
 
             GPAddIn.frmCMTransactionEntry.CmTransactionEntry.CmTrxNumber.Value = docnum;

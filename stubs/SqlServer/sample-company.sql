@@ -112,3 +112,23 @@ insert into BANK_REC_CHECKS_DEPOSIT_BROWSE_SP values ('10232', '2024-03-14', 780
 insert into BANK_REC_CHECKS_DEPOSIT_BROWSE_SP values (NULL, NULL, NULL, 1320.00, NULL, '10233', 'CMCHK', '2024-03-20', NULL, NULL, 'CHK', 0, 'CHK', '10233', 'CHK', NULL, 'N', '10233', '', 'CHK', 0);
 insert into BANK_REC_CHECKS_DEPOSIT_BROWSE_SP values ('DEP-0322', '2024-03-25', 4200.00, 4200.00, 4, 'DEP-0322', 'CMDEP', '2024-03-22', 'DEP', 0, 'DEP', 0, 'DEP', 'DEP-0322', 'DEP', '301', 'N', 'DEP-0322', '', 'DEP', 0);
 insert into BANK_REC_CHECKS_DEPOSIT_BROWSE_SP values ('SVC FEE', '2024-03-29', 35.00, NULL, 5, NULL, NULL, NULL, 'WDL', NULL, NULL, NULL, NULL, 'SVC FEE', 'WDL', '698', 'Y', NULL, '', 'WDL', 1);
+
+-- Results the U, D and N buttons and the bank transaction details window (the grid's .... button) read.
+drop table if exists BANK_REC_FUNLCURR_IDENTIFY_SP;
+create table BANK_REC_FUNLCURR_IDENTIFY_SP (ISFUNLCURR varchar(1));
+insert into BANK_REC_FUNLCURR_IDENTIFY_SP values ('0');
+drop table if exists FN_GETACCOUNTINDEX;
+create table FN_GETACCOUNTINDEX (ACTNUMST varchar(30), ACTINDX int);
+insert into FN_GETACCOUNTINDEX values ('000-1100-00', 1), ('000-1110-00', 2), ('000-6150-00', 3), ('000-2100-00', 4);
+drop table if exists FN_GETACCOUNTNUMBER;
+create table FN_GETACCOUNTNUMBER (ACTINDX int, ACTNUMST varchar(30));
+insert into FN_GETACCOUNTNUMBER values (1, '000-1100-00'), (2, '000-1110-00'), (3, '000-6150-00'), (4, '000-2100-00');
+drop table if exists FN_GETACCOUNTNAME;
+create table FN_GETACCOUNTNAME (ACTINDX int, ACTDESCR varchar(50));
+insert into FN_GETACCOUNTNAME values (1, 'Cash - Operating Account'), (2, 'Cash - Payroll Account'), (3, 'Bank Charges'), (4, 'Accounts Payable');
+drop table if exists BANK_REC_GET_TAPE_DETAILS;
+create table BANK_REC_GET_TAPE_DETAILS (BANK varchar(15), CHECK_CLEARED_DATE datetime, BANK_CODE varchar(10),
+    TRANSACTION_DESCRIPTION varchar(100), CHECK_CLEARED_AMOUNT numeric(19,5), CHECK_NUMBER varchar(20),
+    CHECK_NUMBER_USER_INPUT varchar(20), ID_KEY int, AdditionalInfo varchar(50));
+insert into BANK_REC_GET_TAPE_DETAILS values ('OPERATING', '2024-03-29', '698', 'SERVICE CHARGE', 20, '0', '', 5, '');
+insert into BANK_REC_GET_TAPE_DETAILS values ('OPERATING', '2024-03-29', '698', 'WIRE FEE', 15, '0', '', 6, '');

@@ -146,8 +146,10 @@ insert into BANK_REC_CHECKS_DEPOSIT_BROWSE_SP values ('10232', '2024-03-14', 780
             Click(Field<UltraGrid>(main, "dgChecks"), 0, "U");
 
             Assert.Equal("Process U Button", caption);
-            Assert.Equal(new[] { "OPERATING|10232|0.27|2024-03-14|1|10|20" }, gp.Calls("BANK_REC_CM_ADJUSTMENTS_SP",
-                "@BANK", "@CMTRXNUM", "@AMOUNT", "@TRXDATE", "@TYPE", "@CASHACCOUNTINDEX", "@OTHERACCOUNTINDEX"));
+            // The document number and bank transaction type name the difference.
+            string text = "U: CK#10232 (Diff: " + 0.27m.ToString("C") + ")";
+            Assert.Equal(new[] { "OPERATING|10232|0.27|2024-03-14|1|10|20|" + text + "|" + text }, gp.Calls("BANK_REC_CM_ADJUSTMENTS_SP",
+                "@BANK", "@CMTRXNUM", "@AMOUNT", "@TRXDATE", "@TYPE", "@CASHACCOUNTINDEX", "@OTHERACCOUNTINDEX", "@PAIDTO", "@REFERENCE"));
             Assert.Equal(new[] { "OPERATING 5 UAJ-10232 0.27 000-6100-00" }, Posted());
             Assert.Equal(new[] { "OPERATING|0.27|10232|2024-03-14" }, gp.Calls("BANK_REC_TRX_UNIDENTIFIED_INSERT", "@BANK", "@AMOUNT", "@CMTRXNUM", "@TRXDATE"));
             Assert.Equal(new[] { "BANK_REC_CM_ADJUSTMENTS_SP", Queue, "BANK_REC_UPDATE_BTPBANKRECECONNECTPROCESSED", "BANK_REC_TRX_UNIDENTIFIED_INSERT" },

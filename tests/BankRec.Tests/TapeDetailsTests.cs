@@ -24,8 +24,8 @@ namespace BankRec.Tests
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        [Fact]
-        public void AutoNumberedDocumentNumbersAreSavedForEachTapeRow()
+        /// <summary>Opens the window on two tape rows of the bank line, as the main grid does (by check number), while a timer closes any box it opens.</summary>
+        private static void WithTapeDetails(Action<TdsServer, frmTapeDetails> test)
         {
             string folder = Path.Combine(Path.GetTempPath(), "tapedetails-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -53,29 +53,66 @@ insert into BANK_REC_GET_TAPE_DETAILS values ('OPERATING', '2020-02-03', 'ZBA', 
                     closer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) open.Close(); };
                     closer.Start();
                     frmTapeDetails form = new frmTapeDetails { BANK = "OPERATING", ID_KEY = 0, CHECK_NUMBER = "0", COUNT = "2" };
-                    form.Show();
-                    Application.DoEvents();
-                    Assert.Equal(2, Control<UltraGrid>(form, "dgTapeDetails").Rows.Count);
-
-                    Control<TextBox>(form, "txtSequence").Text = "100";
-                    Control<Button>(form, "btnAuto").PerformClick();
-                    Control<Button>(form, "btnSave").PerformClick();
-                    closer.Stop();
-
-                    Assert.True(form.IsDisposed);
-                    var saved = sql.Calls("TAPECO").Where(c => c.Name == "BANK_REC_UPDATE_TAPE_DETAILS")
-                        .Select(c => string.Join(",", c.Parameters.Select(p => p.Key + "=" + p.Value))).ToList();
-                    Assert.Equal(new[]
+                    try
                     {
-                        "@CHECKBOOKID=OPERATING,@ID_KEY=7,@CHECK_NUMBER_USER_INPUT=100",
-                        "@CHECKBOOKID=OPERATING,@ID_KEY=9,@CHECK_NUMBER_USER_INPUT=101"
-                    }, saved);
+                        form.Show();
+                        Application.DoEvents();
+                        Assert.Equal(2, Control<UltraGrid>(form, "dgTapeDetails").Rows.Count);
+                        test(sql, form);
+                    }
+                    finally
+                    {
+                        closer.Stop();
+                        form.Dispose();
+                    }
                 }
             }
             finally
             {
                 Directory.Delete(folder, true);
             }
+        }
+
+        private static string[] Saved(TdsServer sql, string procedure)
+        {
+            return sql.Calls("TAPECO").Where(c => c.Name == procedure)
+                .Select(c => string.Join(",", c.Parameters.Select(p => p.Key + "=" + p.Value))).ToArray();
+        }
+
+        [Fact]
+        public void AutoNumberedDocumentNumbersAreSavedForEachTapeRow()
+        {
+            WithTapeDetails((sql, form) =>
+            {
+                Control<TextBox>(form, "txtSequence").Text = "100";
+                Control<Button>(form, "btnAuto").PerformClick();
+                Control<Button>(form, "btnSave").PerformClick();
+
+                Assert.True(form.IsDisposed);
+                Assert.Equal(new[]
+                {
+                    "@CHECKBOOKID=OPERATING,@ID_KEY=7,@CHECK_NUMBER_USER_INPUT=100",
+                    "@CHECKBOOKID=OPERATING,@ID_KEY=9,@CHECK_NUMBER_USER_INPUT=101"
+                }, Saved(sql, "BANK_REC_UPDATE_TAPE_DETAILS"));
+            });
+        }
+
+        [Fact]
+        public void BrEntryNumbersTheChosenRowAndOpensTheBankTransactionEntry()
+        {
+            WithTapeDetails((sql, form) =>
+            {
+                DataGridView view = Control<UltraGrid>(form, "dgTapeDetails").Controls.OfType<DataGridView>().Single();
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(view, new object[] { new DataGridViewCellEventArgs(view.Columns["BR Entry"].Index, 1) });
+
+                Assert.Equal(new[] { "@CHECKBOOKID=OPERATING,@ID_KEY=9,@CHECK_NUMBER_USER_INPUT=EBZBA202002039" },
+                    Saved(sql, "BANK_REC_UPDATE_USER_INPUT_CHECK_NO"));
+                Form entry = Dynamics.Forms.CmTransactionEntry.Window;
+                Assert.Equal("EBZBA202002039|20.50000", entry.Controls.Find("CmTrxNumber", true).Single().Text + "|" +
+                    entry.Controls.Find("LocalTrxAmount", true).Single().Text);
+                entry.Close();
+            });
         }
     }
 }

@@ -21,6 +21,13 @@ namespace DynamicsGP.Host
             var settings = new NameValueCollection(ConfigurationManager.AppSettings);
             foreach (string arg in args.Where(a => a.IndexOf('=') > 0))
                 settings[arg.Substring(0, arg.IndexOf('='))] = arg.Substring(arg.IndexOf('=') + 1);
+            // The add-in counts company TWO as licensed; no setting of this stand-in may pass its licence check.
+            if (string.Equals((settings["IntercompanyId"] ?? "").Trim(), "TWO", StringComparison.OrdinalIgnoreCase))
+            {
+                Console.Error.WriteLine("Company TWO can't be signed in to here: the add-in would count it as licensed.");
+                Environment.ExitCode = 1;
+                return;
+            }
 
             var globals = Dynamics.Globals;
             globals.UserId.Value = settings["UserId"];
