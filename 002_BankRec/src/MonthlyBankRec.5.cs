@@ -1024,10 +1024,9 @@ namespace BankRec
                         strCMMerchantID = strCMMerchantID.ToUpper();
 
                         // This compares against strMerchantIDToMatch, which is set outside this
-                        // method, not against the clicked cell. Both IDs are upper-cased first, so
-                        // that value must be upper case to match.
-                        if (    (strBankMerchantID == strMerchantIDToMatch) ||
-                                (strCMMerchantID == strMerchantIDToMatch))
+                        // method, not against the clicked cell. All three are compared upper-cased.
+                        if (    (strBankMerchantID == strMerchantIDToMatch.ToUpper()) ||
+                                (strCMMerchantID == strMerchantIDToMatch.ToUpper()))
                         {
                             bHide = false;
                         }
@@ -1123,10 +1122,10 @@ namespace BankRec
                         strCMLocation = strCMLocation.ToUpper();
 
                         // This compares against strLocationToMatch, which is set outside this
-                        // method, and matches on either side. Unlike MatchLocations, an empty
-                        // location is not excluded here.
-                        if ((strBankLocation == strLocationToMatch) ||
-                                (strCMLocation == strLocationToMatch))
+                        // method, upper-cased like both locations, and matches on either side.
+                        // Unlike MatchLocations, an empty location is not excluded here.
+                        if ((strBankLocation == strLocationToMatch.ToUpper()) ||
+                                (strCMLocation == strLocationToMatch.ToUpper()))
                         {
                             bHide = false;
                         }

@@ -127,11 +127,10 @@ namespace BankRec
                                     }
                                     ctxMenu.MenuItems.Add(new MenuItem("Select Document Number " + strDocNum + "for Matching", new System.EventHandler(toolStripMenuItemMatchDocumentNumber_Click)));
                                 }
-                                ctxMenu.MenuItems.Add(new MenuItem("Exit", new System.EventHandler(toolStripMenuItemExit_Click)));
-                                ctxMenu.Show(dgChecks, e.Location);
-                                // This runs after ctxMenu.Show returns, so the check number and
-                                // amount are captured for a later CHECK_NUMBER_USER_INPUT click,
-                                // not for the menu item just chosen.
+                                // This runs before the menu is shown (a chosen item's Click may run
+                                // inside Show), so the check number and amount are captured for a
+                                // later CHECK_NUMBER_USER_INPUT click, and "Select Document Number"
+                                // then sets its own.
                                 if (cellKey == "TRXAMNT")
                                 {
                                     strCheckNumberToMatch = "";
@@ -151,6 +150,8 @@ namespace BankRec
                                 }
                                 else
                                     strCheckNumberToMatch = "";
+                                ctxMenu.MenuItems.Add(new MenuItem("Exit", new System.EventHandler(toolStripMenuItemExit_Click)));
+                                ctxMenu.Show(dgChecks, e.Location);
                                 break;
                             }
                         case "CHECK_NUMBER_USER_INPUT":

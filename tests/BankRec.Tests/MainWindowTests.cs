@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -101,6 +102,34 @@ insert into BANK_REC_CHECKS_DEPOSIT_BROWSE_SP values ('SVC FEE', '2024-03-29', 3
         {
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(View, new object[] { new DataGridViewCellEventArgs(View.Columns[column].Index, row) });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Right-clicks the middle of the shown cell, as a user does, and chooses the menu item that starts with the
+        /// text while the menu is open (Mono runs the item's Click inside ContextMenu.Show, whose loop runs posted
+        /// calls but no timers).
+        /// </summary>
+        void RightClick(int row, string column, string item)
+        {
+            Rectangle cell = View.GetCellDisplayRectangle(View.Columns[column].Index, row, false);
+            int tries = 100;
+            Action choose = null;
+            choose = () =>
+            {
+                Menu menu = (Menu)GpCompany.Field(main, "ctxMenu");
+                Control shown = menu == null ? null : (Control)GpCompany.Field(menu, "Wnd");
+                if (shown == null || !shown.Visible)
+                {
+                    if (--tries > 0) main.BeginInvoke(choose);
+                    return;
+                }
+                menu.MenuItems.Cast<MenuItem>().First(i => i.Text.StartsWith(item)).PerformClick();
+                shown.Hide();
+            };
+            if (item != null) main.BeginInvoke(choose);
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(View, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
             Application.DoEvents();
         }
 
@@ -262,6 +291,33 @@ update BANK_REC_CHECKS_DEPOSIT_BROWSE_SP set ID_KEY = 9 where CMTrxNum = '10233'
 
             Assert.Equal(new[] { "OPERATING|10232|2024-03-31|" }, gp.Calls("BANK_REC_MARK_DOC_TO_RECONCILE_SP", "@BANK", "@CMTRXNUM", "@CMCUTOFFDATE", "@COMMENT"));
             Assert.Equal(new[] { "Do you want to mark the selected check as reconciled?", "This check number is marked as reconciled." }, gp.Boxes);
+        }
+
+        [Fact]
+        public void DocumentNumberSelectedForMatchingIsWrittenToTheRightClickedBankLine()
+        {
+            Show();
+            RightClick(Row("CMTrxNum", "10233"), "CMTrxNum", "Select Document Number 10233 for Matching");
+            RightClick(Row("CHECK_NUMBER", "SVC FEE"), "CHECK_NUMBER_USER_INPUT", null);
+
+            Assert.Equal(new[] { "5|10233" }, gp.Calls("BANK_REC_UPDATE_USER_INPUT_CHECK_NO", "@ID_KEY", "@CHECK_NUMBER_USER_INPUT"));
+            Assert.Single(gp.Boxes, b => b.StartsWith("The amounts of these items"));
+        }
+
+        [Fact]
+        public void LocationOnBothSidesShowsTheRowsOfThatLocationWhateverItsCase()
+        {
+            gp.Sql.Execute(gp.Db, @"
+alter table BANK_REC_CHECKS_DEPOSIT_BROWSE_SP add column [CM Location] varchar(20);
+alter table BANK_REC_CHECKS_DEPOSIT_BROWSE_SP add column [Location] varchar(20);
+update BANK_REC_CHECKS_DEPOSIT_BROWSE_SP set [CM Location] = 'Pier 9' where CMTrxNum = '10233';
+update BANK_REC_CHECKS_DEPOSIT_BROWSE_SP set [Location] = 'Pier 9' where CHECK_NUMBER = 'SVC FEE';");
+            Show();
+            ((CheckBox)GpCompany.Field(main, "chkShowIIDs")).Checked = true;
+            Application.DoEvents();
+            RightClick(Row("CMTrxNum", "10233"), "CM Location", "Show Records for Location Pier 9 on Both Sides");
+
+            Assert.Equal(new[] { "10233", "" }, grid.Rows.Cast<UltraGridRow>().Where(r => !r.Hidden).Select(r => Convert.ToString(r.Cells["CMTrxNum"].Value).Trim()));
         }
 
         [Fact]
