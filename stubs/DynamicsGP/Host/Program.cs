@@ -54,6 +54,9 @@ namespace DynamicsGP.Host
                         foreach (ToolStripItem choice in item.DropDownItems)
                             if (choice.Name == menu) choice.PerformClick();
                 }));
+            // As .NET's default handler does: an error left unhandled in a window's event is shown and the program goes on.
+            Application.ThreadException += (s, e) =>
+                MessageBox.Show(e.Exception.Message, e.Exception.GetType().FullName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             Application.Run(reconcile.Window);
         }
 
