@@ -178,7 +178,7 @@ namespace BankRecStatementImport
                                                             Memo,
                                                             Category,
                                                             CheckNumber,
-                                                            CheckTrxCode,
+                                                            ChekTrxCode,
                                                             VendorName);
                         ++nCount;
                     }
@@ -238,6 +238,7 @@ namespace BankRecStatementImport
                     // one is then rethrown.
                     if (trx != null) trx.Rollback();
                 }
+                if (reader != null) reader.Close();
             }
             // If no exception occurred, everything read so far is committed together.
             trx.Commit();
