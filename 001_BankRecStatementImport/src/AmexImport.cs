@@ -247,7 +247,7 @@ namespace BankRecStatementImport
         Failure = true;
         throw;
       }
-      catch (SqlException)
+      catch (Exception)
       {
         Failure = true;
         throw;
@@ -258,6 +258,7 @@ namespace BankRecStatementImport
         {
           if (oleDbConnect.State == ConnectionState.Open) oleDbConnect.Close();
           if (trx != null) trx.Rollback();
+          if (File.Exists(Path.Combine(strDirectory, "schema.ini"))) oCommon.DeleteINIFile(strDirectory, "schema.ini");
         }
         if (File.Exists(strImportFile)) File.Delete(strImportFile);
       }
