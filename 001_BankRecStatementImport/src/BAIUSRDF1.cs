@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 namespace BankRecStatementImport
 {
@@ -30,7 +31,7 @@ namespace BankRecStatementImport
             string AmountText = "";
             SqlTransaction trx = null;
             // The as-of date from 02 is used for every record in the group, parsed with the
-            // current culture instead of en-US.
+            // en-US culture.
             DateTime ParamCheckClearedDate = System.Convert.ToDateTime("01/01/1900");
             DateTime postedDate = System.Convert.ToDateTime("01/01/1900");
             StreamReader masterfile = null;
@@ -68,12 +69,12 @@ namespace BankRecStatementImport
                             if (l[4].Length == 6)
                             {
                                 ParamCheckClearedDate = System.Convert.ToDateTime(l[4].Substring(2, 2) + 
-                                    "/" + l[4].Substring(4, 2) + "/" + l[4].Substring(0, 2));
+                                    "/" + l[4].Substring(4, 2) + "/" + l[4].Substring(0, 2), CultureInfo.GetCultureInfo("en-US"));
                             }
                             else if (l[4].Length == 8)
                             {
                                 ParamCheckClearedDate = System.Convert.ToDateTime(l[4].Substring(4, 2) + 
-                                    "/" + l[4].Substring(6, 2) + "/" + l[4].Substring(0, 4));
+                                    "/" + l[4].Substring(6, 2) + "/" + l[4].Substring(0, 4), CultureInfo.GetCultureInfo("en-US"));
                             }
                         }
                         else if (CheckCFLAG == "03")
@@ -218,6 +219,10 @@ namespace BankRecStatementImport
             }
             finally
             {
+                if (masterfile != null)
+                {
+                    masterfile.Close();
+                }
                 if (fErrorDuringImport)
                 {
                     if (trx != null)
