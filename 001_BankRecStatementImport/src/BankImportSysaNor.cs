@@ -431,16 +431,15 @@ namespace BankRecStatementImport
                                                            decimal CHECK_CLEARED_AMOUNT, string CHECK_NUMBER, string CHECK_NUMBER_USER_INPUT,
                                                            DateTime DT_IMPORT, string AdditionalInfo, bool reimport , string sourceFile)
         {
+            SqlCommand oleDbCommandInsertBankStatementData = new SqlCommand { CommandType = CommandType.StoredProcedure };
             oleDbCommandInsertBankStatementData.Connection = cn;
             oleDbCommandInsertBankStatementData.Transaction = trx;
 
-            // This call rewrites the shared insert command's text and parameter list in place.
-            // After it runs, the command no longer targets the full insert procedure or carries
-            // its typed parameters, so a later call to BANK_REC_STATEMENT_WORK_DATA_INSERT_SP on
-            // the same instance finds a different command.
+            // This call builds its own command, so the shared insert command used by
+            // BANK_REC_STATEMENT_WORK_DATA_INSERT_SP keeps its text and typed parameters.
             oleDbCommandInsertBankStatementData.CommandText = "BANK_REC_STATEMENT_WORK_DATA_INSERT_USRDF1_SP";
 
-            // The designer-built parameters are dropped here, and all replacements are untyped
+            // The command starts with no parameters, and all entries are untyped
             // AddWithValue entries whose SQL types are inferred from the .NET values.
             oleDbCommandInsertBankStatementData.Parameters.Clear();
 
