@@ -290,10 +290,14 @@ namespace BankRecStatementImport
                 flag = true;
                 throw;
             }
+            catch (Exception)
+            {
+                flag = true;
+                throw;
+            }
             finally
             {
-                // Only the exception types listed above trigger a rollback. Any other exception
-                // leaves trx neither committed nor rolled back.
+                // Any exception that escapes the try block triggers a rollback.
                 if (flag && (trx != null))
                 {
                     trx.Rollback();
