@@ -28,8 +28,8 @@ namespace BankRecStatementImport
                     this.MerchantID = "";
                     this.CheckNumber = "0";
                     // Merchant ID is the number after "PMT INFO:" and location is the number after
-                    // "AMERICAN STORAGE #". Each must be followed by a space. If no space follows,
-                    // Substring throws ArgumentOutOfRangeException, which is not caught here.
+                    // "AMERICAN STORAGE #". Each ends at the next space, or at the end of the
+                    // text.
                     if (this.TransactionDescription.Contains("TRANSFIRST"))
                     {
                         this.CreditCardType = "4";
@@ -39,7 +39,7 @@ namespace BankRecStatementImport
                             try
                             {
                                 remainder = this.TransactionDescription.Substring(position);
-                                spaceIndex = remainder.IndexOf(" ");
+                                spaceIndex = remainder.IndexOf(" ") < 0 ? remainder.Length : remainder.IndexOf(" ");
                                 // Parsing through decimal drops leading zeros. For example, "
                                 // 000123" becomes "123".
                                 this.MerchantID = decimal.Parse(this.TransactionDescription.Substring(position, spaceIndex)).ToString();
@@ -55,8 +55,12 @@ namespace BankRecStatementImport
                             try
                             {
                                 remainder = this.TransactionDescription.Substring(position);
-                                spaceIndex = remainder.IndexOf(" ");
+                                spaceIndex = remainder.IndexOf(" ") < 0 ? remainder.Length : remainder.IndexOf(" ");
                                 this.Location = int.Parse(this.TransactionDescription.Substring(position, spaceIndex)).ToString();
+                            }
+                            catch (OverflowException)
+                            {
+                                this.Location = "";
                             }
                             catch (FormatException)
                             {
@@ -90,7 +94,7 @@ namespace BankRecStatementImport
                             try
                             {
                                 remainder = this.TransactionDescription.Substring(position);
-                                spaceIndex = remainder.IndexOf(" ");
+                                spaceIndex = remainder.IndexOf(" ") < 0 ? remainder.Length : remainder.IndexOf(" ");
                                 this.Location = int.Parse(this.TransactionDescription.Substring(position, spaceIndex)).ToString();
                             }
                             catch (OverflowException)
