@@ -75,6 +75,10 @@ namespace BankRecStatementImport
                             {
                                 MerchantID = "";
                             }
+                            catch (ArgumentOutOfRangeException)
+                            {
+                                MerchantID = "";
+                            }
                         }
 
                         // Second pass finds the four characters after "PRIVALIN " or "PRIVALIN #"
@@ -115,6 +119,10 @@ namespace BankRecStatementImport
                             {
                                 strRemainder = TransactionDescription.Substring(nIndex);
                                 nEnd = strRemainder.IndexOf(" ");
+                                if (nEnd < 0)
+                                {
+                                    nEnd = strRemainder.Length;
+                                }
                                 // Parsing through decimal drops leading zeros, so "000123" is
                                 // stored as "123".
                                 MerchantID = decimal.Parse(TransactionDescription.Substring(nIndex, nEnd)).ToString();
@@ -133,6 +141,10 @@ namespace BankRecStatementImport
                             {
                                 strRemainder = TransactionDescription.Substring(nIndex);
                                 nEnd = strRemainder.IndexOf(" ");
+                                if (nEnd < 0)
+                                {
+                                    nEnd = strRemainder.Length;
+                                }
                                 // The settlement ID is stored as the location after int parsing;
                                 // an ID too large for int clears the location.
                                 Location = int.Parse(TransactionDescription.Substring(nIndex, nEnd)).ToString();
