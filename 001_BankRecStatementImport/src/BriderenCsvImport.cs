@@ -129,6 +129,11 @@ namespace BankRecStatementImport
                 ErrorOccured = true;
                 throw;
             }
+            catch (ArgumentException)
+            {
+                ErrorOccured = true;
+                throw;
+            }
             catch (FormatException)
             {
                 ErrorOccured = true;
@@ -146,7 +151,7 @@ namespace BankRecStatementImport
             }
             finally
             {
-                // Only the four exception types caught above set this flag, and so cause the
+                // Only the five exception types caught above set this flag, and so cause the
                 // rollback.
                 if (ErrorOccured)
                 {
