@@ -170,9 +170,14 @@ namespace BankRecStatementImport
                 ErrorOccured = true;
                 throw;
             }
+            catch (Exception)
+            {
+                ErrorOccured = true;
+                throw;
+            }
             finally
             {
-                // Only the four exception types caught above set this flag, and so cause the
+                // Any exception caught above sets this flag, and so causes the
                 // rollback.
                 if (ErrorOccured)
                 {
@@ -181,6 +186,8 @@ namespace BankRecStatementImport
                     if (trx != null)
                         trx.Rollback();
                 }
+                if (trx != null)
+                    trx.Dispose();
                 //Delete File
                 if (File.Exists(strNewTmpFilename))
                     File.Delete(strNewTmpFilename);
