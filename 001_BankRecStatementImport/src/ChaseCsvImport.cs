@@ -169,6 +169,12 @@ namespace BankRecStatementImport
 
                 throw;
             }
+            catch (ArgumentException)
+            {
+                bErrorOccurred = true;
+
+                throw;
+            }
             catch (FormatException)
             {
                 bErrorOccurred = true;
