@@ -58,6 +58,7 @@ namespace BankRecStatementImport
             //
             BankName = "";
             string strRecordAccount = "";
+            string strPendingAccount = "";
 
             Amount = "";
             CheckClearedDate = Convert.ToDateTime("01/01/1900");
@@ -167,7 +168,7 @@ namespace BankRecStatementImport
                                 //
                                 if (bImportAll)
                                 {
-                                    MerchantID = strRecordAccount;
+                                    MerchantID = strPendingAccount;
                                 }
 
                                 // Bank codes 105 and 406 are rewritten as 301 and 475 before
@@ -184,7 +185,7 @@ namespace BankRecStatementImport
                                     CheckBookID,
                                     RecordType,
                                     BankName,
-                                    strRecordAccount,
+                                    strPendingAccount,
                                     AccountName,
                                     CheckClearedDate,
                                     BankCode,
@@ -305,6 +306,7 @@ namespace BankRecStatementImport
                             // Accumulate the number of detail records processed
                             //
                             TotalCount++;
+                            strPendingAccount = strRecordAccount;
                         
                         }
                         //
@@ -338,7 +340,7 @@ namespace BankRecStatementImport
                                 //
                                 if (bImportAll)
                                 {
-                                    MerchantID = strRecordAccount;
+                                    MerchantID = strPendingAccount;
                                 }
 
                                 nBankRecStatementWorkID = ProcessBaiRecord98(
@@ -347,7 +349,7 @@ namespace BankRecStatementImport
                                     CheckBookID,
                                     RecordType,
                                     BankName,
-                                    strRecordAccount,
+                                    strPendingAccount,
                                     AccountName,
                                     reimport,
                                     FileName
