@@ -40,9 +40,8 @@ namespace BankRecStatementImport
                     {
                         CreditCardType = "C";
                         // The location is the last five characters of the merchant ID; an ID
-                        // shorter than five characters throws ArgumentOutOfRangeException, which
-                        // this catch does not handle.
-                        Location = MerchantID.Substring(MerchantID.Length - 5);
+                        // shorter than five characters is used whole.
+                        Location = MerchantID.Substring(System.Math.Max(0, MerchantID.Length - 5));
                     }
                 }
                 catch (System.IndexOutOfRangeException)
