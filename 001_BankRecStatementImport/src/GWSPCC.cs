@@ -62,8 +62,8 @@ namespace BankRecStatementImport
                 {
                     string strRemainder = TransactionDescription.Substring(nIndex);
                     int nEnd = strRemainder.IndexOf(" ");
-                    // Fails with an ArgumentOutOfRangeException, which is not caught here, when no
-                    // space follows the ID.
+                    if (nEnd == -1) nEnd = strRemainder.Length;
+                    // When no space follows the ID, the ID runs to the end of the description.
                     MerchantID = decimal.Parse(TransactionDescription.Substring(nIndex, nEnd)).ToString();
                 }
                 catch (FormatException)
