@@ -37,7 +37,7 @@ namespace BankRecStatementImport
         public int ImportFile(SqlConnection cn, FileDef file, string CheckBookID, string RecordType,
             string ChekTrxCode, string FileName, string BankName, string AccountNumber, string AccountName, bool reimport, ToolStripProgressBar toolStripProgressBar)
         {
-            bool bError = false;
+            bool bError = true;
             int RetVal = -1;
             string checkNumber = "";
             string BusinessDescription = "";
@@ -100,9 +100,9 @@ namespace BankRecStatementImport
                     toolStripProgressBar.Value = 0;
                 }
 
-                // Start with the SECOND line in the import file. The first line is a HEADER.  Skip it.
+                // Start with the first data row. The HEADER line is already read as column names.
                 // Read each line and put the data in the respective variables.
-                for (int i = 1; i < myDataSet.Tables[0].Rows.Count; i++)
+                for (int i = 0; i < myDataSet.Tables[0].Rows.Count; i++)
                 {
                     // convert date first to check for valid date
                     try
@@ -215,6 +215,7 @@ namespace BankRecStatementImport
 
                 // Commit the file of BANK transactions WORK DATA work data.
                 trx.Commit();
+                bError = false;
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -238,8 +239,8 @@ namespace BankRecStatementImport
             }
             finally
             {
-                // Only the listed exception types roll back; any other exception leaves the
-                // transaction uncommitted without an explicit rollback.
+                // Any exception before the commit closes the text connection and rolls back the
+                // transaction.
                 if (bError)
                 {
                     if (myOleDBConnection.State == ConnectionState.Open)
