@@ -35,6 +35,8 @@ namespace BankRecStatementImport
             // range as a table, so WorkBookName must be one of those names.
             conn.ConnectionString = ("Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
                     + (FileName + ";Extended Properties='Excel 8.0;HDR=" + FileHasHeader + ";'"));
+            try
+            {
             conn.Open();
             
             comm.Connection = conn;
@@ -45,6 +47,13 @@ namespace BankRecStatementImport
             comm.CommandText = WorkBookName;
             adp.SelectCommand = comm;
             adp.Fill(dsDataSet);
+            }
+            finally
+            {
+                adp.Dispose();
+                comm.Dispose();
+                conn.Dispose();
+            }
 
             return dsDataSet;
         }
@@ -531,10 +540,11 @@ namespace BankRecStatementImport
                 try
                 {
                    
-                    // A DBNull becomes "" whatever the parameter type is. A mapped name that is
+                    // A DBNull becomes "" for a varchar parameter and a database null for any
+                    // other parameter type. A mapped name that is
                     // not a file column is sent as a literal value, for example a fixed code
                     // stored in the mapping.
-                    param.Value = (dr[MappedColumnName] == System.Convert.DBNull) ? "" : dr[MappedColumnName];
+                    param.Value = (dr[MappedColumnName] == System.Convert.DBNull) ? (param.SqlDbType == SqlDbType.VarChar ? (object)"" : DBNull.Value) : dr[MappedColumnName];
                 }
                 catch (System.ArgumentNullException) { param.Value = MappedColumnName; }
                 catch (System.ArgumentOutOfRangeException) { param.Value = MappedColumnName; }
