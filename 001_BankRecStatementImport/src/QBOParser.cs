@@ -84,7 +84,7 @@ namespace BankRecStatementImport
         public decimal ConvertToMoney(string strValue)
         {
 
-            decimal currencyValue = decimal.Parse(strValue);
+            decimal currencyValue = decimal.Parse(strValue, System.Globalization.CultureInfo.InvariantCulture);
 
 
             return currencyValue;
@@ -222,7 +222,7 @@ namespace BankRecStatementImport
                 {
                     if (stringline.Contains("<"))
                     {
-                        if (newStatement)
+                        if (newStatement || stringline.Contains("<STMTTRN>"))
                         {
                             statementDetail = new ELSALIOStatementDetail();
                             newStatement = false;
@@ -233,13 +233,13 @@ namespace BankRecStatementImport
 
                         if (stringline.Contains("<STMTTRN>"))
                         {
-                            newStatement = true;
+                            newStatement = false;
                         }
 
                         if (stringline.Contains("</STMTTRN>"))
                         {
                             listStatementDetail.Add(statementDetail);
-
+                            newStatement = true;
                         }
                     }
                 }
