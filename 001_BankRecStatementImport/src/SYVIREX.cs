@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace BankRecStatementImport
 {
@@ -95,8 +96,8 @@ namespace BankRecStatementImport
                               tranCode = strLine.Substring(10, 1);
                               if (tranCode != "K") break;
                           // The check payment date is a concatenation of string pieces
-                          // day, month, and year
-                          chkPayDate = Convert.ToDateTime(strLine.Substring(34, 2) + "/" + strLine.Substring(36, 2) + "/" + strLine.Substring(38, 4));
+                          // month, day, and year
+                          chkPayDate = DateTime.ParseExact(strLine.Substring(34, 2) + "/" + strLine.Substring(36, 2) + "/" + strLine.Substring(38, 4), "MM/dd/yyyy", CultureInfo.InvariantCulture);
                           // Calculate the check payment amount
                           // In BAI SYVIREX, the amount components are in a different order than the date 
                           // fields combined so these are seperate operations.
@@ -236,6 +237,10 @@ namespace BankRecStatementImport
                           // reached only on success.
                           trx.Rollback();
                       }
+                  }
+                  if (cmdFile != null)
+                  {
+                      cmdFile.Close();
                   }
               }
             /// Commit the transaction.
