@@ -35,7 +35,11 @@ namespace BankRecStatementImport
                 }
 
                 // strArray[0] is the label itself. A label at the very end of the description
-                // leaves no second token and throws IndexOutOfRangeException.
+                // leaves no second token, so nothing is changed in that case.
+                if (strArray.Length < 2)
+                {
+                    return;
+                }
                 CheckNumberUserInput = strArray[1];
                 CheckNumber = strArray[1];
             }
