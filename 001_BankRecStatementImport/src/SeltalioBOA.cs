@@ -151,6 +151,11 @@ namespace BankRecStatementImport
                 bError = true;
                 throw;
             }
+            catch (Exception ex)
+            {
+                bError = true;
+                throw;
+            }
 
                 // Finishing out the Try-Catch-Finally routines, we conclude here. 
             // Database transactions are rolled back if there was an error.
