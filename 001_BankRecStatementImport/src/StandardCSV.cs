@@ -118,6 +118,11 @@ namespace BankRecStatementImport
                 bError = true;
                 throw;
             }
+            catch (Exception)
+            {
+                bError = true;
+                throw;
+            }
             finally
             {
                 if (bError)
