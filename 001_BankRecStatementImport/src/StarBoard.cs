@@ -79,12 +79,12 @@ namespace BankRecStatementImport
                     dsLinkedAccounts = BankImportSysaNor.BANK_REC_GET_SECONDARY_ACCOUNTS_FOR_CHECKBOOKID (cn, trx, CurrentCheckBookID);
                 }
 
-                if (dsLinkedAccounts != null)
+                if (dsLinkedAccounts != null && MerchantID.Length > 0)
                 {
                     for (int i = 0; i < dsLinkedAccounts.Tables[0].Rows.Count; i++)
                     {
                         // If no account digits were found, MerchantID is left empty from the reset
-                        // above and decimal.Parse throws FormatException. Comparing as decimals
+                        // above and no comparison is made. Comparing as decimals
                         // makes leading zeros irrelevant.
                         if (decimal.Parse (dsLinkedAccounts.Tables[0].Rows[i]["Account Numbers"].ToString ()) == decimal.Parse (MerchantID))
                         {
