@@ -302,6 +302,10 @@ namespace BankRecStatementImport
 				Exception ex = new Exception(sEx.Message);
 				throw ex;
 			}
+			finally
+			{
+				if (trx != null) trx.Dispose();
+			}
 			return RetVal;
 		}
 	}
