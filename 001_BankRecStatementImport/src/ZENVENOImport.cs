@@ -224,6 +224,11 @@ namespace BankRecStatementImport
                         trx.Rollback();
                     }
                 }
+
+                if (swIn != null)
+                {
+                    swIn.Close();
+                }
             }
             
             // Runs only when no exception escaped. The commit also runs when no line was inserted.
