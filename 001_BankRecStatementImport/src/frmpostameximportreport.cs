@@ -358,6 +358,10 @@ namespace BankRecStatementImport
                 try
                 {
                     cmd.ExecuteNonQuery();
+                    bEditing = true;
+                    e.Cell.Row.Cells["OriginalVendorDBA"].Value = e.Cell.Row.Cells["VENDORDBA"].Value;
+                    e.Cell.Row.Cells["OriginalCategory"].Value = e.Cell.Row.Cells["CATEGORY"].Value;
+                    bEditing = false;
                 }
                 catch (SqlException SQLex)
                 {
