@@ -375,8 +375,20 @@ namespace BankRec
 			System.Data.SqlClient.SqlConnection sqlCompanyConn = null;
 
 			sqlCompanyConn = GetGPCompanyConnection();
-			sqlDataAdapterBankCodes.UpdateCommand.Connection = sqlCompanyConn;
-            sqlDataAdapterBankCodes.Update(dsDataset);
+			try
+			{
+				sqlDataAdapterBankCodes.UpdateCommand.Connection = sqlCompanyConn;
+				sqlDataAdapterBankCodes.InsertCommand.Connection = sqlCompanyConn;
+				sqlDataAdapterBankCodes.DeleteCommand.Connection = sqlCompanyConn;
+				sqlDataAdapterBankCodes.Update(dsDataset);
+			}
+			finally
+			{
+				if(sqlCompanyConn != null)
+				{
+					sqlCompanyConn.Close();
+				}
+			}
 
 			return 0  ;
 		}
@@ -403,17 +415,27 @@ namespace BankRec
 
 			sqlPositiveNegativeConn = GetGPCompanyConnection();
 
-			System.Data.SqlClient.SqlCommand sqlCurrentCompanyNameCommand 
-				= new System.Data.SqlClient.SqlCommand("SELECT DB_NAME() AS CurrentCompanyName"
-					, sqlPositiveNegativeConn);
-
-			System.Data.SqlClient.SqlDataAdapter sqlCurrentCompanyNameAdapter
-				= new System.Data.SqlClient.SqlDataAdapter(sqlCurrentCompanyNameCommand);
-
-			sqlCurrentCompanyNameAdapter.Fill(sqlResultSet);
-			if(sqlResultSet.Tables[0].Rows.Count == 1)
+			try
 			{
-				CompanyName = sqlResultSet.Tables[0].Rows[0]["CurrentCompanyName"].ToString();
+				using (System.Data.SqlClient.SqlCommand sqlCurrentCompanyNameCommand 
+					= new System.Data.SqlClient.SqlCommand("SELECT DB_NAME() AS CurrentCompanyName"
+						, sqlPositiveNegativeConn))
+				using (System.Data.SqlClient.SqlDataAdapter sqlCurrentCompanyNameAdapter
+					= new System.Data.SqlClient.SqlDataAdapter(sqlCurrentCompanyNameCommand))
+				{
+					sqlCurrentCompanyNameAdapter.Fill(sqlResultSet);
+					if(sqlResultSet.Tables[0].Rows.Count == 1)
+					{
+						CompanyName = sqlResultSet.Tables[0].Rows[0]["CurrentCompanyName"].ToString();
+					}
+				}
+			}
+			finally
+			{
+				if(sqlPositiveNegativeConn != null)
+				{
+					sqlPositiveNegativeConn.Close();
+				}
 			}
 
 			return CompanyName;
