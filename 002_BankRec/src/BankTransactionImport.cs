@@ -263,7 +263,7 @@ namespace BankRec
         /// </summary>
         private bool IsColumnExist(string columnname, DataRow dr)
         {
-            return (tblSource.Columns.Contains(columnname) && (dr[columnname] != null));
+            return (tblSource.Columns.Contains(columnname) && !dr.IsNull(columnname));
         }
 
     }
