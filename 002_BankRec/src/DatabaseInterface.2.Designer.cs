@@ -561,6 +561,8 @@ namespace BankRec
                 sqlCommandBANK_REC_TRANSFER_ZBA_TO_GP_SP.Parameters["@BANK"].Value = BANK;
                 if (StartDate != System.DateTime.MinValue)
                     sqlCommandBANK_REC_TRANSFER_ZBA_TO_GP_SP.Parameters["@STARTDATE"].Value = StartDate;
+                else
+                    sqlCommandBANK_REC_TRANSFER_ZBA_TO_GP_SP.Parameters["@STARTDATE"].Value = null;
                 sqlCommandBANK_REC_TRANSFER_ZBA_TO_GP_SP.Parameters["@CMCUTOFFDATE"].Value = CMCutoffDate;
                 sqlCommandBANK_REC_TRANSFER_ZBA_TO_GP_SP.Parameters["@USER"].Value = USER;
                 sqlCommandBANK_REC_TRANSFER_ZBA_TO_GP_SP.Parameters["@COMPANYA"].Value = CompanyA;
@@ -626,6 +628,8 @@ namespace BankRec
                 sqlCommandBANK_REC_TRANSFER_ZBA_TO_ECONNECT_SP.Parameters["@BANK"].Value = BANK;
                 if (StartDate != System.DateTime.MinValue)
                     sqlCommandBANK_REC_TRANSFER_ZBA_TO_ECONNECT_SP.Parameters["@STARTDATE"].Value = StartDate;
+                else
+                    sqlCommandBANK_REC_TRANSFER_ZBA_TO_ECONNECT_SP.Parameters["@STARTDATE"].Value = null;
                 sqlCommandBANK_REC_TRANSFER_ZBA_TO_ECONNECT_SP.Parameters["@CMCUTOFFDATE"].Value = CMCutoffDate;
                 sqlCommandBANK_REC_TRANSFER_ZBA_TO_ECONNECT_SP.Parameters["@USER"].Value = USER;
 
