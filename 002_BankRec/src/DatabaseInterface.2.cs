@@ -411,7 +411,7 @@ namespace BankRec
 		}
 
 		/// <summary>
-		/// Nullable ids and accounts are assigned as they are. A null here is a C# null, not
+		/// Nullable ids and accounts are assigned as they are, except that a null is sent as
 		/// DBNull.Value.
 		/// </summary>
 		public void BANK_REC_UPDATE_USER_INPUT_ZBA_ACCT(string CheckBookId, int? ID_KEY, string CHECK_NUMBER,
@@ -422,10 +422,10 @@ namespace BankRec
 
 			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.Connection = gpConnection;
 			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.Parameters["@CHECKBOOKID"].Value = CheckBookId;
-			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.Parameters["@ID_KEY"].Value = ID_KEY;
+			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.Parameters["@ID_KEY"].Value = (object)ID_KEY ?? DBNull.Value;
 			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.Parameters["@CHECK_NUMBER_USER_INPUT"].Value = CHECK_NUMBER;
-			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.Parameters["@ZBA_CREDIT_ACCT"].Value = CreditAccount;
-			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.Parameters["@ZBA_DEBIT_ACCT"].Value = DebitAccount;
+			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.Parameters["@ZBA_CREDIT_ACCT"].Value = (object)CreditAccount ?? DBNull.Value;
+			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.Parameters["@ZBA_DEBIT_ACCT"].Value = (object)DebitAccount ?? DBNull.Value;
 			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.CommandTimeout = GetPreviewCheckSDepositTimeout();
 
 			sqlCommandBANK_REC_UPDATE_USER_INPUT_ZBA_ACCT.ExecuteNonQuery();
