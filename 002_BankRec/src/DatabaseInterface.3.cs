@@ -273,12 +273,15 @@ namespace BankRec
 
                 sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Connection = conn;
                 sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Parameters["@BANK"].Value = BANK;
-                // DateTime.MinValue means "no start date". In that case @STARTDATE is left
-                // untouched, so it keeps the value from the previous call on this shared adapter,
-                // or its designer default.
+                // DateTime.MinValue means "no start date". In that case @STARTDATE is sent as
+                // NULL.
                 if (StartDate != DateTime.MinValue)
                 {
                     sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Parameters["@STARTDATE"].Value = StartDate;
+                }
+                else
+                {
+                    sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Parameters["@STARTDATE"].Value = DBNull.Value;
                 }
                 sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Parameters["@CMCUTOFFDATE"].Value = CMCutoffDate;
                 sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Parameters["@USER"].Value = USER;
@@ -331,11 +334,14 @@ namespace BankRec
 
                 sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Connection = conn;
                 sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Parameters["@BANK"].Value = BANK;
-                // The same MinValue rule applies here, including a stale @STARTDATE left over from
-                // an earlier call.
+                // The same MinValue rule applies here.
                 if (StartDate != DateTime.MinValue)
                 {
                     sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Parameters["@STARTDATE"].Value = StartDate;
+                }
+                else
+                {
+                    sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Parameters["@STARTDATE"].Value = DBNull.Value;
                 }
                 sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Parameters["@CMCUTOFFDATE"].Value = CMCutoffDate;
                 sqlDataAdapterBANK_REC_TRANSFER_ZBA_TO_GP_SP.SelectCommand.Parameters["@USER"].Value = USER;
