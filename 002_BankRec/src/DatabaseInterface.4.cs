@@ -469,9 +469,11 @@ namespace BankRec
             try
             {
                 gpCompAdpt.Fill(appParamDS);
-                // When the procedure returns no rows, this throws an IndexOutOfRangeException,
-                // which is not caught here.
-                retVal = appParamDS.Tables[0].Rows[0]["CHECKBOOKID"].ToString();
+                // When the procedure returns no rows, the result stays an empty string.
+                if (appParamDS.Tables.Count > 0 && appParamDS.Tables[0].Rows.Count > 0)
+                {
+                    retVal = appParamDS.Tables[0].Rows[0]["CHECKBOOKID"].ToString();
+                }
             }
             catch (SqlException)
             {
@@ -481,6 +483,10 @@ namespace BankRec
                 {
                     retVal = tempDS.PR_APPLICATIONPARAMETERSSELECT.Rows[0]["AppParamValue"].ToString();
                 }
+            }
+            finally
+            {
+                gpCompConn.Close();
             }
             return retVal;
         }
@@ -666,9 +672,12 @@ namespace BankRec
                 cnn = GetGPCompanyConnection();
                 sqlCommandGetAccountIndex.Connection = cnn;
                 sqlCommandGetAccountIndex.Parameters["@Param1"].Value = AccountNumber;
-                // A null scalar makes ToString throw a NullReferenceException, which is not among
-                // the caught types.
-                intActIndx = Convert.ToInt32(sqlCommandGetAccountIndex.ExecuteScalar().ToString());
+                // A null scalar means the account was not found, so the result stays 0.
+                object scalar = sqlCommandGetAccountIndex.ExecuteScalar();
+                if (scalar != null)
+                {
+                    intActIndx = Convert.ToInt32(scalar.ToString());
+                }
             }
 			catch (System.ArgumentException)
 			{
