@@ -674,6 +674,7 @@ namespace BankRec
 
 			r = Process.Start(psi);
 
+			r.StandardOutput.ReadToEnd();
 			r.WaitForExit();
 
 			int exitCode = r.ExitCode;
@@ -803,7 +804,7 @@ namespace BankRec
 			// When the procedure fails, the error is shown and swallowed by
 			// ExecuteNonQueryCommandInTransaction, so this can return an empty string; the caller
 			// decides whether to roll back.
-			return oNextDepositNumberParam.Value.ToString();
+			return Convert.ToString(oNextDepositNumberParam.Value);
 		}
 
        /// <summary>
