@@ -346,6 +346,10 @@ namespace BankRec
             {
 
             }
+            finally
+            {
+                dbConnection.Close();
+            }
         }
 
         /// <summary>
@@ -367,6 +371,10 @@ namespace BankRec
             catch (SqlException)
             {
 
+            }
+            finally
+            {
+                dbConnection.Close();
             }
         }
 
@@ -393,16 +401,15 @@ namespace BankRec
             {
                 myCommand.ExecuteNonQuery();
 
-                // This delete takes the highest key over all rows for the checkbook and then
-                // requires DT_RECONCILED to be null. When the newest import is already reconciled,
-                // nothing is deleted, even though the update above may have cleared a link to an
-                // older unreconciled key.
+                // This delete takes the highest unreconciled key for the checkbook, the same key
+                // the update above unlinked, and removes its unreconciled statement rows.
                 myCommand.CommandText = "DELETE FROM GPCBANKRECSTATEMENTPROCESSED " +
                 "WHERE BANK = @CHECKBOOKID " +
                 " AND ID_KEY_TEMP = " +
                 " (SELECT MAX(ID_KEY_TEMP) " +
                 "     FROM   GPCBANKRECSTATEMENTPROCESSED " +
-                "     WHERE  BANK = @CHECKBOOKID) " +
+                "     WHERE  BANK = @CHECKBOOKID " +
+                "     AND DT_RECONCILED IS NULL) " +
                 " AND DT_RECONCILED IS NULL";
                 myCommand.ExecuteNonQuery();
 
@@ -489,6 +496,10 @@ namespace BankRec
                 // Failures are shown to the user instead of being thrown, so the caller always
                 // continues.
                 MessageBox.Show("Unable to update Description or Paid To: " + ex.Message, ConfigValues.AppSignature, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            finally
+            {
+                dbConnection.Close();
             }
         }
 
