@@ -86,8 +86,8 @@ namespace BankRec {
             // 
             // oleDbBankRecConnection
             // 
-            this.oleDbBankRecConnection.ConnectionString = "Data Source=devsql.example;Initial Catalog=TWO;Persist Security Info=False;User ID=sa" +
-                ";Packet Size=4096;Workstation ID=WORKSTATION01;Password=<password>";
+            this.oleDbBankRecConnection.ConnectionString = "Data Source=devsql.example;Initial Catalog=TWO;Persist Security Info=False;Integrated Security=True" +
+                ";Packet Size=4096;Workstation ID=WORKSTATION01";
             this.oleDbBankRecConnection.FireInfoMessageEventOnUserErrors = false;
             // 
             // oleDbDataAdapterPopulateCheckBook
@@ -952,8 +952,8 @@ namespace BankRec {
             // 
             // sqlDynamicsConnection
             // 
-            this.sqlDynamicsConnection.ConnectionString = "workstation id=WORKSTATION02;packet size=4096;user id=sa;data source=\"dynsql.example\";persist" +
-                " security info=True;initial catalog=DYNAMICS;password=<password>";
+            this.sqlDynamicsConnection.ConnectionString = "workstation id=WORKSTATION02;packet size=4096;integrated security=True;data source=\"dynsql.example\";persist" +
+                " security info=False;initial catalog=DYNAMICS";
             this.sqlDynamicsConnection.FireInfoMessageEventOnUserErrors = false;
             // 
             // sqlCommandBANK_REC_DESC_CODE_MAPPING_UPDATE
