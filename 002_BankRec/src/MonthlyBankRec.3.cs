@@ -127,14 +127,17 @@ namespace BankRec
                 //Mouse Scroll out to zoom data grid
                 this.dgChecks.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.dgChecks_MouseWheel);
             }
-            catch (System.ArgumentException)
+            catch (System.ArgumentException ex)
             {
+                System.Windows.Forms.MessageBox.Show("Error loading form:  " + ex.Message, ConfigValues.AppSignature, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
-            catch (System.FormatException)
+            catch (System.FormatException ex)
             {
+                System.Windows.Forms.MessageBox.Show("Error loading form:  " + ex.Message, ConfigValues.AppSignature, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
-            catch (System.OverflowException)
+            catch (System.OverflowException ex)
             {
+                System.Windows.Forms.MessageBox.Show("Error loading form:  " + ex.Message, ConfigValues.AppSignature, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
             finally
             {
@@ -427,11 +430,11 @@ namespace BankRec
                             frmDetails.AMOUNT_POSITIVE = false;
                         }
 
-                        frmDetails.Show();
+                        frmDetails.ShowDialog();
 
-                        // Show returns at once, so this reads whatever value the detail form holds
-                        // at that moment.
-                        if (frmDetails.CHECK_NUMBER_USER_INPUT.Length > 0)
+                        // ShowDialog returns after the detail form closes, so this reads the value
+                        // the user entered.
+                        if (!string.IsNullOrEmpty(frmDetails.CHECK_NUMBER_USER_INPUT))
                         {
                             e.Cell.Row.Cells["CHECK_NUMBER_USER_INPUT"].Value = frmDetails.CHECK_NUMBER_USER_INPUT;
                         }
@@ -581,6 +584,7 @@ namespace BankRec
             }
             else if (dtCMCutOff.Value < dtStartDate.Value)
             {
+                m_LastBankRecDate = sysaNor.BANK_REC_GET_LAST_BANK_REC_DATE(this.GetCheckBookId());
                 dtStartDate.Value = m_LastBankRecDate;
                 startDateChangedByHand = false;
             }
