@@ -510,11 +510,17 @@ namespace BankRec
                 strErrorMessage = se.Message;
                 bError = true;
             }
+            catch (Exception ex)
+            {
+                strErrorMessage = ex.Message;
+                bError = true;
+                throw;
+            }
             finally
             {
                 // Commit or roll back in finally so the transaction is always ended before the
-                // connection closes. Only SqlException is caught, so other exceptions still end
-                // the transaction and close the connection, then propagate.
+                // connection closes. Other exceptions roll back the transaction and close the
+                // connection, then propagate.
                 if (trx != null)
                 {
                     if (!bError)
