@@ -138,7 +138,7 @@ namespace BankRec
             }
             catch (System.Data.SqlClient.SqlException)
             {
-
+                throw;
             }
             finally
             {
