@@ -429,8 +429,13 @@ namespace BankRec
             {//Validate that the small adjustment user has entered is valid
                 bool result = ValidateSmallAdjAmount(txtPlusMinus5.Text, m_SmallAdjustmentsLimit);
 
-                // Acceptance depends on the error text left on the box, not on the return value.
-                // That text covers both the parse failure and the over-limit case.
+                // Acceptance depends on the error text left on the box. A parse failure sets that
+                // text here; the over-limit case sets it in ValidateSmallAdjAmount.
+                if (!result)
+                {
+                    epInt.SetError(txtPlusMinus5, "Not an integer value.");
+                    btnOk.Enabled = false;
+                }
                 if (epInt.GetError(txtPlusMinus5) != "")
                 {
                     return;
