@@ -35,7 +35,7 @@ namespace BankRec
         }
 
         /// <summary>
-        /// Opening the connection is the whole test; the connection is never closed here, and any
+        /// Opening the connection is the whole test; the connection is closed afterwards, and any
         /// failure, including a bad connection string, just yields false.
         /// </summary>
         public bool ConnectionAvailabe()
@@ -52,6 +52,10 @@ namespace BankRec
             catch(Exception ex)
             {
                 mConnectAvailable = false;
+            }
+            finally
+            {
+                mConnect.Dispose();
             }
             return mConnectAvailable;
         }
