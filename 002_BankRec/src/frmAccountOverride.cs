@@ -18,6 +18,7 @@ namespace BankRec
 
         Boolean inMouseDrag = false;
         bool isPositive = false;
+        bool lastSaveSucceeded = false;
 
         public frmAccountOverride(string checkbookID, string bankCode, string descriptionExcerpt, int ID_KEY, 
             string paidTo, string desc, string debitRef, string creditRef, int cmtrxtyp)
@@ -230,6 +231,7 @@ namespace BankRec
         {
             int creditIndex = -1;
             int debitIndex = -1;
+            lastSaveSucceeded = false;
             // Both indices must resolve above zero, which only happens after the debit box holds a
             // known account number. Other fields may enable Save without that, so the check is
             // repeated here.
@@ -248,6 +250,7 @@ namespace BankRec
                 this.strDescriptionExcerpt, creditIndex, debitIndex, this.txtDesc.Text, this.txtPaidTo.Text, txtDebitRef.Text, this.txtCreditRef.Text, transType, false) == 0)
             {
 
+                lastSaveSucceeded = true;
                 DialogResult result = MessageBox.Show("Accounts updated successfully", ConfigValues.AppSignature,
                     MessageBoxButtons.OK, MessageBoxIcon.None);
 
@@ -300,6 +303,10 @@ namespace BankRec
         private void btnSaveAndAdd_Click(object sender, System.EventArgs e)
         {
             SaveAccountOverride();
+            if (!lastSaveSucceeded)
+            {
+                return;
+            }
 
             // The checkbook and bank code are carried over and the key string is cleared, so
             // LoadForm reopens with the same context and an empty key.
