@@ -444,7 +444,17 @@ namespace BankRec
 		private void btnOk_Click(object sender, System.EventArgs e)
 		{
 			// SelectedItem is a DataRowView because the combo is bound to the SY01500 table. With
-			// no company or checkbook selected these lines throw before the dialog closes.
+			// no company or checkbook selected the dialog stays open.
+			if (cmbCompanyCode.SelectedItem == null || cmbCompanyCode.SelectedValue == null
+				|| cmbCheckBookID.SelectedValue == null)
+			{
+				MessageBox.Show("Please select a company and a check book.",
+					ConfigValues.AppSignature,
+					MessageBoxButtons.OK,
+					MessageBoxIcon.Warning);
+				this.DialogResult = System.Windows.Forms.DialogResult.None;
+				return;
+			}
 			CompanyName = (
 				((System.Data.DataRowView) cmbCompanyCode.SelectedItem).
 				Row["CMPNYNAM"]).ToString();
