@@ -244,7 +244,7 @@ namespace BankRec
         private void btnDelete_Click(object sender, System.EventArgs e)
         {
             string strCheckbook = cboCheckbookIDs.SelectedItem.ToString();
-            string strImportFileFormat = cboImportFileFormat.SelectedItem.ToString();
+            string strImportFileFormat = Convert.ToString(cboImportFileFormat.SelectedValue);
 
             if (di.BANK_REC_SET_AUTOMATED_IMPORT_PARAMS(
                 strCheckbook,
