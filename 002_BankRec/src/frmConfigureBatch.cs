@@ -143,13 +143,21 @@ namespace BankRec
             if (bInitializing)
                 return;
 
-            strSourceField = cmbBatchDescriptionSource.SelectedItem.ToString();
+            if (cmbBatchDescriptionSource.SelectedItem != null)
+                strSourceField = cmbBatchDescriptionSource.SelectedItem.ToString();
 
             bool bValidated = true;
 
             try
             {
                  requestedLength = int.Parse(txtNumberOfCharacters.Text);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Number of characters is too large",
+                    ConfigValues.AppSignature,
+                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                bValidated = false;
             }
             catch (FormatException)
             {
@@ -162,6 +170,13 @@ namespace BankRec
             try
             {
                 startPosition = int.Parse(txtStartPosition.Text);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Start position is too large",
+                    ConfigValues.AppSignature,
+                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                bValidated = false;
             }
             catch (FormatException)
             {
