@@ -58,6 +58,11 @@ namespace BankRec
             bool bProcessUngroupedChecks;
             bool bProcessUngroupedDeposits;
 
+            if (strImportFiles == null)
+            {
+                return;
+            }
+
             // The import directory is expected to end in a backslash, because the PROCESSED folder
             // name and, later, the file names are appended directly to it.
             if (strImportDirectory.Substring(strImportDirectory.Length - 1, 1) != "\\"){
@@ -881,9 +886,8 @@ namespace BankRec
 					}
 					else
 					{
-						// Mapped files are imported into the checkbook selected in the combo, not
-						// into checkbookID.
-						Import.ImportMappedBankStatementFile(importFileFormat, FileType.Trim(), WorkBookName, DatabaseInterface.GetGPCompanyConnection(), cmbCheckBook.SelectedValue.ToString(), "00",
+						// Mapped files are imported into checkbookID.
+						Import.ImportMappedBankStatementFile(importFileFormat, FileType.Trim(), WorkBookName, DatabaseInterface.GetGPCompanyConnection(), checkbookID, "00",
 							"475",FileNames[i],"Bank Of America", "" ,"", FileHasHeader, toolStripProgressBar);
 					}
 					FilesImported ++; 
@@ -1120,9 +1124,8 @@ namespace BankRec
         }
 
         /// <summary>
-        /// Same loop as above, but the first query uses the given checkbook while the dialog and
-        /// the re-count use the combo selection. The two agree only when that checkbook is the one
-        /// selected.
+        /// Same loop as above, but the query, the dialog and the re-count all use the given
+        /// checkbook rather than the combo selection.
         /// </summary>
         private bool IsMappingOK(string checkbookid)
         {
@@ -1141,14 +1144,14 @@ namespace BankRec
                 while (count != 0)
                 {// At least one bank code is not mapped to any description
                     frmDescriptionBankCodeMapping frm = new frmDescriptionBankCodeMapping();					
-                    frm.CheckBookId = cmbCheckBook.SelectedValue.ToString();
+                    frm.CheckBookId = checkbookid;
                     frm.ReconcileDataSet = comboDataSet1;
                     frm.ShowDialog();
                     frm = null;
 
                     //refresh count
                     comboDataSet1.BANK_REC_DESC_CODE_MAPPING_SELECT.Clear();
-                    data.BANK_REC_DESC_CODE_MAPPING_SELECT(cmbCheckBook.SelectedValue.ToString(), comboDataSet1, ref count);
+                    data.BANK_REC_DESC_CODE_MAPPING_SELECT(checkbookid, comboDataSet1, ref count);
                     bCancel = false;
 
                     if (count != 0)
