@@ -531,6 +531,16 @@ namespace BankRec
 				hasError = true;
 				ErrorDesc = err.Message;
 			}
+			catch(IndexOutOfRangeException err)
+			{
+				hasError = true;
+				ErrorDesc = err.Message;
+			}
+			catch(System.IO.IOException err)
+			{
+				hasError = true;
+				ErrorDesc = err.Message;
+			}
 			finally
 			{
 				if (hasError)
@@ -577,6 +587,7 @@ namespace BankRec
 		private void drpFileType_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			ValidateFileType(drpFileType.SelectedValue.ToString());
+			txtFileExtension.Text = ((DataRowView)drpFileType.SelectedItem).Row["FileExtension"].ToString();
 		}
 
         private void ValidateFileType(string FileType)
