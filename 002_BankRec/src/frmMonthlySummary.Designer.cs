@@ -1340,7 +1340,7 @@ namespace BankRec
         private void PopulateErrors()
         {
             monthlySummaryDataSet2.BANK_REC_GET_ALL_ERRORS.Clear();
-            monthly.BANK_REC_GET_ALL_ERRORS(CheckBookId, DateFirst, DateLast, DateTime.Now, 0, monthlySummaryDataSet2);
+            monthly.BANK_REC_GET_ALL_ERRORS(cmbCheckBook.SelectedValue.ToString(), DateFirst, DateLast, DateTime.Now, 0, monthlySummaryDataSet2);
             if (monthlySummaryDataSet2.BANK_REC_GET_ALL_ERRORS.Rows.Count > 0)
             {
                 ultraGridError.Visible = true;
