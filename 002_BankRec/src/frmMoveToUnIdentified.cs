@@ -1069,9 +1069,9 @@ namespace BankRec
 
         private void btnDSave_Click(object sender, System.EventArgs e)
         {
-            // The saved key is the tab key alone, while the load key adds the checkbook and
+            // The saved key matches the load key: the tab key, the trimmed checkbook ID and
             // "MAXAMOUNT".
-            data.ChangeDMaxLimitAmount(m_TabKey, m_DMaxLimitAmount.ToString());
+            data.ChangeDMaxLimitAmount(m_TabKey + (m_CheckBookID.Trim()) + "MAXAMOUNT", m_DMaxLimitAmount.ToString());
             btnDSave.Enabled = false;
         }
 
@@ -1160,14 +1160,15 @@ namespace BankRec
 
         /// <summary>
         /// Changes made while loading are ignored. After load, the cutoff date follows the picker
-        /// and the transfer comment is rebuilt, even on tabs other than N.
+        /// and the transfer comment is rebuilt on the N tab.
         /// </summary>
         private void dtCheckDate_ValueChanged(object sender, System.EventArgs e)
         {
             if (!IsLoading)
             {
                 m_CMDate = dtCheckDate.Value;
-                SetComment();
+                if (m_TabKey == "N")
+                    SetComment();
             }
         }
 
@@ -1283,7 +1284,8 @@ namespace BankRec
         private void btnSave_Click(object sender, EventArgs e)
         {
             Infragistics.Win.UltraWinGrid.UltraGridRow ActiveRow = ultraGrid1.ActiveRow;
-            SaveCM20200DescriptionAndPaidTo(ActiveRow);
+            if (ActiveRow != null)
+                SaveCM20200DescriptionAndPaidTo(ActiveRow);
         }
 
         /// <summary>
