@@ -332,6 +332,16 @@ namespace BankRec
                     System.Diagnostics.Process.Start(this.txtExcelFileName.Text.Trim());
                 }
             }
+            catch (System.IO.IOException err)
+            {
+                bErrFlag = true;
+                ls_errmsg = err.Message;
+            }
+            catch (System.ComponentModel.Win32Exception err)
+            {
+                bErrFlag = true;
+                ls_errmsg = err.Message;
+            }
             catch (System.InvalidCastException err)
             {
                 bErrFlag = true;
@@ -409,6 +419,8 @@ namespace BankRec
         {
             // A wider-than-tall capture prints landscape. A square one stays in the default
             // orientation.
+            if (PrintImage == null)
+                return;
             if (PrintImage.Width > PrintImage.Height)
             {
                 pd.DefaultPageSettings.Landscape = true;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -182,9 +181,7 @@ insert into APPLICATIONPARAMETERS values ('AppVersion', '1.0.0.0');");
                     ((ComboBox)GpCompany.Field(dialog, "fileNameComboBox")).Text = file;
                     ((Button)GpCompany.Field(dialog, "openSaveButton")).PerformClick();
                 });
-                try { ((Button)GpCompany.Field(f, "cmdExport")).PerformClick(); }
-                // Opening the written file needs a program registered for .xls, which this machine lacks.
-                catch (Win32Exception) { }
+                ((Button)GpCompany.Field(f, "cmdExport")).PerformClick();
                 f.Close();
             }));
             // An error in the dialog's Load is what ends the host program.
@@ -201,7 +198,8 @@ insert into APPLICATIONPARAMETERS values ('AppVersion', '1.0.0.0');");
             int doc = Array.IndexOf(rows[0], "Doc #");
             Assert.DoesNotContain("ID_KEY", rows[0]);
             Assert.Equal(new[] { "DEP-0304", "10232", "10233", "" }, rows.Skip(1).Select(r => r[doc] ?? ""));
-            Assert.Empty(gp.Boxes);
+            // Opening the written file needs a program registered for .xls, which this machine lacks.
+            Assert.Equal(new[] { "Access denied" }, gp.Boxes);
         }
 
         [Fact]
