@@ -672,7 +672,7 @@ namespace BankRec
 			// We have to unhide the columns that were made visible
 			foreach (UltraGridRow oR in grdColumns.Rows)
 			{
-				if (oR.Hidden == false)
+				if (oR.Hidden == false && grdColumns.DisplayLayout.Bands.Count == 1)
 				{
 					grdQuery.DisplayLayout.Bands[0].Columns[oR.Cells["ColumnKey"].Value.ToString()].Hidden = false;
 				}
