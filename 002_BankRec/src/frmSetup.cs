@@ -804,8 +804,8 @@ namespace BankRec
 
 		/// <summary>
 		/// Reads the stored password and switches the screen between two modes. If nothing is
-		/// stored (or the read fails), the user can only set a new password. Otherwise the user
-		/// must validate before the other groups unlock.
+		/// stored, the user can only set a new password. If the read fails, setting a password is
+		/// locked. Otherwise the user must validate before the other groups unlock.
 		/// </summary>
 		private void ReadPassword()
 		{
@@ -820,10 +820,11 @@ namespace BankRec
 				MessageBox.Show("Unable to read password because of database error:  " + SqlEx.Message,
 					ConfigValues.AppSignature, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				m_Password = "";
+				grpSetPassword.Enabled = false;
+				return;
 			}
 
-			// An empty stored value is the "not yet set" signal. A database error is mapped to the
-			// same state.
+			// An empty stored value is the "not yet set" signal.
 			if (m_Password == "")
 			{
 				btnValidatePassword.Enabled = false;
@@ -860,7 +861,11 @@ namespace BankRec
 				this.mfrmBankCodeMaintenance = new frmBankCodeMaintenance();
 			}
 
-			// Passes the checkbook ID from the combo box. This throws if no checkbook is selected.
+			// Passes the checkbook ID from the combo box. Nothing opens if no checkbook is selected.
+			if (this.cmbCheckBook.SelectedValue == null)
+			{
+				return;
+			}
 			this.mfrmBankCodeMaintenance.CheckBookID = this.cmbCheckBook.SelectedValue.ToString();
 
 			this.mfrmBankCodeMaintenance.Show();
@@ -873,6 +878,10 @@ namespace BankRec
 				this.mfrmImportFileSetup = new frmImportFileSetup();
 			}
 
+			if (this.cmbCheckBook.SelectedValue == null)
+			{
+				return;
+			}
 			this.mfrmImportFileSetup.CheckBookID = this.cmbCheckBook.SelectedValue.ToString();
 
 			// Shown modally, unlike the bank code window, so the setup screen is blocked until the
@@ -884,8 +893,13 @@ namespace BankRec
 		
 		private void PopulateCheckBookIDs()
 		{
+			string checkBookID = m_CheckBookID;
 			this.comboDataSet1.BANK_REC_POPULATE_CHECKBOOK_SP.Clear();
 			data.PopulateCheckBooks(comboDataSet1);
+			if (checkBookID != "")
+			{
+				m_CheckBookID = checkBookID;
+			}
 
 			// Reselects the checkbook given through CheckBookID after the list is refilled. An ID
 			// that is not in the list leaves the combo box without that selection.
