@@ -202,7 +202,7 @@ namespace BankRec
 
         /// <summary>
         /// Totals cover rows neither hidden by the type filter nor filtered out by grid column
-        /// filters. Grid row i and table row i are read together.
+        /// filters. Amounts and types are read from grid row i itself.
         /// </summary>
         private void CalculateTotals(DataSet ds)
         {
@@ -222,9 +222,9 @@ namespace BankRec
                 if (!dgDeposits.Rows[i].Hidden && !dgDeposits.Rows[i].IsFilteredOut)
                 {
                     nRecordCount++;
-                    dAmount = Decimal.Parse(ds.Tables[0].Rows[i]["Receipt Amount"].ToString());
+                    dAmount = Decimal.Parse(dgDeposits.Rows[i].Cells["Receipt Amount"].Value.ToString());
                     dTotalAmount += dAmount;
-                    txtType = ds.Tables[0].Rows[i]["Receipt Type"].ToString();
+                    txtType = dgDeposits.Rows[i].Cells["Receipt Type"].Value.ToString();
                     // Trimmed and upper-cased, so "check" still counts. Types matching none of the
                     // cases count only in the overall total.
                     switch (txtType.Trim().ToUpper())
@@ -709,6 +709,8 @@ namespace BankRec
             // nothing.
             if (!CheckGLPeriodForDepositDate(dtEffectiveDate))
             {
+                ((frmUndepositedReceipts)thisPtr).btnRefresh.Enabled = true;
+                ((frmUndepositedReceipts)thisPtr).btnClose.Text = "&Close";
                 return;
             }
 
@@ -887,8 +889,9 @@ namespace BankRec
                     }
                     trans = null;
 
-                    ((frmUndepositedReceipts)thisPtr).chkReceiptTypeAll.Checked = true;  // This does a refresh and reloads the grid.
+                    ((frmUndepositedReceipts)thisPtr).chkReceiptTypeAll.Checked = true;  // Resets the receipt type filter; the grid is reloaded below.
                     ((frmUndepositedReceipts)thisPtr).chkSelectAll.Checked = false;
+                    ((frmUndepositedReceipts)thisPtr).BeginInvoke(new MethodInvoker(((frmUndepositedReceipts)thisPtr).RefreshGridData));
                 }
             }
             catch (ArgumentNullException ex)
@@ -1071,8 +1074,8 @@ namespace BankRec
         /// <summary>
         /// For example, a source value "ABCDEFG" with start 0 and length 5 gives "ABCDE-". Check or
         /// Cash adds "CA". Credit Card adds "VM" for Visa or MC and "AX" for American Express or
-        /// AX. Any other card name leaves "ABCDE-". The source value must be at least start +
-        /// length characters long, or Substring throws.
+        /// AX. Any other card name leaves "ABCDE-". A shorter source value uses the characters it
+        /// has, and one no longer than start gives an empty description.
         /// </summary>
         private String GenerateBatchDescription(UltraGridRow row)
         {
@@ -1082,8 +1085,10 @@ namespace BankRec
 
             if (row !=null && strDescriptionSourceField.Length>0)
             {
-                strDescription = row.Cells[strDescriptionSourceField].Value.ToString().Substring(nDescriptionStartPosition,
-                                nDescriptionLength) + "-";                
+                String strSourceValue = row.Cells[strDescriptionSourceField].Value.ToString();
+                if (strSourceValue.Length > nDescriptionStartPosition)
+                    strDescription = strSourceValue.Substring(nDescriptionStartPosition,
+                                Math.Min(nDescriptionLength, strSourceValue.Length - nDescriptionStartPosition)) + "-";
                 strReceiptType = row.Cells["Receipt Type"].Value.ToString();
                 strCreditCardName = row.Cells["Credit Card Type"].Value.ToString();
                 if (strDescription.Length > 0)
