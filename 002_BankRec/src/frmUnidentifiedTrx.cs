@@ -427,10 +427,10 @@ namespace BankRec
                                 int TYPE, string Comments, string PaidTo, string Description, string Reference, 
                                 int CashIndex, int OtherAccountIndex, int IDKey)
         {
-            // A zero index is the fallback when the lookup of the OTHER account fails or finds
-            // nothing. Nothing is posted in that case, so neither the stored procedure nor the
-            // import runs.
-            if (OtherAccountIndex == 0)
+            // A zero index is the fallback when the lookup of the cash or OTHER account fails or
+            // finds nothing. Nothing is posted in that case, so neither the stored procedure nor
+            // the import runs.
+            if (OtherAccountIndex == 0 || CashIndex == 0)
             {
                 MessageBox.Show("Missing account setup for Paid No Issue Cash Account. Please update setup options.");
             }
