@@ -1132,13 +1132,15 @@ namespace BankRec
 				MessageBox.Show((counter + " " + ((frmUpdateCheckDepositNumber)thisPtr).m_Caption + " updated successfully."),ConfigValues.AppSignature,MessageBoxButtons.OK);
 				((frmUpdateCheckDepositNumber)thisPtr).toolStripProgressBar1.Value = 0;
 			}													
-			catch(FormatException)
+			catch(FormatException er)
 			{
 				bRollback = true;
+				MessageBox.Show("Error updating " + ((frmUpdateCheckDepositNumber)thisPtr).m_Caption + " (" + counter + " updated before the error):  " + er.Message,ConfigValues.AppSignature,MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 			}
-			catch(SqlException)
+			catch(SqlException er2)
 			{
 				bRollback = true;
+				MessageBox.Show("Error updating " + ((frmUpdateCheckDepositNumber)thisPtr).m_Caption + " (" + counter + " updated before the error):  " + er2.Message,ConfigValues.AppSignature,MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 			}		
 			finally
 			{
