@@ -34,6 +34,7 @@ namespace BankRecStatementImport
             int transactionCount = 0;
             BankName = "";
             string currentAccountNumber = "";
+            string pendingAccountNumber = "";
             this.Amount = "";
             this.CheckClearedDate = Convert.ToDateTime("01/01/1900");
             this.BatchCheckClearedDate = DateTime.MinValue;
@@ -106,11 +107,11 @@ namespace BankRecStatementImport
                                 this.PreSaveLastMinuteProcessing(cn, trx);
                                 if (this.bImportAll)
                                 {
-                                    this.MerchantID = currentAccountNumber;
+                                    this.MerchantID = pendingAccountNumber;
                                 }
                                 if ((this.BankCode != "275") && (this.BankCode != "577"))
                                 {
-                                    updatedRecordID = this.ProcessBaiRecord98(cn, trx, CheckBookID, RecordType, BankName, currentAccountNumber, AccountName, reimport, FileName);
+                                    updatedRecordID = this.ProcessBaiRecord98(cn, trx, CheckBookID, RecordType, BankName, pendingAccountNumber, AccountName, reimport, FileName);
                                 }
                                 this.SetBatchClearedDate();
                             }
@@ -200,6 +201,7 @@ namespace BankRecStatementImport
                             // transactionCount.
                             transactionCount++;
                             this.TotalCount++;
+                            pendingAccountNumber = currentAccountNumber;
                         }
                         else if ((this.TransactionType == "88") && (this.bImportAll || (currentAccountNumber == AccountNumber)))
                         {
@@ -222,11 +224,11 @@ namespace BankRecStatementImport
                                 this.PreSaveLastMinuteProcessing(cn, trx);
                                 if (this.bImportAll)
                                 {
-                                    this.MerchantID = currentAccountNumber;
+                                    this.MerchantID = pendingAccountNumber;
                                 }
                                 if ((this.BankCode != "275") && (this.BankCode != "577"))
                                 {
-                                    updatedRecordID = this.ProcessBaiRecord98(cn, trx, CheckBookID, RecordType, BankName, currentAccountNumber, AccountName, reimport, FileName);
+                                    updatedRecordID = this.ProcessBaiRecord98(cn, trx, CheckBookID, RecordType, BankName, pendingAccountNumber, AccountName, reimport, FileName);
                                 }
                                 this.TotalCount = 0;
                             }
