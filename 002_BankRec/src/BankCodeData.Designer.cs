@@ -193,8 +193,8 @@ namespace BankRec
             // 
             // sqlConnection2
             // 
-            this.sqlConnection2.ConnectionString = "workstation id=DEVPC3;packet size=4096;user id=sa;data source=\"dbserver.example\";persis" +
-    "t security info=True;initial catalog=DYNAMICS;password=<password>";
+            this.sqlConnection2.ConnectionString = "workstation id=DEVPC3;packet size=4096;integrated security=True;data source=\"dbserver.example\";persis" +
+    "t security info=False;initial catalog=DYNAMICS";
             // 
             // sqlDataAdapterPopulateAccounts
             // 
