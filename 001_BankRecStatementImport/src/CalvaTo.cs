@@ -184,6 +184,7 @@ namespace BankRecStatementImport
         {
           if (trx != null) trx.Rollback();
         }
+        if (reader != null) reader.Close();
       }
       trx.Commit();
       return nRetCode;

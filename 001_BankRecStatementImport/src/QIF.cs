@@ -204,6 +204,8 @@ namespace BankRecStatementImport
                     if (trx != null)
                         trx.Rollback();
                 }
+                if (objReader != null)
+                    objReader.Close();
             }
             // This line is reached only when no exception left the try block.
             trx.Commit();

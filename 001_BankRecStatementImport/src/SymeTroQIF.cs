@@ -246,6 +246,10 @@ namespace BankRecStatementImport
                         trx.Rollback();
                     }
                 }
+                if (swIn != null)
+                {
+                    swIn.Close();
+                }
             }
 
             // Runs only when no exception escaped.
