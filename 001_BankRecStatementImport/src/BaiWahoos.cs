@@ -19,7 +19,7 @@ namespace BankRecStatementImport
 
                 try {
                     string dt = TransactionDescription.Substring(strlen, 6);
-                    CheckClearedDate = System.Convert.ToDateTime(dt.Substring(0, 2) + "/" + dt.Substring(2, 2) + "/" + dt.Substring(4, 2));
+                    CheckClearedDate = System.Convert.ToDateTime(dt.Substring(0, 2) + "/" + dt.Substring(2, 2) + "/" + dt.Substring(4, 2), System.Globalization.CultureInfo.GetCultureInfo("en-US"));
                 } catch (FormatException) {
                 } catch (ArgumentOutOfRangeException) {
                 } catch (IndexOutOfRangeException) {

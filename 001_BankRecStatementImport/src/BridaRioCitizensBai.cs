@@ -85,11 +85,11 @@ namespace BankRecStatementImport
                         {
                             if (this.strArray[4].Length == 6)
                             {
-                                this.CheckClearedDate = Convert.ToDateTime(this.strArray[4].Substring(2, 2) + "/" + this.strArray[4].Substring(4, 2) + "/" + this.strArray[4].Substring(0, 2));
+                                this.CheckClearedDate = Convert.ToDateTime(this.strArray[4].Substring(2, 2) + "/" + this.strArray[4].Substring(4, 2) + "/" + this.strArray[4].Substring(0, 2), System.Globalization.CultureInfo.GetCultureInfo("en-US"));
                             }
                             else if (this.strArray[4].Length == 8)
                             {
-                                this.CheckClearedDate = Convert.ToDateTime(this.strArray[4].Substring(4, 2) + "/" + this.strArray[4].Substring(6, 2) + "/" + this.strArray[4].Substring(0, 4));
+                                this.CheckClearedDate = Convert.ToDateTime(this.strArray[4].Substring(4, 2) + "/" + this.strArray[4].Substring(6, 2) + "/" + this.strArray[4].Substring(0, 4), System.Globalization.CultureInfo.GetCultureInfo("en-US"));
                             }
                             this.BatchCheckClearedDate = this.CheckClearedDate;
                         }

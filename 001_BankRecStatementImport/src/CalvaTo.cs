@@ -62,10 +62,10 @@ namespace BankRecStatementImport
             {
               if (strLine.Trim() == "") break;
               // The date is read from columns 11 to 16 as two-digit parts, joined with slashes and
-              // parsed using the current culture.
+              // parsed month first, as en-US does.
               dtDate = Convert.ToDateTime(strLine.Substring(11,2) + "/" +
                                        strLine.Substring(13,2) + "/" +
-                                       strLine.Substring(15,2));
+                                       strLine.Substring(15,2), System.Globalization.CultureInfo.GetCultureInfo("en-US"));
               strAmt = strLine.Substring(42, 11);
               amount = Convert.ToDecimal(strAmt);
               strRef = strLine.Substring(3, 7);

@@ -120,14 +120,14 @@ namespace BankRecStatementImport
                             if (strArray[4].Length == 6)
                             {
                                 // A six-digit date has the year first. For example, 240315 becomes
-                                // "03/15/24". Convert.ToDateTime then reads it with the current
-                                // culture, so this depends on a month-first culture.
-                                CheckClearedDate = Convert.ToDateTime(strArray[4].Substring(2, 2) + "/" + strArray[4].Substring(4, 2) + "/" + strArray[4].Substring(0, 2));
+                                // "03/15/24". Convert.ToDateTime then reads it month first, as
+                                // en-US does.
+                                CheckClearedDate = Convert.ToDateTime(strArray[4].Substring(2, 2) + "/" + strArray[4].Substring(4, 2) + "/" + strArray[4].Substring(0, 2), System.Globalization.CultureInfo.GetCultureInfo("en-US"));
                             }
                             else if (strArray[4].Length == 8)
                             {
                                 // An eight-digit date such as 20240315 becomes "03/15/2024".
-                                CheckClearedDate = Convert.ToDateTime(strArray[4].Substring(4, 2) + "/" + strArray[4].Substring(6, 2) + "/" + strArray[4].Substring(0, 4));
+                                CheckClearedDate = Convert.ToDateTime(strArray[4].Substring(4, 2) + "/" + strArray[4].Substring(6, 2) + "/" + strArray[4].Substring(0, 4), System.Globalization.CultureInfo.GetCultureInfo("en-US"));
                             }
 
                             BatchCheckClearedDate = CheckClearedDate;

@@ -35,7 +35,7 @@ namespace BankRecStatementImport
                 string sMonth = strDate.Substring(2, 2);                //MM
                 string sDay = strDate.Substring(4, 2);                  //DD
                 DateTime dt = CheckClearedDate;
-                try { CheckClearedDate = Convert.ToDateTime(sMonth + "/" + sDay + "/" + strNewDate); }
+                try { CheckClearedDate = Convert.ToDateTime(sMonth + "/" + sDay + "/" + strNewDate, System.Globalization.CultureInfo.GetCultureInfo("en-US")); }
                 catch (InvalidCastException) { CheckClearedDate = dt; }
                 catch (FormatException) { CheckClearedDate = dt; }
 

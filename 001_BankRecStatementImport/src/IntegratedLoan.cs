@@ -73,7 +73,7 @@ namespace BankRecStatementImport
                             LoanDate = Convert.ToDateTime(
                                 strLine.Substring(33, 2) + "/" +
                                 strLine.Substring(35, 2) + "/" +
-                                strLine.Substring(37, 4));
+                                strLine.Substring(37, 4), System.Globalization.CultureInfo.GetCultureInfo("en-US"));
                             // The amount has two implied decimals; "0000000012345" becomes
                             // "00000000123.45", which is 123.45.
                             amt = strLine.Substring(20, 13);

@@ -43,7 +43,7 @@ namespace BankRecStatementImport
 			{
 				temp = Convert.ToDateTime( input.Substring(4,2) + "/" +
 											input.Substring(6,2) + "/" +
-											input.Substring(0,4));
+											input.Substring(0,4), System.Globalization.CultureInfo.GetCultureInfo("en-US"));
 			}  
 			catch (System.InvalidCastException cEx)
 			{
