@@ -156,6 +156,21 @@ namespace BankRec.Tests
             }, Rows(Work, WorkRow));
         }
 
+        // A group with a second account: the last record of the first is saved under its own
+        // account when the next 03 header has already been read.
+        [Fact]
+        public void CitizensBaiSavesEachRecordUnderTheAccountItWasReadUnder()
+        {
+            Import("BAI_CITIZENS", Bai(new[]
+            {
+                "02,RECEIVER,021000021,1,240315,2400,USD,2/", "03," + Account + ",USD,010,100000,,/",
+                "16,475,12500,0,BREF,1001,,CHECK PAID/", "49,12500,3/",
+                "03,99999,USD,010,100000,,/", "16,301,7000,0,BREF2,0,,DEPOSIT B/", "49,7000,3/", "98,19500,2,8/",
+            }));
+
+            Assert.Equal(new[] { "2024-03-15|475|125.00|1001|CHECK PAID|12345" }, Rows(Work, WorkRow));
+        }
+
         [Fact]
         public void BaiUsrdf1WritesThroughItsOwnInsertWithContinuationText()
         {
@@ -243,9 +258,9 @@ namespace BankRec.Tests
 
             Assert.Equal(new[]
             {
-                "2024-03-15|1001|125.00|ACME SUPPLY|INV 55|Office|FIRST NATL",
-                "2024-03-16||500.00|STORE DEPOSIT||Sales|FIRST NATL",
-            }, Rows(Wobc, WobcRow));
+                "2024-03-15|1001|125.00|ACME SUPPLY|INV 55|Office|FIRST NATL|475",
+                "2024-03-16||500.00|STORE DEPOSIT||Sales|FIRST NATL|475",
+            }, Rows(Wobc, WobcRow.Concat(new[] { "@USERDEF2" }).ToArray()));
         }
 
         // Tab-delimited: the code is the text's last 3 characters; the last column is the check
