@@ -282,14 +282,16 @@ namespace BankRec.Tests
             }, Rows(Work, WorkRow.Concat(new[] { "@ADDITIONALINFO", "@BANK_NAME" }).ToArray()));
         }
 
-        // QBO with one transaction per line: each line is its own transaction, with no field
-        // taken from the one before.
+        // QBO: a transaction whose open tag shares a line with its first field keeps that field,
+        // and each one-line transaction after it is its own, with no field taken from the one
+        // before.
         [Fact]
         public void QboImportsOneLineTransactionsEachOnce()
         {
             Import("QBO", new[]
             {
                 "OFXHEADER:100", "<OFX>", "<BANKACCTFROM>", "<BANKID>021000021", "<ACCTID>12345", "</BANKACCTFROM>", "<BANKTRANLIST>",
+                "<STMTTRN><TRNTYPE>CHECK", "<DTPOSTED>20240314", "<TRNAMT>-40.00", "<FITID>A0", "<CHECKNUM>1000", "<NAME>BOLT", "</STMTTRN>",
                 "<STMTTRN><TRNTYPE>CHECK<DTPOSTED>20240315<TRNAMT>-125.00<FITID>A1<CHECKNUM>1001<NAME>ACME<MEMO>INV 55</STMTTRN>",
                 "<STMTTRN><TRNTYPE>DEP<DTPOSTED>20240316120000<TRNAMT>500.00<FITID>A2<NAME>STORE</STMTTRN>",
                 "</BANKTRANLIST>", "</OFX>",
@@ -297,6 +299,7 @@ namespace BankRec.Tests
 
             Assert.Equal(new[]
             {
+                "2024-03-14|475|-40.00|1000|BOLT|12345",
                 "2024-03-15|475|-125.00|1001|ACME     INV 55|12345",
                 "2024-03-16|301|500.00|0|STORE|12345",
             }, Rows(Work, WorkRow));
