@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics control library: the Documents (Excel) assembly's identity, taken from 004_Shared's constants.
+// Stand-in for the Infragistics control library: the Documents (Excel) assembly's identity, taken from Infragistics.Shared's constants.
 using System.Reflection;
 using System.Resources;
 using Infragistics.Shared;
