@@ -8,9 +8,9 @@ internal class AssemblyRef
 {
     public const string BaseResourceName = "Infragistics.Documents.Core.strings";
 
-    internal const string AssemblyPrefix = "Fensarix";
-    internal const string AssemblyName = "Fensarix.Documents.Core.v" + Infragistics.Shared.AssemblyVersion.MajorMinor;
-    internal const string AssemblyProduct = "Fensarix.Documents.Core";
+    internal const string AssemblyPrefix = "Infragistics";
+    internal const string AssemblyName = "Infragistics.Documents.Core.v" + Infragistics.Shared.AssemblyVersion.MajorMinor;
+    internal const string AssemblyProduct = "Infragistics.Documents.Core";
     internal const string AssemblyDescriptionBase = "Infragistics Document Core class library";
 
     internal const string Configuration = Infragistics.Shared.AssemblyVersion.Configuration;

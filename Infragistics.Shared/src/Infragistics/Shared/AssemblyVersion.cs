@@ -11,7 +11,7 @@ namespace Infragistics.Shared
 	{
         /// <summary>
         /// Major and minor parts of the version, kept equal to the start of Version and appended to
-        /// AssemblyName, so "13.1" yields "Fensarix.Documents.Core.v13.1".
+        /// AssemblyName, so "13.1" yields "Infragistics.Documents.Core.v13.1".
         /// </summary>
         public const string MajorMinor				= "13.1";
 
