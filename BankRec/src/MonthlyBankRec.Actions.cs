@@ -370,7 +370,7 @@ namespace BankRec
 
         private void BANK_REC_UPDATE_GLPOSTDATE_SP(string CheckBookID, System.DateTime FirstDate, System.DateTime LastDate)
         {
-            sysaNor.BANK_REC_UPDATE_GLPOSTDATE_SP(CheckBookID, FirstDate, LastDate);
+            data.BANK_REC_UPDATE_GLPOSTDATE_SP(CheckBookID, FirstDate, LastDate);
         }
 
         /// <summary>
@@ -382,7 +382,7 @@ namespace BankRec
             reconcileDataSet1.BANK_REC_UPDATE_GLPOSTDATE__SP.Clear();
             // When the select returns false, nothing is shown at all. When it succeeds but finds
             // no rows, a message says so.
-            if (sysaNor.BANK_REC_UPDATE_GLPOSTDATE_SELECT(CheckBookID, FirstDate, LastDate, reconcileDataSet1))
+            if (data.BANK_REC_UPDATE_GLPOSTDATE_SELECT(CheckBookID, FirstDate, LastDate, reconcileDataSet1))
             {
                 if (reconcileDataSet1.BANK_REC_UPDATE_GLPOSTDATE__SP.Rows.Count > 0)
                 {
@@ -424,22 +424,22 @@ namespace BankRec
 
         private void BANK_REC_MARK_TO_RECONCILE_SP(string CheckBookID, DateTime CMCUTOFFDATE, DateTime BKCUTOFFDATE, DateTime startDate)
         {
-            sysaNor.BANK_REC_MARK_TO_RECONCILE_SP(CheckBookID, CMCUTOFFDATE, BKCUTOFFDATE, startDate);
+            data.BANK_REC_MARK_TO_RECONCILE_SP(CheckBookID, CMCUTOFFDATE, BKCUTOFFDATE, startDate);
         }
 
         private void BANK_REC_MARK_DOC_TO_RECONCILE_SP(string BANK, string CMTRXNUM, DateTime CMCUTOFFDATE, string COMMENT)
         {
-            sysaNor.BANK_REC_MARK_DOC_TO_RECONCILE_SP(BANK, CMTRXNUM, CMCUTOFFDATE, COMMENT);
+            data.BANK_REC_MARK_DOC_TO_RECONCILE_SP(BANK, CMTRXNUM, CMCUTOFFDATE, COMMENT);
         }
 
         private void BANK_REC_CM_ADJUSTMENTS_SP(string BANK, string CMTrxNum, string SECTION, decimal AMOUNT, System.DateTime TRXDATE, string USER, int TYPE, string Comments, string PaidTo, string Description, string Reference, int CashAccountIndex, int OtherAccountIndex)
         {
-            sysaNor.BANK_REC_CM_ADJUSTMENTS_SP(BANK, CMTrxNum, SECTION, AMOUNT, TRXDATE, USER, TYPE, Comments, PaidTo, Description, Reference, CashAccountIndex, OtherAccountIndex);
+            data.BANK_REC_CM_ADJUSTMENTS_SP(BANK, CMTrxNum, SECTION, AMOUNT, TRXDATE, USER, TYPE, Comments, PaidTo, Description, Reference, CashAccountIndex, OtherAccountIndex);
         }
 
         public string BANK_REC_FUNLCURR_IDENTIFY_SP()
         {
-            string fuNlCurr = sysaNor.BANK_REC_FUNLCURR_IDENTIFY_SP();
+            string fuNlCurr = data.BANK_REC_FUNLCURR_IDENTIFY_SP();
             return fuNlCurr;
         }
 

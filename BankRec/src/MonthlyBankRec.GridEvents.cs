@@ -485,7 +485,7 @@ namespace BankRec
             string strPaidTo = "";
             try
             {
-                sysaNor.BANK_REC_CM20200_BROWSE_SP(this.GetCheckBookId(), cmTrxNum, ds);
+                data.BANK_REC_CM20200_BROWSE_SP(this.GetCheckBookId(), cmTrxNum, ds);
                 if (ds.BANK_REC_CM20200_BROWSE_SP.Rows.Count > 0)
                 {
                     // When the transaction is found, its payee and description replace the grid's

@@ -117,7 +117,7 @@ namespace BankRec
                 // The limit is read under the key "S" + checkbook ID + "MAXAMOUNT"; for checkbook
                 // "ABC" the key is "SABCMAXAMOUNT". Convert.ToInt32 drops any fraction, so later
                 // difference checks compare against whole units.
-                m_diffAmnt = Convert.ToInt32(sysaNor.ReadDMaxLimitAmount("S" + GetCheckBookId().Trim() + "MAXAMOUNT"));
+                m_diffAmnt = Convert.ToInt32(data.ReadDMaxLimitAmount("S" + GetCheckBookId().Trim() + "MAXAMOUNT"));
                 GetBankRecDates();
                 // Restores the saved grid layout only after the dates are set, so the first grid
                 // state matches the loaded cut-off.
@@ -173,7 +173,7 @@ namespace BankRec
         private void BANK_REC_GET_LAST_BANK_REC_DATE()
         {
             System.DateTime @LastBRDate = Convert.ToDateTime("01/01/1900");
-            @LastBRDate = sysaNor.BANK_REC_GET_LAST_BANK_REC_DATE(this.GetCheckBookId());
+            @LastBRDate = data.BANK_REC_GET_LAST_BANK_REC_DATE(this.GetCheckBookId());
             m_LastBankRecDate = @LastBRDate;
 
             // A start date the user typed takes priority. In that case it replaces the stored last
@@ -233,9 +233,9 @@ namespace BankRec
             try
             {
                 //Pull from DatabaseInterface.cs
-                sysaNor.PopulateCheckBooks(comboDataSet1);
-                sysaNor.PopulateMarkUnmark(comboDataSet1);
-                sysaNor.PopulateCheckDeposit(comboDataSet1);
+                data.PopulateCheckBooks(comboDataSet1);
+                data.PopulateMarkUnmark(comboDataSet1);
+                data.PopulateCheckDeposit(comboDataSet1);
 
                 // Show reads both boxes; a box bound before its table was filled shows its first row.
                 foreach (ComboBox combo in new ComboBox[] { cmbMarked, cmbCheckOrDeposit })
@@ -504,7 +504,7 @@ namespace BankRec
                             // grid cell for the user number shows "0" instead.
                             sDocNo = "0";
                             sUserNumber = "";
-                            sysaNor.BANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION(GetCheckBookId(), idKey, sDocNo, sUserNumber, sDesc);
+                            data.BANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION(GetCheckBookId(), idKey, sDocNo, sUserNumber, sDesc);
                             if (bClearUserEditedDesc == true)
                             {
                                 System.Windows.Forms.MessageBox.Show("Update complete.", ConfigValues.AppSignature, System.Windows.Forms.MessageBoxButtons.OK);
@@ -528,7 +528,7 @@ namespace BankRec
                 try
                 {
                     idKey = Convert.ToInt32(e.Cell.Row.Cells["ID_KEY"].Value.ToString());
-                    sysaNor.BANK_REC_UPDATE_USER_INPUT_CHECK_NO(GetCheckBookId(), idKey, e.Cell.Value.ToString());
+                    data.BANK_REC_UPDATE_USER_INPUT_CHECK_NO(GetCheckBookId(), idKey, e.Cell.Value.ToString());
                 }
                 catch (System.ArgumentException ex)
                 {
@@ -584,7 +584,7 @@ namespace BankRec
             }
             else if (dtCMCutOff.Value < dtStartDate.Value)
             {
-                m_LastBankRecDate = sysaNor.BANK_REC_GET_LAST_BANK_REC_DATE(this.GetCheckBookId());
+                m_LastBankRecDate = data.BANK_REC_GET_LAST_BANK_REC_DATE(this.GetCheckBookId());
                 dtStartDate.Value = m_LastBankRecDate;
                 startDateChangedByHand = false;
             }
@@ -631,7 +631,7 @@ namespace BankRec
                 @bPlusMinus = false;
                 @Exclude = true;
                 @sPaymentNumber = "";
-                sysaNor.GetCheckDepositsForGivenMonth(Type, PlusMinus, @CheckBookID, @StartDate, @EndDate,
+                data.GetCheckDepositsForGivenMonth(Type, PlusMinus, @CheckBookID, @StartDate, @EndDate,
                     @sType, @sPaymentNumber, @iMarked, DIFF, @bPlusMinus, @Exclude, m_LastBankRecDate, reconcileDataSet);
                 reconcileDataSet1.Clear();
                 reconcileDataSet1.Merge(reconcileDataSet);
@@ -685,12 +685,12 @@ namespace BankRec
         {
             // Returns "Y", "N" or "B", which ValidateDate reads, and fills m_BankRecDate by
             // reference.
-            m_WithinRange = sysaNor.BANK_REC_GET_OPEN_BANK_REC_DATE(CheckBookID, CMCutOffDate, ref m_BankRecDate);
+            m_WithinRange = data.BANK_REC_GET_OPEN_BANK_REC_DATE(CheckBookID, CMCutOffDate, ref m_BankRecDate);
         }
 
         private void CheckIfMonthIsOpen(string CheckBookID, System.DateTime CMCutOffDate, string ODESCTN)
         {
-            m_MonthClosed = sysaNor.BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED(CheckBookID, CMCutOffDate, ODESCTN);
+            m_MonthClosed = data.BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED(CheckBookID, CMCutOffDate, ODESCTN);
         }
 
         private void ValidateDate(DateTime CMDate)
@@ -776,7 +776,7 @@ namespace BankRec
             else
             {
                 // Status can also be turned off here when no functional currency is set up.
-                if (true == sysaNor.ValidateCurrency())
+                if (true == data.ValidateCurrency())
                 {
                     lblerror.Visible = false;
                 }

@@ -630,7 +630,7 @@ namespace BankRec
                     }
 
                     // store the user input check number on the row
-                    bReturnValue = sysaNor.BANK_REC_UPDATE_USER_INPUT_CHECK_NO(
+                    bReturnValue = data.BANK_REC_UPDATE_USER_INPUT_CHECK_NO(
                         cn,
                         trx,
                         GetCheckBookId(),
@@ -641,7 +641,7 @@ namespace BankRec
                     {
                         string bankCheckNumber = sel.Rows[i].Cells["CHECK_NUMBER"].Value.ToString();
 
-                        if (sysaNor.AddStatementProcessedRecord(
+                        if (data.AddStatementProcessedRecord(
                                 cn,
                                 trx,
                                 ID_KEY_TOP,
@@ -784,7 +784,7 @@ namespace BankRec
                     }
 
                     // store the row
-                    if (sysaNor.AddStatementProcessedRecord    (
+                    if (data.AddStatementProcessedRecord    (
                             cn,
                             trx,
                             ID_KEY_TOP,

@@ -54,7 +54,7 @@ namespace BankRec
     private decimal dAmountToMatch = 0;
     private string strMerchantIDToMatch;
     private string strLocationToMatch;
-    private DatabaseInterface sysaNor = new DatabaseInterface();
+    private DatabaseInterface data = new DatabaseInterface();
     private ReportsData ReportData = new ReportsData();
     private System.Windows.Forms.GroupBox grpTotals;
     /// <summary>

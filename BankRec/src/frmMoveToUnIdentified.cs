@@ -79,7 +79,6 @@ namespace BankRec
         private dataUnidentifiedChecks dataUNI = new dataUnidentifiedChecks();
         public BankCodeData bcData = new BankCodeData();
 
-        private DatabaseInterface sysaNor = new DatabaseInterface();
 
         private string m_CheckNumber = "";
         private bool m_OneCheck = false;
@@ -656,7 +655,7 @@ namespace BankRec
         private void ProcesseConnect()
         {
             // Get the records to be processed
-            var table = sysaNor.ELSALIO_GET_BTPBANKRECECONNECTPROCESSED();
+            var table = data.ELSALIO_GET_BTPBANKRECECONNECTPROCESSED();
             
             // Display the progress bar only when there are records to process
             progressBar1.Visible = table.Rows.Count > 0;
@@ -685,7 +684,7 @@ namespace BankRec
                     // The importer writes its outcome back into the row passed by ref, so the
                     // status and error read here are the values after the import. Int16.Parse
                     // throws if EntryNo or eConnectStatus is empty or not numeric.
-                    sysaNor.ELSALIO_UPDATE_BTPBANKRECECONNECTPROCESSED(currentRow["SessionID"].ToString(), Int16.Parse(currentRow["EntryNo"].ToString()), Int16.Parse(currentRow["eConnectStatus"].ToString()), currentRow["eConnectError"].ToString());
+                    data.ELSALIO_UPDATE_BTPBANKRECECONNECTPROCESSED(currentRow["SessionID"].ToString(), Int16.Parse(currentRow["EntryNo"].ToString()), Int16.Parse(currentRow["eConnectStatus"].ToString()), currentRow["eConnectError"].ToString());
                 }
             }
 
@@ -695,7 +694,7 @@ namespace BankRec
             foreach (var session in sessions)
             {
                 // Update ELSALIO_T_GPCBANKRECSTATEMENTPROCESSED
-                sysaNor.ELSALIO_UPDATE_GPCBANKRECSTATEMENTPROCESSED(session.SessionID);
+                data.ELSALIO_UPDATE_GPCBANKRECSTATEMENTPROCESSED(session.SessionID);
             }
 
             progressBar1.Visible = false;

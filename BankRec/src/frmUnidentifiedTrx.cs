@@ -21,7 +21,7 @@ namespace BankRec
             set { dgUnidentifiedChecks = value; }
         }
 
-        private readonly DatabaseInterface sysaNor = new DatabaseInterface();
+        private readonly DatabaseInterface data = new DatabaseInterface();
         private readonly dataUnidentifiedChecks dataUNI = new dataUnidentifiedChecks();
         private int m_sortOption;
         private int m_diffAmnt;
@@ -121,9 +121,9 @@ namespace BankRec
             comboDataSet1.Clear();
             try
             {
-                sysaNor.PopulateCheckBooks(comboDataSet1);
-                sysaNor.PopulateMarkUnmark(comboDataSet1);
-                sysaNor.PopulateCheckDeposit(comboDataSet1);
+                data.PopulateCheckBooks(comboDataSet1);
+                data.PopulateMarkUnmark(comboDataSet1);
+                data.PopulateCheckDeposit(comboDataSet1);
             }
             catch (SqlException ex)
             {
@@ -190,7 +190,7 @@ namespace BankRec
             {
                 // The account key is built as "UNIDF" + checkbook id + "OTHER". Any lookup failure
                 // leaves the index at 0, which ReverseTrx treats as a missing setup.
-                sysaNor.ReadAccountIndex("UNIDF" + GetCheckBookID() + "OTHER", ref OtherAccountIndex);
+                data.ReadAccountIndex("UNIDF" + GetCheckBookID() + "OTHER", ref OtherAccountIndex);
             }
             catch (InvalidCastException)
             {
@@ -453,7 +453,7 @@ namespace BankRec
         /// </summary>
         private void ProcesseConnect(decimal AMOUNT, DateTime TRXDATE, int IDKey)
         {
-            DataTable bankTransactionData = sysaNor.ELSALIO_GET_BTPBANKRECECONNECTPROCESSED();
+            DataTable bankTransactionData = data.ELSALIO_GET_BTPBANKRECECONNECTPROCESSED();
             var companies = bankTransactionData.AsEnumerable()
                         .GroupBy(row => row.Field<string>("Company"))
                         .Select(grp => new { Company = grp.Key });
@@ -475,7 +475,7 @@ namespace BankRec
                     // non-numeric status, and that exception is not caught by the callers'
                     // SqlException handlers.
                     var status = Int16.Parse(currentRow["eConnectStatus"].ToString());
-                    sysaNor.ELSALIO_UPDATE_BTPBANKRECECONNECTPROCESSED(
+                    data.ELSALIO_UPDATE_BTPBANKRECECONNECTPROCESSED(
                         currentRow["SessionID"].ToString(),
                         Int16.Parse(currentRow["EntryNo"].ToString()),
                         Int16.Parse(currentRow["eConnectStatus"].ToString()),
@@ -498,7 +498,7 @@ namespace BankRec
 
             foreach (var session in q)
             {
-                sysaNor.ELSALIO_UPDATE_GPCBANKRECSTATEMENTPROCESSED(session.SessionID);
+                data.ELSALIO_UPDATE_GPCBANKRECSTATEMENTPROCESSED(session.SessionID);
             }
         }
         
@@ -554,13 +554,13 @@ namespace BankRec
 
         private void GetBankCutOffDate(string CheckBookID, DateTime CMCutOffDate)
         {
-            m_WithinRange = sysaNor.BANK_REC_GET_OPEN_BANK_REC_DATE(CheckBookID, CMCutOffDate, ref m_BankRecDate);
+            m_WithinRange = data.BANK_REC_GET_OPEN_BANK_REC_DATE(CheckBookID, CMCutOffDate, ref m_BankRecDate);
         }
         #endregion
 
         private void CheckIfMonthIsOpen(string CheckBookID, DateTime CMCutOffDate, string ODESCTN)
         {
-            m_MonthClosed = sysaNor.BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED(CheckBookID,
+            m_MonthClosed = data.BANK_REC_CHECK_IF_FISCAL_PERIOD_CLOSED(CheckBookID,
                                                                                  CMCutOffDate, ODESCTN);
         }
 
@@ -776,7 +776,7 @@ namespace BankRec
                                 string USER, int TYPE, string Comments, string PaidTo, string Description, 
                                 string Reference, int CashAccountIndex, int OtherAccountIndex)
         {
-            sysaNor.BANK_REC_CM_ADJUSTMENTS_SP(BANK, CMTrxNum, SECTION, AMOUNT, TRXDATE, USER, TYPE, Comments,
+            data.BANK_REC_CM_ADJUSTMENTS_SP(BANK, CMTrxNum, SECTION, AMOUNT, TRXDATE, USER, TYPE, Comments,
                                     PaidTo, Description, Reference, CashAccountIndex, OtherAccountIndex);
         }
 

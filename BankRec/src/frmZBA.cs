@@ -19,7 +19,7 @@ namespace BankRec
         public DateTime m_LastBankRecDate = DateTime.MinValue;
         public DateTime m_BKDate;
 
-        DatabaseInterface sysaNor = new DatabaseInterface();
+        DatabaseInterface data = new DatabaseInterface();
 
         #region iPrintOptions Members
         public Infragistics.Win.UltraWinGrid.UltraGrid PrintGrid
@@ -62,7 +62,7 @@ namespace BankRec
                 {
 
                     DataTable ds = new DataTable();
-                    var isDataRetrieved = sysaNor.BANK_REC_TRANSFER_ZBA_TO_GP_SELECT_SP(
+                    var isDataRetrieved = data.BANK_REC_TRANSFER_ZBA_TO_GP_SELECT_SP(
                         m_CheckBookID,
                         m_LastBankRecDate,
                         m_CMDate,
@@ -100,7 +100,7 @@ namespace BankRec
 
                                 // Each entry's result is written back right after its own import,
                                 // so rows already posted keep their status if a later row throws.
-                                sysaNor.ELSALIO_UPDATE_BTPBANKRECECONNECTPROCESSED(row["SessionID"].ToString(), 
+                                data.ELSALIO_UPDATE_BTPBANKRECECONNECTPROCESSED(row["SessionID"].ToString(), 
                                     int.Parse(row["EntryNo"].ToString()),
                                     int.Parse(row["eConnectStatus"].ToString()),
                                     row["eConnectError"].ToString());
@@ -114,7 +114,7 @@ namespace BankRec
                             // Statements are marked processed only after every company's rows have
                             // been sent; an exception before this point leaves every session
                             // unmarked.
-                            sysaNor.ELSALIO_UPDATE_GPCBANKRECSTATEMENTPROCESSED(item.SessionID);
+                            data.ELSALIO_UPDATE_GPCBANKRECSTATEMENTPROCESSED(item.SessionID);
                         }
 
                         //Refresh the grid
@@ -158,7 +158,7 @@ namespace BankRec
             // match the typed dataset's keys or nullability do not fail the load.
             reconcileDataSet1.EnforceConstraints = false;
 
-            if (!sysaNor.BANK_REC_TRANSFER_ZBA_TO_GP_SELECT_SP(m_CheckBookID,
+            if (!data.BANK_REC_TRANSFER_ZBA_TO_GP_SELECT_SP(m_CheckBookID,
             m_LastBankRecDate,
             m_CMDate, //cash management cutoff date
             m_User,
@@ -185,7 +185,7 @@ namespace BankRec
                 {
                     // This check runs only when the grid is empty, to tell a missing bank code
                     // setup apart from a bank file with nothing in it.
-                    sysaNor.BANK_REC_CHECK_IF_ZBA_SWEEP_CODES_ARE_SETUP(m_CheckBookID, ref returnValue);                   
+                    data.BANK_REC_CHECK_IF_ZBA_SWEEP_CODES_ARE_SETUP(m_CheckBookID, ref returnValue);                   
                 }
                 catch (SqlException sqlEx)
                 {
@@ -232,7 +232,7 @@ namespace BankRec
             this.Cursor = Cursors.WaitCursor;
                      
             // m_LastBankRecDate comes from the form field, not from a parameter.
-            sysaNor.BANK_REC_TRANSFER_ZBA_TO_GP_SP(BANK, m_LastBankRecDate, CMCutoffDate, USER, CompanyA, CompanyB);
+            data.BANK_REC_TRANSFER_ZBA_TO_GP_SP(BANK, m_LastBankRecDate, CMCutoffDate, USER, CompanyA, CompanyB);
 
             this.Cursor = Cursors.Default;
         }
