@@ -206,12 +206,20 @@ insert into BANK_REC_CREATE_DEPOSIT values ('DEP000042');");
             Field<CheckBox>(form, "chkSelectAll").Checked = true;
             Field<DateTimePicker>(form, "dtDepositDate").Value = new DateTime(2024, 3, 29);
             Field<Button>(form, "btnCreateDeposit").PerformClick();
+            // The worker shows its box on its own thread; it is answered there while this thread
+            // waits, as Mono's timers race when two threads pump messages at once.
             System.Threading.Thread worker = Field<System.Threading.Thread>(form, "thCreateDeposit");
-            while (worker.IsAlive || Field<Button>(form, "btnClose").Text != "&Close")
+            while (!worker.Join(100))
             {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.IsHandleCreated);
+                if (box != null) box.Invoke((Action)(() =>
+                {
+                    gp.Boxes.Add((string)GpCompany.Field(box, "msgbox_text"));
+                    ((Button[])GpCompany.Field(box, "buttons"))[0].PerformClick();
+                }));
             }
+            Application.DoEvents();
+            Assert.Equal("&Close", Field<Button>(form, "btnClose").Text);
 
             Assert.Equal(new[] { "DescriptionSourceField|Receipt Number", "DescriptionStartPosition|0", "DescriptionLength|4" },
                 gp.Calls("PR_APPLICATIONPARAMETERSINSERT", "@AppParamShortName", "@AppParamValue"));
