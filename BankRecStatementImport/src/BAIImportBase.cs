@@ -175,8 +175,7 @@ namespace BankRecStatementImport
                         // as mm/dd/yy[yy] under en-US. For example, 240315 becomes 03/15/24.
                         if (TransactionType == "01") {
                             // Any other length leaves FileCreatedDate unchanged. Fewer than four
-                            // fields throws IndexOutOfRangeException, which is not among the
-                            // listed catches.
+                            // fields throws IndexOutOfRangeException, which rolls back the file.
                             if (strArray[3].Length == 6) {
                                 // mm/dd/yy
                                 FileCreatedDate = System.Convert.ToDateTime(strArray[3].Substring(2, 2) + 
@@ -390,6 +389,11 @@ namespace BankRecStatementImport
                 throw;
             }
             catch (System.ArgumentException)
+            {
+                fErrorDuringImport = true;
+                throw;
+            }
+            catch (System.IndexOutOfRangeException)
             {
                 fErrorDuringImport = true;
                 throw;

@@ -187,6 +187,11 @@ namespace BankRecStatementImport
                 fErrorDuringImport = true;
                 throw;
             }
+            catch (System.IndexOutOfRangeException)
+            {
+                fErrorDuringImport = true;
+                throw;
+            }
             catch (System.FormatException)
             {
                 fErrorDuringImport = true;

@@ -12,10 +12,10 @@ namespace BankRecStatementImport
             // number.
             base.PreSaveLastMinuteProcessing(cn, trx);  // for the common nobank utilities
 
-            ExtractMerchantID();
-            // Clears Location after extraction, overriding the PP or NET values set in
-            // ExtractMerchantID.
+            // Clears Location before extraction, so only the PP or NET values set in
+            // ExtractMerchantID are kept.
             Location = "";
+            ExtractMerchantID();
         }
 
         protected override void ExtractMerchantID()

@@ -201,17 +201,17 @@ namespace BankRecStatementImport
         }
 
         /// <summary>
-        /// Tries Visa/MC first and falls back to American Express only when the Visa/MC check
-        /// returns a negative index.
+        /// Tries American Express first and falls back to Visa/MC only when the Amex check
+        /// returns a negative index, as Amex descriptions also carry the location marker.
         /// </summary>
         protected override void ExtractMerchantID()
         {
             int nIndex = -1;
 
-            nIndex = CheckVisaMC();
+            nIndex = CheckAmericanExpress();
             if (nIndex < 0)
             {
-                nIndex = CheckAmericanExpress();
+                nIndex = CheckVisaMC();
             }
         }
 
@@ -219,7 +219,7 @@ namespace BankRecStatementImport
         {
             int nIndex = 0;
             // Card type is set to "4" before matching, so it stays "4" even when no Visa/MC text
-            // is found, unless the Amex check overwrites it.
+            // is found.
             CreditCardType = "4";
             int nSaved;
             string strPrefix = "";
@@ -247,8 +247,7 @@ namespace BankRecStatementImport
                 // The location is the four characters after "PRIVALIN #", trimmed.
                 Location = TransactionDescription.Substring(nIndex, 4).Trim();
             }
-            // Returns the "PRIVALIN" index, or -1 when it is absent, so the caller knows whether
-            // to try Amex.
+            // Returns the "PRIVALIN" index, or -1 when it is absent.
             return nIndex;
         }
 

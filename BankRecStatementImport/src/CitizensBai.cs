@@ -392,6 +392,12 @@ namespace BankRecStatementImport
 
                 throw;
             }
+            catch (IndexOutOfRangeException)
+            {
+                bErrorOccurred = true;
+
+                throw;
+            }
             catch (FormatException)
             {
                 bErrorOccurred = true;

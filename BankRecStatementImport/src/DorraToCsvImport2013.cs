@@ -147,6 +147,11 @@ namespace BankRecStatementImport
                 bError = true;
                 throw;
             }
+            catch (ArgumentException ex)
+            {
+                bError = true;
+                throw;
+            }
             catch (FormatException ex)
             {
                 bError = true;

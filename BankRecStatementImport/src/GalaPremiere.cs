@@ -222,6 +222,11 @@ namespace BankRecStatementImport
                 bError = true;
                 throw;
             }
+            catch (ArgumentException)
+            {
+                bError = true;
+                throw;
+            }
             catch (FormatException)
             {
                 bError = true;

@@ -160,8 +160,9 @@ namespace BankRecStatementImport
 
                             // 'nEndOfAmount + 7' sets the index to after the end of the bank code; the rest is the description.
                             TransactionDescription = strArray[2].Substring(nEndOfAmount + 7);
-                        // Append the following line to the description.
-                        if (nRecord + 1 < inputRecordCount)
+                        // Append the following line to the description when it continues this
+                        // statement line rather than starting a tag of its own.
+                        if (nRecord + 1 < inputRecordCount && !fileRecords[nRecord + 1].StartsWith(":"))
                             TransactionDescription += fileRecords[nRecord + 1];
 
                             TotalCount = 1;

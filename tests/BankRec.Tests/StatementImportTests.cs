@@ -78,6 +78,9 @@ namespace BankRec.Tests
         [Fact]
         public void BaiBaseLoopSavesEachRecordWithItsOwnDateTextAndFloats()
         {
+            // A short file header fails the import and leaves no transaction open on the connection.
+            Assert.Throws<IndexOutOfRangeException>(() => Import("BAI", new[] { "01,SENDER,RECEIVER/" }));
+
             Import("BAI", Bai(Group("240315", Account,
                 "16,475,12500,0,BANKREF1,1001,CHECK PAID/",
                 "16,301,50000,S,30000,15000,5000,REF1,00000007,DEPOSIT A/",
@@ -189,23 +192,34 @@ namespace BankRec.Tests
             }, Rows("BANK_REC_STATEMENT_WORK_DATA_INSERT_USRDF1_SP", WorkRow));
         }
 
+        // Chase card processor deposits keep the location their description names.
+        [Fact]
+        public void BaiVelvolinChaseKeepsTheLocationOfTheCardProcessor()
+        {
+            Import("BAI-VELVOLIN-CHASE", Bai(Group("240315", Account,
+                "16,165,50000,0,00000123,0,NAME=PAYMENTECH ID NO=7654321 DEPOSIT/")));
+
+            Assert.Equal(new[] { "2024-03-15|165|500.00|00000123|NAME=PAYMENTECH ID NO=7654321 DEPOSIT|12345|PP|7654321|4" },
+                Rows(Work, WorkRow.Concat(new[] { "@LOCATION", "@MERCHANT_ID", "@CC_CODE" }).ToArray()));
+        }
+
         // MT940: one row per :61:/:86: pair, check number "0" from the first row on, and no row
-        // for a further :86: line.
+        // for a further :86: line; a statement line's continuation line joins its text, a tag does not.
         [Fact]
         public void Mt940SavesOneRowPerStatementLine()
         {
             Import("MT940", new[]
             {
                 ":20:STMT20240315", ":25:12345", ":28C:1/1", ":60F:C240314USD1000,00",
-                ":61:2403150315CR1234,56NTRFNONREF", ":86:Payment from ACME",
+                ":61:2403150315CR1234,56NTRFNONREF", " INV 77", ":86:Payment from ACME",
                 ":61:2403160316DR50,00NCHK1001", ":86:Check 1001", ":86:Second line",
                 ":62F:C240316USD2184,56", "-}",
             });
 
             Assert.Equal(new[]
             {
-                "2024-03-15|CNTRF|1234.56|0|NONREF:86:Payment from ACME|12345|Payment from ACME",
-                "2024-03-16|DNCHK|50.00|0|1001:86:Check 1001|12345|Check 1001",
+                "2024-03-15|CNTRF|1234.56|0|NONREF INV 77|12345|Payment from ACME",
+                "2024-03-16|DNCHK|50.00|0|1001|12345|Check 1001",
             }, Rows(Work, WorkRow.Concat(new[] { "@ADDITIONALINFO" }).ToArray()));
         }
 
