@@ -40,6 +40,7 @@ namespace BankRec
             txtPrincipalAccount.Text = strPrincipalAccount;
             ds = DatabaseInterface.BANK_REC_GET_SECONDARY_ACCOUNTS_FOR_CHECKBOOKID(strCheckbookID);
             ugAccountNumbers.DataSource = ds;
+            dsOriginal = ds.Copy();
         }
 
         private void ugAccountNumbers_AfterCellUpdate(object sender, CellEventArgs e)
@@ -51,6 +52,7 @@ namespace BankRec
             {
                 DatabaseInterface.BANK_REC_UPDATE_SECONDARY_ACCOUNT_FOR_CHECKBOOKID(strCheckbookID,
                     strOldValue, strNewValue);
+                dsOriginal.Tables[0].Rows[rowIndex][0] = strNewValue;
                 btnUpdateAccount.Enabled = false;
                 bChangesInProgress = false;
             }
@@ -66,6 +68,10 @@ namespace BankRec
                 if (resp == DialogResult.Yes)
                 {
                     SaveChangedRows();
+                }
+                else if (resp == DialogResult.Cancel)
+                {
+                    return;
                 }
             }
 
@@ -96,6 +102,7 @@ namespace BankRec
 
             ds = DatabaseInterface.BANK_REC_GET_SECONDARY_ACCOUNTS_FOR_CHECKBOOKID(strCheckbookID);
             ugAccountNumbers.DataSource = ds;
+            dsOriginal = ds.Copy();
             txtNewAccount.Text = "";
         }
 
@@ -114,6 +121,14 @@ namespace BankRec
 
             if (strAccountNumbers.Length > 0)
             {
+                // Asked here, before the database delete, instead of by the grid afterwards.
+                e.DisplayPromptMsg = false;
+                if (MessageBox.Show("Do you want to delete the selected account numbers?", ConfigValues.AppSignature,
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 DatabaseInterface.BANK_REC_DELETE_SECONDARY_ACCOUNTS_FOR_CHECKBOOKID(strCheckbookID, strAccountNumbers);
             }
         }

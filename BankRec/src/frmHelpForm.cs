@@ -246,11 +246,10 @@ namespace BankRec
 				param.Value = UserComment;
 				sqlParam.Add(param);
 
-				// Size caps the text sent: the system comment is cut to 100 characters, the user
-				// comment to 1000.
+				// Size caps the text sent: both comments are cut to 1000 characters.
 				param = new SqlParameter();
 				param.ParameterName = "@SYSTEMCOMMENT";
-				param.Size = 100;
+				param.Size = 1000;
 				param.SqlDbType = SqlDbType.VarChar;
 				param.Value = SystemComment;
 				sqlParam.Add(param);

@@ -913,7 +913,7 @@ namespace BankRec
 			try
 			{
 				// Accepts accounting-style text. For example "($1,234.50)" becomes "-1234.50" and
-				// parses to -1234.50. Text that cannot be parsed is saved as 0.
+				// parses to -1234.50. Text that cannot be parsed counts as 0.
 				number = System.Convert.ToDecimal(txtLimitAmount.Text.Replace("(","-").Replace(")","").Replace("$","").Replace(",",""));
 			}
 			catch (System.ArgumentNullException) 
@@ -938,6 +938,13 @@ namespace BankRec
 				{
 					number = 0;
 				}
+			}
+
+			// Zero, negatives and text that cannot be parsed are rejected by the box's validation,
+			// so they are not saved.
+			if (number <= 0)
+			{
+				return;
 			}
 
 			// Parameter keys are built from a prefix, the trimmed checkbook ID and a suffix. For
@@ -979,6 +986,11 @@ namespace BankRec
 				}
 			}
             
+			if (number <= 0)
+			{
+				return;
+			}
+
 			// Same key scheme with prefix "S", for example "SMAINMAXAMOUNT".
 			data.SaveAppParameter("S" + this.m_CheckBookID.Trim() + "MAXAMOUNT", number.ToString());
 			btnSmallAdjustmentLimit.Enabled = false;

@@ -181,25 +181,52 @@ insert into GPCBANKREC_CM00100_EXTENDED values ('FIRSTBANK', '22222'), ('FIRSTBA
 
             // What the Maintenance menu's Link Multiple Account Numbers to Checkbooks does.
             frmCheckbookAccountNumbers form = new frmCheckbookAccountNumbers("FIRSTBANK");
+            string declined = null;
+            bool closedOnCancel = true;
             ShowDialog(form, () =>
             {
                 UltraGrid grid = Field<UltraGrid>(form, "ugAccountNumbers");
                 Assert.Equal("12345", Field<TextBox>(form, "txtPrincipalAccount").Text);
                 Assert.Equal(2, grid.Rows.Count);
 
+                // A row renamed twice, and a row edited after it was added.
                 grid.Rows[0].Cells[0].Value = "22223";
+                grid.Rows[0].Cells[0].Value = "22224";
                 Field<TextBox>(form, "txtNewAccount").Text = "44444";
                 Click(form, "btnAddAccount");
                 Assert.Equal(3, grid.Rows.Count);
+                grid.Rows[2].Cells[0].Value = "44445";
                 Application.DoEvents();
 
+                // A delete answered No deletes nothing; answered Yes, it deletes the row.
                 DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+                gp.Answer(f => f.GetType().Name == "MessageBoxForm", f => ((Button[])GpCompany.Field(f, "buttons"))[1].PerformClick());
                 view.ClearSelection();
                 view.Rows[1].Selected = true;
                 Click(form, "btnDeleteAccounts");
+                declined = Rows("select * from GPCBANKREC_CM00100_EXTENDED order by CHEKBKID, BNKACTNM") + "|" + grid.Rows.Count;
+                view.ClearSelection();
+                view.Rows[1].Selected = true;
+                Click(form, "btnDeleteAccounts");
+
+                // Another checkbook's rows are edited against their own old values.
+                TextBox checkbook = Field<TextBox>(form, "txtCheckbookID");
+                checkbook.Text = "PAYROLL";
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(checkbook, new object[] { EventArgs.Empty });
+                Application.DoEvents();
+                grid.Rows[0].Cells[0].Value = "22229";
+
+                // Cancel on the close prompt keeps the window open.
+                view.CurrentCell = view.Rows[0].Cells[0];
+                view.BeginEdit(false);
+                gp.Answer(f => f.GetType().Name == "MessageBoxForm", f => ((Button[])GpCompany.Field(f, "buttons"))[2].PerformClick());
+                Click(form, "btnClose");
+                closedOnCancel = !form.Visible;
             });
 
-            Assert.Equal("FIRSTBANK|22223;FIRSTBANK|44444;PAYROLL|22222", Rows("select * from GPCBANKREC_CM00100_EXTENDED order by CHEKBKID, BNKACTNM"));
+            Assert.Equal("FIRSTBANK|22224;FIRSTBANK|33333;FIRSTBANK|44445;PAYROLL|22222|3", declined);
+            Assert.False(closedOnCancel);
+            Assert.Equal("FIRSTBANK|22224;FIRSTBANK|44445;PAYROLL|22229", Rows("select * from GPCBANKREC_CM00100_EXTENDED order by CHEKBKID, BNKACTNM"));
         }
     
 
@@ -227,6 +254,8 @@ insert into PR_APPLICATIONPARAMETERSSELECT values ('Admin', '" + password + "');
             Field<TextBox>(setup, "txtDAccount").Text = "000-6100-00";
             Field<TextBox>(setup, "txtUAccount").Text = "000-9999-00";
             Field<TextBox>(setup, "txtLimitAmount").Text = "250.00";
+            // Text the box's validation rejects is not saved over the limit.
+            Field<TextBox>(setup, "txtLimitAmount").Text = "abc";
             Field<TextBox>(setup, "txtSmallAdjustmentLimit").Text = "5";
             Field<CheckBox>(setup, "chkEnableExclusion").Checked = true;
 
@@ -369,6 +398,13 @@ insert into BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATSGETFILETYPE values ('EXCEL',
                     Click(f, "btnSetupMapping");
                     mapping.Rows[1].Cells["FileFormatColumnName"].Value = "Amount";
                     Click(f, "btnSetupMapping");
+                    // A column's help window saves its system comment whole.
+                    gp.Answer(d => d is frmHelpForm, d =>
+                    {
+                        Field<TextBox>(d, "txtSystemComment").Text = new string('S', 150);
+                        Click(d, "btnSave");
+                    });
+                    ClickCell(mapping, 0, "Help");
                     ClickCell(formats, 0, "Delete");
                 }
                 catch (Exception ex) { failure = ex; }
@@ -386,6 +422,7 @@ insert into BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATSGETFILETYPE values ('EXCEL',
                 gp.Calls("BANK_REC_GPCIMPORTFILEFORMATEASYEBANKRECCOLUMNMAPPINGINSERT", "@PRODUCT", "@EASYEBANKRECCOLUMNNAME", "@FILEFORMATSHORTNAME",
                     "@FILEFORMATCOLUMNNAME", "@EBANKRECDEFAULTVALUE"));
             Assert.Equal(new[] { "CITYCSV" }, gp.Calls("BANK_REC_GPCIMPORTFILEBANKRECFILEFORMATS_DELETE", "@FIELFORMATSHORTNAME"));
+            Assert.Equal(new[] { new string('S', 150) }, gp.Calls("BANK_REC_GPCIMPORTFILEEASYEBANKRECCOULMUNSUPDATE", "@SYSTEMCOMMENT"));
             Assert.Equal(new[] { "Please map all the columns to fields in the file or assign default values.", "Mapping information saved successfully",
                 "Do you want to delete file format?" }, gp.Boxes);
         }

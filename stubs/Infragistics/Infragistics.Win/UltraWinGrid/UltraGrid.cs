@@ -896,7 +896,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (args.Cancel)
                     return false;
             }
-            if (MessageBox.Show(FindForm(),
+            if (args.DisplayPromptMsg && MessageBox.Show(FindForm(),
                     "You have selected " + rows.Length + " row(s) for deletion.\nChoose Yes to delete the row(s) or No to exit.",
                     "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return false;
