@@ -709,8 +709,11 @@ namespace BankRec
             // nothing.
             if (!CheckGLPeriodForDepositDate(dtEffectiveDate))
             {
-                ((frmUndepositedReceipts)thisPtr).btnRefresh.Enabled = true;
-                ((frmUndepositedReceipts)thisPtr).btnClose.Text = "&Close";
+                UpdateWindow(delegate
+                {
+                    ((frmUndepositedReceipts)thisPtr).btnRefresh.Enabled = true;
+                    ((frmUndepositedReceipts)thisPtr).btnClose.Text = "&Close";
+                });
                 return;
             }
 
@@ -747,8 +750,11 @@ namespace BankRec
                     return;
                 }
 
-                ((frmUndepositedReceipts)thisPtr).toolStripProgressBar1.Maximum = nItemCount;
-                ((frmUndepositedReceipts)thisPtr).toolStripProgressBar1.Value = 0;
+                UpdateWindow(delegate
+                {
+                    ((frmUndepositedReceipts)thisPtr).toolStripProgressBar1.Maximum = nItemCount;
+                    ((frmUndepositedReceipts)thisPtr).toolStripProgressBar1.Value = 0;
+                });
 
                 // GL Deposit #, deposit date, bank account #, description, #, coll info
                 System.Diagnostics.Debug.Assert(((frmUndepositedReceipts)thisPtr).nSelectedItemCount <= Int16.MaxValue);
@@ -829,7 +835,7 @@ namespace BankRec
                                 // We need to do this every once in a while to enable the Cancel button an opportunity to gain control.
                                 if ((nProcessedCount % 100) == 0)
                                 {
-                                    ((frmUndepositedReceipts)thisPtr).toolStripProgressBar1.Value = nProcessedCount;
+                                    UpdateWindow(delegate { ((frmUndepositedReceipts)thisPtr).toolStripProgressBar1.Value = nProcessedCount; });
                                     System.Threading.Thread.Sleep(0);
                                 }
                             }
@@ -842,7 +848,7 @@ namespace BankRec
                             {
                                 // We are done when we processed the last item.  The Deposit # is valid, so finish up.  Otherwise, 
                                 // we hit the limit before we processed the last one so we need to commit what we have so the rest can be done.
-                                ((frmUndepositedReceipts)thisPtr).toolStripProgressBar1.Value = nProcessedCount;
+                                UpdateWindow(delegate { ((frmUndepositedReceipts)thisPtr).toolStripProgressBar1.Value = nProcessedCount; });
                                 break;
                             }
                         }
@@ -889,9 +895,12 @@ namespace BankRec
                     }
                     trans = null;
 
-                    ((frmUndepositedReceipts)thisPtr).chkReceiptTypeAll.Checked = true;  // Resets the receipt type filter; the grid is reloaded below.
-                    ((frmUndepositedReceipts)thisPtr).chkSelectAll.Checked = false;
-                    ((frmUndepositedReceipts)thisPtr).BeginInvoke(new MethodInvoker(((frmUndepositedReceipts)thisPtr).RefreshGridData));
+                    UpdateWindow(delegate
+                    {
+                        ((frmUndepositedReceipts)thisPtr).chkReceiptTypeAll.Checked = true;  // Resets the receipt type filter; the grid is reloaded below.
+                        ((frmUndepositedReceipts)thisPtr).chkSelectAll.Checked = false;
+                    });
+                    UpdateWindow(((frmUndepositedReceipts)thisPtr).RefreshGridData);
                 }
             }
             catch (ArgumentNullException ex)
@@ -952,8 +961,23 @@ namespace BankRec
                     conn.Close();
                 }
 
-                ((frmUndepositedReceipts)thisPtr).btnRefresh.Enabled = true;
-                ((frmUndepositedReceipts)thisPtr).btnClose.Text = "&Close";
+                UpdateWindow(delegate
+                {
+                    ((frmUndepositedReceipts)thisPtr).btnRefresh.Enabled = true;
+                    ((frmUndepositedReceipts)thisPtr).btnClose.Text = "&Close";
+                });
+            }
+        }
+
+        /// <summary>
+        /// Hands a change of the window's controls from the deposit worker to the window's own
+        /// thread. Nothing is changed once the window is closed.
+        /// </summary>
+        private void UpdateWindow(MethodInvoker update)
+        {
+            if (IsHandleCreated)
+            {
+                BeginInvoke(update);
             }
         }
 

@@ -205,6 +205,12 @@ insert into BANK_REC_CREATE_DEPOSIT values ('DEP000042');");
             Field<CheckBox>(form, "chkReceiptTypeCash").Checked = false;
             Field<CheckBox>(form, "chkSelectAll").Checked = true;
             Field<DateTimePicker>(form, "dtDepositDate").Value = new DateTime(2024, 3, 29);
+            // The worker changes the window's controls only through the window's own thread.
+            List<bool> onWindowThread = new List<bool>();
+            int windowThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            EventHandler changed = (s, e) => onWindowThread.Add(System.Threading.Thread.CurrentThread.ManagedThreadId == windowThread);
+            Field<Button>(form, "btnClose").TextChanged += changed;
+            Field<CheckBox>(form, "chkReceiptTypeAll").CheckedChanged += changed;
             Field<Button>(form, "btnCreateDeposit").PerformClick();
             // The worker shows its box on its own thread; it is answered there while this thread
             // waits, as Mono's timers race when two threads pump messages at once.
@@ -219,6 +225,7 @@ insert into BANK_REC_CREATE_DEPOSIT values ('DEP000042');");
                 }));
             }
             Application.DoEvents();
+            Assert.Equal(new[] { true, true, true }, onWindowThread);
             Assert.Equal("&Close", Field<Button>(form, "btnClose").Text);
 
             Assert.Equal(new[] { "DescriptionSourceField|Receipt Number", "DescriptionStartPosition|0", "DescriptionLength|4" },
