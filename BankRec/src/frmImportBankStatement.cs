@@ -44,6 +44,8 @@ namespace BankRec
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
         private frmAutomatedImportStatus frmAutomatedImportStatus = null;
+        // Set when an unattended import fails, so that its files stay in the import folder.
+        private bool bAutomatedImportFailed = false;
 
         //===============================================================
 
@@ -107,6 +109,7 @@ namespace BankRec
                 // The import routines read the file list from this field rather than from a
                 // parameter, so it has to be set before PerformBatchImport runs.
                 FileNames = strImportFiles; 
+                bAutomatedImportFailed = false;
 
 
                 List<string> accountNumbers = new List<string>();
@@ -222,7 +225,12 @@ namespace BankRec
                     }
                 }
 
-                //Fifth, move the files that were imported to the PROCESSED folder
+                //Fifth, move the files that were imported to the PROCESSED folder; after a failed
+                //import they stay where they are and are read again on the next run
+                if (bAutomatedImportFailed)
+                {
+                    return;
+                }
                 string[] strImportFileParts;
                 string strImportFileName;
                 // The status window exists only when the run was started from the menu. Every
@@ -239,7 +247,7 @@ namespace BankRec
                     strImportFileName = strImportDirectoryProcessed + strImportFileParts[strImportFileParts.Length - 1];
                     try
                     {
-                        // Every listed file is moved, whether or not its import succeeded.
+                        // Every listed file is moved once the import succeeded.
                         // File.Move throws if the target name already exists in PROCESSED; that
                         // exception is ignored here, so such a file stays in the import folder and
                         // is read again on the next run.
@@ -997,13 +1005,17 @@ namespace BankRec
                 Import.ProcessAMEXManualPayment(importFileFormat, DatabaseInterface.GetGPCompanyConnection(), checkbookID);
                 if (bError)
                 {
-                    // In unattended mode the error is dropped with no message and DialogResult is
-                    // left as it was.
+                    // In unattended mode the error goes to the status window, if there is one, and
+                    // DialogResult is left as it was.
                     if (bInteractive)
                     {
                         MessageBox.Show("There was a problem importing files.  Total Files Imported:  " + FilesImported.ToString()
                              + "\r\n\nError:  " + strErr, ConfigValues.AppSignature, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         this.DialogResult = DialogResult.Cancel;
+                    }
+                    else
+                    {
+                        ReportAutomatedImportError(strErr);
                     }
                 }
             }
@@ -1384,9 +1396,23 @@ namespace BankRec
                             + "\r\n\nError:  " + strErr, ConfigValues.AppSignature, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         this.DialogResult = DialogResult.Cancel;
                     }
+                    else
+                    {
+                        ReportAutomatedImportError(strErr);
+                    }
                 }
             }
 		}
+
+        private void ReportAutomatedImportError(string strErr)
+        {
+            bAutomatedImportFailed = true;
+            if (this.frmAutomatedImportStatus != null)
+            {
+                this.frmAutomatedImportStatus.lbStatusMessages.Items.Add("\t***** THE IMPORT FAILED AND ITS FILES WERE NOT MOVED:  " + strErr + " *****");
+                this.frmAutomatedImportStatus.lbStatusMessages.SetSelected(this.frmAutomatedImportStatus.lbStatusMessages.Items.Count - 1, true);
+            }
+        }
 
         /// <summary>
         /// For each extra account found in a file, the matching checkbook is looked up and the same

@@ -247,5 +247,26 @@ insert into BANK_REC_GET_IMPORT_FILE_INFO values ('FIRSTBANK', '" + folder + "')
             Assert.Contains("Checks updated for checkbook FIRSTBANK", status.Items.Cast<string>());
             Assert.Empty(gp.Boxes);
         }
+
+        [Fact]
+        public void AutomatedImportLeavesTheFilesOfAFailedImportInTheFolder()
+        {
+            string folder = Path.Combine(gp.Folder, "bank") + "\\";
+            Directory.CreateDirectory(folder);
+            Write("bank/march.bai", Bai.Select(l => l.Replace("12500", "125X0")).ToArray());
+            gp.Sql.Execute(gp.Db, @"
+create table GPCBANKRECAUTOMATEDIMPORTS (CHECKBOOKID varchar(15), FILE_LOCATION varchar(255), STEP_1 bit, STEP_2 bit, STEP_3 bit, STEP_4 bit);
+insert into GPCBANKRECAUTOMATEDIMPORTS values ('FIRSTBANK', '" + folder + @"', 1, 0, 0, 0);
+create table BANK_REC_GET_IMPORT_FILE_INFO (CHECKBOOKID varchar(15), SOURCE_DIRECTORY varchar(255));
+insert into BANK_REC_GET_IMPORT_FILE_INFO values ('FIRSTBANK', '" + folder + "');");
+
+            frmImportBankStatement form = new frmImportBankStatement();
+            form.PerformAutomatedImport("Menu");
+
+            Assert.Empty(gp.Calls(Work, Trx));
+            Assert.Equal(new[] { "march.bai" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+            ListBox status = Application.OpenForms.OfType<frmAutomatedImportStatus>().Single().lbStatusMessages;
+            Assert.Contains(status.Items.Cast<string>(), m => m.Contains("THE IMPORT FAILED AND ITS FILES WERE NOT MOVED"));
+        }
     }
 }
