@@ -214,19 +214,26 @@ insert into BANK_REC_CHECK_IF_NEW_BANKCODES_SP values ('FIRSTBANK', '2024-03-15'
             Assert.Equal(completes ? new[] { "Total Files Imported:  1" } : new string[0], gp.Boxes);
         }
 
-        [Fact]
-        public void AutomatedImportImportsEveryFileOfTheFolderRunsTheChosenStepsAndMovesTheFiles()
+        /// <summary>The checkbook's import folder, set up for the automated import with the given steps.</summary>
+        string AutomatedImportFolder(string steps)
         {
             string folder = Path.Combine(gp.Folder, "bank") + "\\";
             Directory.CreateDirectory(folder);
-            Write("bank/march.bai", Bai);
-            Write("bank/april.bai", Bai.Select(l => l.Replace("240315", "240415").Replace("CHECK PAID", "CHECK 2").Replace("1001", "1003")).ToArray());
-            // Steps: import all files, no deposit update, update checks, no bank tape transactions.
             gp.Sql.Execute(gp.Db, @"
 create table GPCBANKRECAUTOMATEDIMPORTS (CHECKBOOKID varchar(15), FILE_LOCATION varchar(255), STEP_1 bit, STEP_2 bit, STEP_3 bit, STEP_4 bit);
-insert into GPCBANKRECAUTOMATEDIMPORTS values ('FIRSTBANK', '" + folder + @"', 1, 0, 1, 0);
+insert into GPCBANKRECAUTOMATEDIMPORTS values ('FIRSTBANK', '" + folder + "', " + steps + @");
 create table BANK_REC_GET_IMPORT_FILE_INFO (CHECKBOOKID varchar(15), SOURCE_DIRECTORY varchar(255));
 insert into BANK_REC_GET_IMPORT_FILE_INFO values ('FIRSTBANK', '" + folder + "');");
+            return folder;
+        }
+
+        [Fact]
+        public void AutomatedImportImportsEveryFileOfTheFolderRunsTheChosenStepsAndMovesTheFiles()
+        {
+            // Steps: import all files, no deposit update, update checks, no bank tape transactions.
+            string folder = AutomatedImportFolder("1, 0, 1, 0");
+            Write("bank/march.bai", Bai);
+            Write("bank/april.bai", Bai.Select(l => l.Replace("240315", "240415").Replace("CHECK PAID", "CHECK 2").Replace("1001", "1003")).ToArray());
 
             // What the main window's Automated Import tool does.
             frmImportBankStatement form = new frmImportBankStatement();
@@ -251,14 +258,8 @@ insert into BANK_REC_GET_IMPORT_FILE_INFO values ('FIRSTBANK', '" + folder + "')
         [Fact]
         public void AutomatedImportLeavesTheFilesOfAFailedImportInTheFolder()
         {
-            string folder = Path.Combine(gp.Folder, "bank") + "\\";
-            Directory.CreateDirectory(folder);
+            string folder = AutomatedImportFolder("1, 0, 0, 0");
             Write("bank/march.bai", Bai.Select(l => l.Replace("12500", "125X0")).ToArray());
-            gp.Sql.Execute(gp.Db, @"
-create table GPCBANKRECAUTOMATEDIMPORTS (CHECKBOOKID varchar(15), FILE_LOCATION varchar(255), STEP_1 bit, STEP_2 bit, STEP_3 bit, STEP_4 bit);
-insert into GPCBANKRECAUTOMATEDIMPORTS values ('FIRSTBANK', '" + folder + @"', 1, 0, 0, 0);
-create table BANK_REC_GET_IMPORT_FILE_INFO (CHECKBOOKID varchar(15), SOURCE_DIRECTORY varchar(255));
-insert into BANK_REC_GET_IMPORT_FILE_INFO values ('FIRSTBANK', '" + folder + "');");
 
             frmImportBankStatement form = new frmImportBankStatement();
             form.PerformAutomatedImport("Menu");
