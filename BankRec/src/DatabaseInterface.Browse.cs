@@ -611,12 +611,13 @@ namespace BankRec
 		}
 
 		/// <summary>
-		/// The update runs with no transaction. Database and invalid-operation errors are ignored,
-		/// so callers get no sign of failure.
+		/// The update runs with no transaction. A database or invalid-operation error is shown to
+		/// the user, and false is returned; true means the update was saved.
 		/// </summary>
-		public void BANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION(string CheckBookId, int ID_KEY, string CHECK_NUMBER,
+		public bool BANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION(string CheckBookId, int ID_KEY, string CHECK_NUMBER,
 											string CHECK_NUMBER_USER_INPUT, string TRANSACTION_DESCRIPTION)
 		{
+			bool saved = false;
 			SqlConnection gpConnection = null;
 			try
 			{
@@ -634,12 +635,15 @@ namespace BankRec
 				sqlCommandBANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION.CommandTimeout = GetPreviewCheckSDepositTimeout();
 
 				sqlCommandBANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION.ExecuteNonQuery();
+				saved = true;
 			}
-			catch (SqlException)
+			catch (SqlException ex)
 			{
+				MessageBox.Show("Database error:  " + ex.Message, ConfigValues.AppSignature, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
-			catch (InvalidOperationException)
+			catch (InvalidOperationException ex)
 			{
+				MessageBox.Show("Database error:  " + ex.Message, ConfigValues.AppSignature, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 			finally
 			{
@@ -648,6 +652,7 @@ namespace BankRec
 					gpConnection.Close();
 				}
 			}
+			return saved;
 		}
 
 		/// <summary>

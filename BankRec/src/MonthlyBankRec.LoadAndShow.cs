@@ -504,8 +504,8 @@ namespace BankRec
                             // grid cell for the user number shows "0" instead.
                             sDocNo = "0";
                             sUserNumber = "";
-                            data.BANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION(GetCheckBookId(), idKey, sDocNo, sUserNumber, sDesc);
-                            if (bClearUserEditedDesc == true)
+                            if (data.BANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION(GetCheckBookId(), idKey, sDocNo, sUserNumber, sDesc)
+                                && bClearUserEditedDesc == true)
                             {
                                 System.Windows.Forms.MessageBox.Show("Update complete.", ConfigValues.AppSignature, System.Windows.Forms.MessageBoxButtons.OK);
                             }

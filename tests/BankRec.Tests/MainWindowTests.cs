@@ -260,6 +260,25 @@ insert into APPLICATIONPARAMETERS values ('AppVersion', '1.0.0.0');");
         }
 
         [Fact]
+        public void ClearingTheDocNumberSaysUpdateCompleteOnlyWhenTheDatabaseSavedIt()
+        {
+            gp.Sql.Execute(gp.Db, @"
+create table GPCBANKRECSTATEMENTPROCESSED (ID_KEY int, CHECK_NUMBER varchar(50), CHECK_NUMBER_USER_INPUT varchar(15));
+insert into GPCBANKRECSTATEMENTPROCESSED values (3, '0', '0');
+update BANK_REC_CHECKS_DEPOSIT_BROWSE_SP set CHECK_NUMBER_USER_INPUT = '0' where ID_KEY = 3;");
+            Show();
+            ClickCell(Row("ID_KEY", "3"), "_");
+            Assert.Equal(new[] { "OPERATING|3|0|" }, gp.Calls("BANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION", "@CHECKBOOKID", "@ID_KEY", "@CHECK_NUMBER", "@CHECK_NUMBER_USER_INPUT"));
+            Assert.Equal(new[] { "Update complete." }, gp.Boxes);
+
+            // The update procedure fails: its error is shown and nothing says the update is complete.
+            gp.Sql.Execute(gp.Db, "create table BANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION (FAILED datetime); insert into BANK_REC_UPDATE_CHECKNOS_AND_DESCRIPTION values ('x');");
+            ClickCell(Row("ID_KEY", "3"), "_");
+            Assert.Equal(2, gp.Boxes.Count);
+            Assert.StartsWith("Database error:  Conversion failed", gp.Boxes[1]);
+        }
+
+        [Fact]
         public void SplitGroupsTheSelectedBankLineWithTheBookDocumentsOfTheSameTotal()
         {
             gp.Sql.Execute(gp.Db, @"
