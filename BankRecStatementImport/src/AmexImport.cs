@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Data;
 using System.Data.SqlClient;
@@ -340,6 +341,14 @@ namespace BankRecStatementImport
       while (Lines[cursor][0] == ',') ++cursor;
       // write the (quoted) column header row
       sw.WriteLine(Lines[cursor]);
+      // count its columns; a comma inside a quoted name such as "City, State Zip" separates none
+      int columns = 1;
+      bool inQuotes = false;
+      foreach (char c in Lines[cursor])
+      {
+        if (c == '"') inQuotes = !inQuotes;
+        else if (c == ',' && !inQuotes) ++columns;
+      }
 
       // go get the rest of the data
       ++cursor;
@@ -351,6 +360,19 @@ namespace BankRecStatementImport
       {
         // split the line into columns
         string[] col = Lines[cursor].Split(",".ToCharArray());
+        // More pieces than the header has columns means commas inside strings. Such a comma is
+        // followed by a space and a separating one is not, so each piece that starts with a space
+        // joins the piece before it, from the right, until the count is the header's.
+        List<string> pieces = new List<string>(col);
+        for (int i = pieces.Count - 1; i > 0 && pieces.Count > columns; i--)
+        {
+          if (pieces[i].StartsWith(" "))
+          {
+            pieces[i - 1] += "," + pieces[i];
+            pieces.RemoveAt(i);
+          }
+        }
+        col = pieces.ToArray();
 
         // for each column that is not properly quoted, add quotes around it
         for (int i = 0; i < col.Length; i++)
