@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
@@ -194,6 +195,14 @@ namespace BankRecStatementImport
                 nLine++;
             }
             writer.WriteLine(lines[nLine]);
+            // Counts the header's columns; a comma inside a quoted name separates none.
+            int nColumns = 1;
+            bool bInQuotes = false;
+            foreach (char c in lines[nLine])
+            {
+                if (c == '"') bInQuotes = !bInQuotes;
+                else if (c == ',' && !bInQuotes) nColumns++;
+            }
             nLine++;
 
             bool bQuoted = false;
@@ -202,6 +211,20 @@ namespace BankRecStatementImport
                 // A plain comma split means a quoted field that contains a comma is wrapped as
                 // separate pieces.
                 string[] fields = lines[nLine].Split(",".ToCharArray());
+                // More pieces than the header has columns means commas inside strings. Such a
+                // comma is followed by a space and a separating one is not, so each piece that
+                // starts with a space joins the piece before it, from the right, until the count
+                // is the header's.
+                List<string> pieces = new List<string>(fields);
+                for (int n = pieces.Count - 1; n > 0 && pieces.Count > nColumns; n--)
+                {
+                    if (pieces[n].StartsWith(" "))
+                    {
+                        pieces[n - 1] += "," + pieces[n];
+                        pieces.RemoveAt(n);
+                    }
+                }
+                fields = pieces.ToArray();
                 for (int n = 0; n < fields.Length; n++)
                 {
                     // Wraps in quotes every non-empty field that neither starts nor ends with a
